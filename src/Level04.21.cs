@@ -1,0 +1,562 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class Level04 : MonoBehaviour {
+	
+	//Metoda koja cuva sva imena zivotinja
+	//_______________________________________________________________//
+	public void UzmiImenaZivotinja(){
+		// Every slot from 0 to 179 is filled, so imenaZivotinja must hold at least 180 entries or
+		// this throws IndexOutOfRangeException.
+		imenaZivotinja[0] = "Hooded Butterflyfish";
+		imenaZivotinja[1] = "White-throated Kingfisher";
+		imenaZivotinja[2] = "Common Caribean Sea Star";
+		imenaZivotinja[3] = "Eurasian Hoopoe";
+		imenaZivotinja[4] = "Painted Turtle";
+		imenaZivotinja[5] = "Threadfin Butterflyfish";
+		imenaZivotinja[6] = "Northern Gannet";
+		imenaZivotinja[7] = "Old World Swallowtail";
+		imenaZivotinja[8] = "Eurasian Tree Sparrow";
+		imenaZivotinja[9] = "Tiger Cowrie Seashell";
+		imenaZivotinja[10] = "Rainbow Lorikeet";
+		imenaZivotinja[11] = "Regal Angelfish";
+		imenaZivotinja[12] = "Striped Mud Turtle";
+		imenaZivotinja[13] = "Red-whisked Bulbul";
+		imenaZivotinja[14] = "Menelaus Blue Morpho";
+		imenaZivotinja[15] = "Striped Dolphin";
+		imenaZivotinja[16] = "Blue Sea Star";
+		imenaZivotinja[17] = "Chestnut-headed Bee-eater";
+		imenaZivotinja[18] = "Grey Heron";
+		imenaZivotinja[19] = "Foxface Rabbitfish";
+		imenaZivotinja[20] = "Wood Turtle";
+		imenaZivotinja[21] = "Bluethroat";
+		imenaZivotinja[22] = "Friant's Sea Star";
+		imenaZivotinja[23] = "Teardrop Butterflyfish";
+		imenaZivotinja[24] = "Long-earred Owl";
+		imenaZivotinja[25] = "Scarce Swallowtail";
+		imenaZivotinja[26] = "Coahuilan Box Turtle";
+		imenaZivotinja[27] = "European Robin";
+		imenaZivotinja[28] = "Mammoth African Land Snail";
+		imenaZivotinja[29] = "Pacific Doublesaddle Butterflyfish";
+		imenaZivotinja[30] = "Virginia Rail Bird";
+		imenaZivotinja[31] = "Yellow Canary";
+		imenaZivotinja[32] = "Powderblue Surgeonfish";
+		imenaZivotinja[33] = "Reeves Turtle";
+		imenaZivotinja[34] = "Siberian Rubythroat";
+		imenaZivotinja[35] = "Estuary Grouper";
+		imenaZivotinja[36] = "Blue-eared Kingfisher";
+		imenaZivotinja[37] = "Leopard Grouper";
+		imenaZivotinja[38] = "Ornate Wood Turtle";
+		imenaZivotinja[39] = "Orange-headed Thrush";
+		imenaZivotinja[40] = "Blue Whale";
+		imenaZivotinja[41] = "Indian Sailfin Tang";
+		imenaZivotinja[42] = "Bright Crimson Northern Cardinal";
+		imenaZivotinja[43] = "Cushion Sea Star";
+		imenaZivotinja[44] = "Orange-barred Sulphur";
+		imenaZivotinja[45] = "Mute Swan";
+		imenaZivotinja[46] = "Common Snapping Turtle";
+		imenaZivotinja[47] = "Brown-spotted Sea Star";
+		imenaZivotinja[48] = "Queen Angelfish";
+		imenaZivotinja[49] = "Rosy Starling";
+		imenaZivotinja[50] = "Bluelined Grouper";
+		imenaZivotinja[51] = "European Crested Tit";
+		imenaZivotinja[52] = "Short-eared Owl";
+		imenaZivotinja[53] = "Parrotfish";
+		imenaZivotinja[54] = "Orange-bellied Flowerpecker";
+		imenaZivotinja[55] = "Green-banned Urania";
+		imenaZivotinja[56] = "Mississippi Map Turtle";
+		imenaZivotinja[57] = "Atlantic Auger Seashell";
+		imenaZivotinja[58] = "Bat Sea Star";
+		imenaZivotinja[59] = "Ruddy Kingfisher";
+		imenaZivotinja[60] = "Brambling";
+		imenaZivotinja[61] = "Sixbar Grouper";
+		imenaZivotinja[62] = "Saddled Butterflyfish";
+		imenaZivotinja[63] = "Hawfinch (female)";
+		imenaZivotinja[64] = "Three-spot Angelfish";
+		imenaZivotinja[65] = "Sandhill Crane";
+		imenaZivotinja[66] = "Killer Whale";
+		imenaZivotinja[67] = "French Partridge";
+		imenaZivotinja[68] = "Bicolor Angelfish";
+		imenaZivotinja[69] = "Little Bittern (male)";
+		imenaZivotinja[70] = "Musk Turtle";
+		imenaZivotinja[71] = "Red Knob Sea Star";
+		imenaZivotinja[72] = "Atlantic Puffin";
+		imenaZivotinja[73] = "Common Tiger Butterfly";
+		imenaZivotinja[74] = "Duskytail Grouper";
+		imenaZivotinja[75] = "Snowy-browed Flycatcher";
+		imenaZivotinja[76] = "Eastern Box Turtle";
+		imenaZivotinja[77] = "Cerith Seashell";
+		imenaZivotinja[78] = "Common Myna";
+		imenaZivotinja[79] = "French Angelfish";
+		imenaZivotinja[80] = "Thorny Sea Star";
+		imenaZivotinja[81] = "Red Ear Slider Turtle";
+		imenaZivotinja[82] = "Black-naped Monarch";
+		imenaZivotinja[83] = "Emperor Angelfish";
+		imenaZivotinja[84] = "Yellow Tomtit Bird";
+		imenaZivotinja[85] = "Starry Night Cracker";
+		imenaZivotinja[86] = "Yellow Weaver";
+		imenaZivotinja[87] = "Blue-ringed Angelfish";
+		imenaZivotinja[88] = "Red Canary";
+		imenaZivotinja[89] = "Yellow Bellied Turtle";
+		imenaZivotinja[90] = "Pig-nosed Turtle";
+		imenaZivotinja[91] = "Goldfinch";
+		imenaZivotinja[92] = "Red Admiral";
+		imenaZivotinja[93] = "Blue-and-white Flycatcher";
+		imenaZivotinja[94] = "Greasy Grouper";
+		imenaZivotinja[95] = "Roman Snail";
+		imenaZivotinja[96] = "Whale Shark";
+		imenaZivotinja[97] = "Spiny Sea Star";
+		imenaZivotinja[98] = "Yellow Tang";
+		imenaZivotinja[99] = "Balearica Crane";	
+		imenaZivotinja[100] = "Orange-flanked Bush-Robin";
+		imenaZivotinja[101] = "European Pond Turtle";
+		imenaZivotinja[102] = "Blue Jay";
+		imenaZivotinja[103] = "Latticed Butterflyfish";	
+		imenaZivotinja[104] = "Pearl-bordered Fritillary";
+		imenaZivotinja[105] = "Eyebrowed Thrush";
+		imenaZivotinja[106] = "Angel Wung Seashell";
+		imenaZivotinja[107] = "Pink Belly Sideneck Turtle";
+		imenaZivotinja[108] = "Indian Redfin Butterflyfish";
+		imenaZivotinja[109] = "Keel Billed Toucan";
+		imenaZivotinja[110] = "Indian Sea Star";
+		imenaZivotinja[111] = "White-rumped Shama";
+		imenaZivotinja[112] = "Ornate Box Turtle";
+		imenaZivotinja[113] = "Yellowmask Angelfish";		
+		imenaZivotinja[114] = "Red-faced Liocichla";
+		// This slot is indexed by a named constant rather than a literal; the Russian block uses
+		// the same constant, so both writes still land in one slot.
+		imenaZivotinja[TIME_TEXT_POMERAJ_X] = "Scotch Bonnet Seashell";
+		imenaZivotinja[116] = "Ultramarine Flycatcher";		
+		imenaZivotinja[117] = "Spotty Grouper";
+		imenaZivotinja[118] = "European Peacock";
+		imenaZivotinja[119] = "Silver-eared Mesia";
+		// Same as above: a named constant picks the slot, and the matching Russian line uses it
+		// too, so the Russian name replaces this one.
+		imenaZivotinja[UKUPAN_BROJ_NIVOA] = "Clown Fish";			
+		imenaZivotinja[121] = "Banded Kingfisher";
+		imenaZivotinja[122] = "lack Breasted Leaf Turtle";
+		imenaZivotinja[123] = "Panamic Cushion Sea Star";
+		imenaZivotinja[124] = "Barn Owl";			
+		imenaZivotinja[125] = "Garden Snail";
+		imenaZivotinja[126] = "Black-headed Bulbul";
+		imenaZivotinja[127] = "Long-beaked Coralfish";
+		imenaZivotinja[128] = "Blue Tit";			
+		imenaZivotinja[129] = "Beaded Prickly Winkle Seashell";
+		imenaZivotinja[130] = "Bohemian Waxwing";
+		imenaZivotinja[131] = "West African Sideneck Turtle";
+		imenaZivotinja[132] = "Cloudy Grouper";
+		imenaZivotinja[133] = "Monarch";			
+		imenaZivotinja[134] = "Bullfinch";
+		imenaZivotinja[135] = "Necklace Sea Star";
+		imenaZivotinja[136] = "Mounted Blue Marlin";
+		imenaZivotinja[137] = "Common Kestrel Falcon";			
+		imenaZivotinja[138] = "Foureye Butterflyfish";
+		imenaZivotinja[139] = "Spotted Turtle";
+		imenaZivotinja[140] = "Common Stonechat";	
+		imenaZivotinja[141] = "Chocolate Chip Sea Star";		
+		imenaZivotinja[142] = "Mourning Cloak";
+		imenaZivotinja[143] = "Cormorant";			
+		imenaZivotinja[144] = "Crested Goshawk";
+		imenaZivotinja[145] = "Eastern Snake Necked Turtle";	
+		imenaZivotinja[146] = "Rock Beauty Angelfish";
+		imenaZivotinja[147] = "Common Kingfisher";
+		imenaZivotinja[148] = "Venustus Hap";
+		imenaZivotinja[149] = "Red-headed Trogon";
+		imenaZivotinja[150] = "Black-spotted Sea Star";
+		imenaZivotinja[151] = "Doris Longwing";
+		imenaZivotinja[152] = "Carolina Diamondback Terrapin Turtle";
+		imenaZivotinja[153] = "Dalmatinian Pelican";
+		imenaZivotinja[154] = "Blue-girdled Angelfish";
+		imenaZivotinja[155] = "European Bee-eater";
+		imenaZivotinja[156] = "Ribbed Cantharus Seashell";
+		imenaZivotinja[157] = "Avocet";
+		imenaZivotinja[158] = "Southern Festoon";
+		imenaZivotinja[159] = "Chestnut-bellied Rockthrush";
+		imenaZivotinja[160] = "Pyramid Butterflyfish";
+		imenaZivotinja[161] = "Brahminy Starling";
+		imenaZivotinja[162] = "White Stork";
+		imenaZivotinja[163] = "Horned Sea Star";
+		imenaZivotinja[164] = "Raccoon Butterflyfish";
+		imenaZivotinja[165] = "Red-backed Shrike";
+		imenaZivotinja[166] = "Bog Turtle";
+		imenaZivotinja[167] = "Hill Blue Flycatcher";
+		imenaZivotinja[168] = "Yellow Spotted Jezebel";
+		imenaZivotinja[169] = "Texas Map Turtle";
+		imenaZivotinja[170] = "Bluespine Unicornfish";
+		imenaZivotinja[171] = "Zebra Finch";
+		imenaZivotinja[172] = "Big Headed Turtle";
+		imenaZivotinja[173] = "Durian Redstart";
+		imenaZivotinja[174] = "Zebra Angelfish";
+		imenaZivotinja[175] = "Common Chaffinch (male)";
+		imenaZivotinja[176] = "Beluga Whale";
+		imenaZivotinja[177] = "Chinese Softshell Turtle";
+		imenaZivotinja[178] = "Black-breasted Thrush";
+		imenaZivotinja[179] = "Lined Butterflyfish";
+		
+		
+		// These assignments reuse the indices of the English block above and run after it, so each
+		// Russian name overwrites its English name. Once the method returns, only the Russian
+		// names remain. Moving this block above the English one would leave the English names
+		// showing.
+		imenaZivotinja[0] = "Рыба-бабочка с капюшоном"; 
+		imenaZivotinja[1] = "Красноклювая альциона"; 
+		imenaZivotinja[2] = "Звезда ореастер сетчатый"; 
+		imenaZivotinja[3] = "Удод"; 
+		imenaZivotinja[4] = "Расписная черепаха"; 
+		imenaZivotinja[5] = "Нитевидная рыба-бабочка"; 
+		imenaZivotinja[6] = "Северная олуша"; 
+		imenaZivotinja[7] = "Махаон"; 
+		imenaZivotinja[8] = "Полевой воробей"; 
+		imenaZivotinja[9] = "Тигровая ципрея"; 
+		imenaZivotinja[10] = "Радужный лорикет"; 
+		imenaZivotinja[11] = "Королевская рыба-ангел"; 
+		imenaZivotinja[12] = "Полосатая черепаха"; 
+		imenaZivotinja[13] = "Краснощёкий настоящий бюльбюль"; 
+		imenaZivotinja[14] = "Морфо менелай"; 
+		imenaZivotinja[15] = "Полосатый дельфин";
+		imenaZivotinja[16] = "Линкия";
+		imenaZivotinja[17] = "Буроголовая щурка";
+		imenaZivotinja[18] = "Серая цапля";
+		imenaZivotinja[19] = "Рыба-лисица";
+		imenaZivotinja[20] = "Лесная черепаха";
+		imenaZivotinja[21] = "Варакушка";
+		imenaZivotinja[22] = "Морская звезда Nardoa frianti";
+		imenaZivotinja[23] = "Рыба-бабочка однопятнистая";
+		imenaZivotinja[24] = "Ушастая сова";
+		imenaZivotinja[25] = "Подалирий";
+		imenaZivotinja[26] = "Коауильская коробчатая черепаха";
+		imenaZivotinja[27] = "Зарянка";
+		imenaZivotinja[28] = "Ахатина гигантская";
+		imenaZivotinja[29] = "Рыба-бабочка двупятнистая";
+		imenaZivotinja[30] = "Центральноамериканский пастушок";
+		imenaZivotinja[31] = "Желтобрюхий канареечный вьюрок";
+		imenaZivotinja[32] = "Белогрудый хирург";
+		imenaZivotinja[33] = "Китайская трёхкилевая черепаха";
+		imenaZivotinja[34] = "Соловей-красношейка";
+		imenaZivotinja[35] = "Оранжево-пятнистый групер";
+		imenaZivotinja[36] = "Синеухий зимородок";
+		imenaZivotinja[37] = "Mycteroperca rosacea";
+		imenaZivotinja[38] = "Лесная черепаха";
+		imenaZivotinja[39] = "Оранжевоголовый земляной дрозд ";
+		imenaZivotinja[40] = "Синий кит";
+		imenaZivotinja[41] = "Зебрасома парусная Дежардена";
+		imenaZivotinja[42] = "Красный кардинал";
+		imenaZivotinja[43] = "Морская звезда-подушка";
+		imenaZivotinja[44] = "Фебес Филея";
+		imenaZivotinja[45] = "Лебедь-шипун";
+		imenaZivotinja[46] = "Каймановая черепаха";
+		imenaZivotinja[47] = "Звезда Протореастер шоколадная";
+		imenaZivotinja[48] = "Ангел-королева";
+		imenaZivotinja[49] = "Розовый скворец";
+		imenaZivotinja[50] = "Групер бирюзовополосый";
+		imenaZivotinja[51] = "Хохлатая синица";
+		imenaZivotinja[52] = "Болотная сова";
+		imenaZivotinja[53] = "Рыба-попугай";
+		imenaZivotinja[54] = "Рубиновогорлый цветосос";
+		imenaZivotinja[55] = "Urania leilus";
+		imenaZivotinja[56] = "Миссисипская пилоспинная черепаха";
+		imenaZivotinja[57] = "Terebra dislocata";
+		imenaZivotinja[58] = "Гребешковая патирия";
+		imenaZivotinja[59] = "Пламенная альциона";
+		imenaZivotinja[60] = "Вьюрок";
+		imenaZivotinja[61] = "Пятнистый коралловый групер";
+		imenaZivotinja[62] = "Бабочка седлоспинная";
+		imenaZivotinja[63] = "Обыкновенный дубонос";
+		imenaZivotinja[64] = "Аполемихт трехпятнистый";
+		imenaZivotinja[65] = "Канадский журавль";
+		imenaZivotinja[66] = "Косатка";
+		imenaZivotinja[67] = "Красная куропатка";
+		imenaZivotinja[68] = "Центропиг двухцветный";
+		imenaZivotinja[69] = "Малая выпь";
+		imenaZivotinja[70] = "Обыкновенная мускусная черепаха";
+		imenaZivotinja[71] = "Звезда Протореастер красношипая";
+		imenaZivotinja[72] = "Тупик";
+		imenaZivotinja[73] = "Danaus genutia";
+		imenaZivotinja[74] = "Epinephelus bleekeri";
+		imenaZivotinja[75] = "Снежнобровая мухоловка";
+		imenaZivotinja[76] = "Восточная коробчатая черепаха";
+		imenaZivotinja[77] = "Церитиум";
+		imenaZivotinja[78] = "Обыкновенная майна";
+		imenaZivotinja[79] = "Французский ангел";
+		imenaZivotinja[80] = "Звезда эхинастер";
+		imenaZivotinja[81] = "Красноухая пресноводная черепаха";
+		imenaZivotinja[82] = "Черноголовый монарх";
+		imenaZivotinja[83] = "Императорский ангел";
+		imenaZivotinja[84] = "Синица";
+		imenaZivotinja[85] = "Hamadryas laodamia";
+		imenaZivotinja[86] = "Масковый ткач";
+		imenaZivotinja[87] = "Ангел-анулярис";
+		imenaZivotinja[88] = "Красная канарейка";
+		imenaZivotinja[89] = "Желтобрюхий слайдер";
+		imenaZivotinja[90] = "Двухкоготная черепаха";
+		imenaZivotinja[91] = "Щегол";
+		imenaZivotinja[92] = "Адмирал";
+		imenaZivotinja[93] = "Синяя мухоловка";
+		imenaZivotinja[94] = "Групер-таувина";
+		imenaZivotinja[95] = "Виноградная улитка";
+		imenaZivotinja[96] = "Китовая акула";
+		imenaZivotinja[97] = "Колючая морская звезда";
+		imenaZivotinja[98] = "Жёлтая зебрасома";
+		imenaZivotinja[99] = "Венценосный журавль";
+		imenaZivotinja[100] = "Синехвостка";
+		imenaZivotinja[101] = "Европейская болотная черепаха";
+		imenaZivotinja[102] = "Голубая сойка";
+		imenaZivotinja[103] = "Бабочка Раффла";
+		imenaZivotinja[104] = "Перламутровка эвфросина";
+		imenaZivotinja[105] = "Оливковый дрозд";
+		imenaZivotinja[106] = "Фоладиды";
+		imenaZivotinja[107] = "Краснобрюхая короткошейная черепаха";
+		imenaZivotinja[108] = "Трёхполосая рыба-бабочка";
+		imenaZivotinja[109] = "Радужный тукан";
+		imenaZivotinja[110] = "Индийская морская звезда";
+		imenaZivotinja[111] = "Белопоясничный шама-дрозд";
+		imenaZivotinja[112] = "Черепаха расписная коробчатая";
+		imenaZivotinja[113] = "Жёлтомасковый ангел";
+		imenaZivotinja[114] = "Краснолицая лиоцихла";
+		// Uses the same constant index as the matching English line, so the overwrite stays
+		// paired.
+		imenaZivotinja[TIME_TEXT_POMERAJ_X] = "Semicassis granulata";
+		imenaZivotinja[116] = "Ультрамариновая мухоловка";
+		imenaZivotinja[117] = "Оранжево-пятнистый групер";
+		imenaZivotinja[118] = "Павлиний глаз";
+		imenaZivotinja[119] = "Серебристоухая месия";
+		// Same constant as the matching English line, so this replaces the English name in that
+		// slot.
+		imenaZivotinja[UKUPAN_BROJ_NIVOA] = "Рыба-клоун";
+		imenaZivotinja[121] = "Полосатый зимородок";
+		imenaZivotinja[122] = "Горная черепаха";
+		imenaZivotinja[123] = "Pentaceraster cumingi";
+		imenaZivotinja[124] = "Обыкновенная сипуха";
+		imenaZivotinja[125] = "Садовая улитка";
+		imenaZivotinja[126] = "Черноголовый настоящий бюльбюль";
+		imenaZivotinja[127] = "Длиннорылая рыба-бабочка";
+		imenaZivotinja[128] = "Обыкновенная лазоревка";
+		imenaZivotinja[129] = "Tectarius Coronatus";
+		imenaZivotinja[130] = "Свиристель";
+		imenaZivotinja[131] = "Каштановая складная черепаха";
+		imenaZivotinja[132] = "Облачный групер";
+		imenaZivotinja[133] = "Данаида монарх";
+		imenaZivotinja[134] = "Снегирь";
+		imenaZivotinja[135] = "Фромия элегантная";
+		imenaZivotinja[136] = "Атлантический голубой марлин";
+		imenaZivotinja[137] = "Обыкновенная пустельга";
+		imenaZivotinja[138] = "Четырёхглазая рыба-бабочка";
+		imenaZivotinja[139] = "Пятнистая черепаха";
+		imenaZivotinja[140] = "Черноголовый чекан";
+		imenaZivotinja[141] = "Звезда протореастер шоколадная";
+		imenaZivotinja[142] = "Траурница";
+		imenaZivotinja[143] = "Большой баклан";
+		imenaZivotinja[144] = "Хохлатый ястреб";
+		imenaZivotinja[145] = "Австралийская змеиношеяя черепаха";
+		imenaZivotinja[146] = "Ангел-изабелита трёхцветная";
+		imenaZivotinja[147] = "Обыкновенный зимородок";
+		imenaZivotinja[148] = "Золотой леопард";
+		imenaZivotinja[149] = "Красноголовый азиатский трогон";
+		imenaZivotinja[150] = "Fromia milleporella";
+		imenaZivotinja[151] = "Heliconius doris";
+		imenaZivotinja[152] = "Бугорчатая черепаха";
+		imenaZivotinja[153] = "Кудрявый пеликан";
+		imenaZivotinja[154] = "Оранжевый ангел";
+		imenaZivotinja[155] = "Золотистая щурка";
+		imenaZivotinja[156] = "Hesperisternia multangula";
+		imenaZivotinja[157] = "Шилоклювка";
+		imenaZivotinja[158] = "Поликсена";
+		imenaZivotinja[159] = "Каменный каштановобрюхий дрозд";
+		imenaZivotinja[160] = "Гемитаурихт пирамидальный";
+		imenaZivotinja[161] = "Браминский скворец";
+		imenaZivotinja[162] = "Белый аист";
+		imenaZivotinja[163] = "Звезда протореастер шоколадная";
+		imenaZivotinja[164] = "Рыба-бабочка-енот (Лунула)";
+		imenaZivotinja[165] = "Обыкновенный жулан";
+		imenaZivotinja[166] = "Болотная черепаха Мюленберга";
+		imenaZivotinja[167] = "Горная голубая мухоловка-циорнис";
+		imenaZivotinja[168] = "Delias nysa";
+		imenaZivotinja[169] = "Техасская горбатая черепаха";
+		imenaZivotinja[170] = "Однорогая рыба-носорог";
+		imenaZivotinja[171] = "Зебровая амадина";
+		imenaZivotinja[172] = "Большеголовая черепаха";
+		imenaZivotinja[173] = "Сибирская горихвостка";
+		imenaZivotinja[174] = "Лирохвостая рыба-ангел";
+		imenaZivotinja[175] = "Зяблик";
+		imenaZivotinja[176] = "Белуха";
+		imenaZivotinja[177] = "Дальневосточная черепаха";
+		imenaZivotinja[178] = "Черногрудый дрозд";
+		imenaZivotinja[179] = "Бабочка молочная линейная";
+	}
+	
+	/// <summary>
+	/// Highlights the hovered button and puts the other two back to normal, so at most one of the
+	/// three is highlighted at a time. Element 1 of each mustra array is the highlighted look and
+	/// element 0 the normal look.
+	/// </summary>
+	public bool PrikazZivotinjaMouseOver(GameObject xxx){
+		// Stays false when xxx is none of the three buttons (including null). In that case no
+		// sprite is changed, so the caller has to call PrikazZivotinjaMouseNotOver to clear an
+		// earlier highlight.
+		bool flegNasao=false;
+		
+		// Each branch also resets the other two buttons, because the pointer can move straight
+		// from one button to another without passing a frame where nothing is hovered.
+		if(zivotinjeStrelicaPrevious==xxx){			
+			zivotinjeStrelicaPrevious.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeStrelicaPrevious[1].GetComponent<SpriteRenderer>().sprite;
+			zivotinjeStrelicaNext.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeStrelicaNext[0].GetComponent<SpriteRenderer>().sprite;
+			zivotinjeBack.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeBack[0].GetComponent<SpriteRenderer>().sprite;	
+			flegNasao=true;
+		}
+		
+		if(zivotinjeStrelicaNext==xxx){						
+			zivotinjeStrelicaNext.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeStrelicaNext[1].GetComponent<SpriteRenderer>().sprite;
+			zivotinjeStrelicaPrevious.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeStrelicaPrevious[0].GetComponent<SpriteRenderer>().sprite;
+			zivotinjeBack.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeBack[0].GetComponent<SpriteRenderer>().sprite;
+			flegNasao=true;
+		}
+		
+		if(zivotinjeBack==xxx){
+			zivotinjeBack.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeBack[1].GetComponent<SpriteRenderer>().sprite;					
+			zivotinjeStrelicaPrevious.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeStrelicaPrevious[0].GetComponent<SpriteRenderer>().sprite;
+			zivotinjeStrelicaNext.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeStrelicaNext[0].GetComponent<SpriteRenderer>().sprite;						
+			flegNasao=true;
+		}
+		
+		return flegNasao;		
+	}
+	
+	/// <summary>
+	/// Puts all three buttons back to their normal sprite. Call it when the pointer is over none of
+	/// them.
+	/// </summary>
+	public void PrikazZivotinjaMouseNotOver(){
+		zivotinjeStrelicaPrevious.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeStrelicaPrevious[0].GetComponent<SpriteRenderer>().sprite;
+		zivotinjeStrelicaNext.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeStrelicaNext[0].GetComponent<SpriteRenderer>().sprite;
+		zivotinjeBack.GetComponent<SpriteRenderer>().sprite=mustraZivotinjeBack[0].GetComponent<SpriteRenderer>().sprite;		
+	}
+
+	/// <summary>
+	/// Maps the pressed object to a code: 1 for previous, 2 for next, 3 for back, and -10 when it
+	/// is none of the three.
+	/// </summary>
+	public int PrikazZivotinjaPritisnutoDugme(GameObject xxx){
+		int value=-10;
+		if(zivotinjeStrelicaPrevious==xxx){
+			value=1;
+		}
+		if(zivotinjeStrelicaNext==xxx){
+			value=2;
+		}
+		if(zivotinjeBack==xxx){
+			value=3;
+		}
+		return value;
+	}
+	
+	/// <summary>
+	/// Restart the clock before each fade-in. If it is not reset, the next fade starts already past
+	/// 0.25 s and jumps straight to full opacity.
+	/// </summary>
+	public void MapaSetTimeOfAnimationPrikazZivotinjaToZero() {
+		timeOfAnimationPrikazZivotinja = 0;
+	}
+	
+	/// <summary>
+	/// Sets everything in the album to fully transparent black, which is the starting state for
+	/// PrikazZivotinjaAnimirajFadeInElemenata.
+	/// </summary>
+	public void MapaZatamniPrikazZivotinja() {
+		// Renderer.material gives this renderer its own material instance, so the color change
+		// does not reach other objects that share the material.
+		podlogaZaPrikazZivotinja.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		
+		zivotinjeStrelicaPrevious.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		zivotinjeStrelicaNext.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		zivotinjeBack.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		
+		// Both the album pictures and their silhouettes are cleared. zivotinjeAlbum and
+		// zivotinjeAlbumSilueta must each hold at least UKUPAN_BROJ_SVIH_ZIVOTINJA entries.
+		for (int i=0; i<UKUPAN_BROJ_SVIH_ZIVOTINJA; i++) {
+			zivotinjeAlbum[i].GetComponent<Renderer>().material.color=new Color(0,0,0,0);
+			zivotinjeAlbumSilueta[i].GetComponent<Renderer>().material.color=new Color(0,0,0,0);
+		}
+		
+		// Collects the child Images again on every call, so UI images added under
+		// slikaZaIspisImenaZivotinja since the last call are included.
+		images = slikaZaIspisImenaZivotinja.GetComponentsInChildren <Image>();
+		foreach(Image slikuSpejanje in images){
+			slikuSpejanje.color=new Color(0,0,0,0);
+		}		
+		
+		// There are 12 name labels. They keep their grey of 0.3 and only the alpha goes to 0, so
+		// the text fades in without a color shift.
+		for(int p=0; p<12; p++){
+			float r=0.3f;
+			float g=0.3f;
+			float b=0.3f;
+			float a=0;
+			ispisImenaZivotinja[p].color=new Color(r,g,b,a);
+		}
+	}
+	
+	/// <summary>
+	/// Call this once per frame. The fade lasts 0.25 s, and the method returns true once that time
+	/// has passed, which tells the caller to stop calling it.
+	/// </summary>
+	public bool PrikazZivotinjaAnimirajFadeInElemenata(){
+		bool vratiFleg=false;
+		timeOfAnimationPrikazZivotinja += Time.deltaTime;			
+					
+		// The value rises linearly from 0 to 1 over 0.25 s and is clamped at 1. For example, after
+		// 0.1 s it is 0.1 / 0.25 = 0.4, so the color is 0.4 grey at 0.4 alpha.
+		float silueta = 1 * (timeOfAnimationPrikazZivotinja / 0.25f);
+		if (silueta > 1) {
+			silueta = 1;
+		}
+		float opacity=silueta;
+		// This is the complement of silueta and is clamped at 0. After 0.1 s it is 1 - 0.4 = 0.6.
+		// It is passed to the main screen so that screen darkens while the album appears.
+		float zatamnjenost = 1 - 1 * (timeOfAnimationPrikazZivotinja / 0.25f);
+		if (zatamnjenost < 0) {
+			zatamnjenost = 0;
+		}
+		float fade=zatamnjenost;
+		
+		// The comparison is strictly greater than, so a frame that lands exactly on 0.25 s still
+		// returns false. Completion is reported one frame later, with all values already at their
+		// final levels.
+		if (timeOfAnimationPrikazZivotinja > 0.25f) {
+			vratiFleg=true;			
+		}			
+		
+		// The same value drives RGB and alpha, so elements brighten from black and become opaque
+		// at the same rate.
+		podlogaZaPrikazZivotinja.GetComponent<Renderer> ().material.color = new Color (silueta, silueta, silueta, opacity);			
+		
+		zivotinjeStrelicaPrevious.GetComponent<Renderer> ().material.color = new Color (silueta, silueta, silueta, opacity);
+		zivotinjeStrelicaNext.GetComponent<Renderer> ().material.color = new Color (silueta, silueta, silueta, opacity);
+		zivotinjeBack.GetComponent<Renderer> ().material.color = new Color (silueta, silueta, silueta, opacity);
+		
+		for (int i=0; i<UKUPAN_BROJ_SVIH_ZIVOTINJA; i++) {
+			zivotinjeAlbum[i].GetComponent<Renderer>().material.color=new Color(silueta,silueta,silueta,opacity);
+			zivotinjeAlbumSilueta[i].GetComponent<Renderer>().material.color=new Color(silueta,silueta,silueta,opacity);
+		}
+		
+		images = slikaZaIspisImenaZivotinja.GetComponentsInChildren <Image>();
+		foreach(Image slikuSpejanje in images){
+			slikuSpejanje.color=new Color(silueta,silueta,silueta,opacity);
+		}		
+		
+		// Only alpha follows the fade here. RGB stays at 0.3 to match the grey set in
+		// MapaZatamniPrikazZivotinja.
+		for(int p=0; p<12; p++){
+			float r=0.3f;
+			float g=0.3f;
+			float b=0.3f;
+			float a=opacity;
+			ispisImenaZivotinja[p].color=new Color(r,g,b,a);
+		}
+		
+		// Runs on every frame of the fade, including the last one, so the main screen also reaches
+		// its final darkness of 0.
+		ZatamniStaTrebaUGlavnomEkranu(fade,zatamnjenost);		
+		
+		return vratiFleg;
+	}
+}
