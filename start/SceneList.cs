@@ -1,0 +1,44 @@
+using System;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+/// <summary>The build's scene list (shared/scenes.md): which scripts each scene's objects carry.</summary>
+public static class SceneList
+{
+    public static void Register()
+    {
+        Player.Scenes.Clear();
+        Player.Scenes[0] = () => Player.Root("Loading", typeof(Loading));
+        Player.Scenes[1] = Menu;
+    }
+
+    /// <summary>The menu and map; the SoundManager on its own object with its two AudioSources.</summary>
+    static void Menu()
+    {
+        Player.Root("SoundManager", go =>
+        {
+            var sound = go.GetComponent<SoundManager>();
+            sound.efxSource = go.AddComponent<AudioSource>();
+            sound.musicSource = go.AddComponent<AudioSource>();
+        }, typeof(SoundManager));
+        Player.Root("GameManager", go =>
+        {
+            // The scene puts each UI script on the object of the field that it serves.
+            var menu = go.GetComponent<MenuScript>();
+            menu.unosImena = Player.Add<UnityEngine.UI.InputField>("unosImena");
+            menu.poljeZaUnos = menu.unosImena.gameObject.AddComponent<PoljeZaUnos>();
+            menu.musicVolumeSlider = Player.Add<UnityEngine.UI.Slider>("musicVolumeSlider");
+            menu.sliderMusicVolumeScript = menu.musicVolumeSlider.gameObject.AddComponent<SliderMusicVolimeScript>();
+            menu.sFXVolumeSlider = Player.Add<UnityEngine.UI.Slider>("sFXVolumeSlider");
+            menu.sliderSFXVolumeScript = menu.sFXVolumeSlider.gameObject.AddComponent<SliderSFXScript>();
+            menu.muteToggle = Player.Add<UnityEngine.UI.Toggle>("muteToggle");
+            menu.muteScript = menu.muteToggle.gameObject.AddComponent<MuteScript>();
+            menu.fullscreenToggle = Player.Add<UnityEngine.UI.Toggle>("fullscreenToggle");
+            menu.fullscreenScript = menu.fullscreenToggle.gameObject.AddComponent<FullscreenScript>();
+        }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
+    }
+
+    /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
+    static void Stage(int index, Type manager, Type level) =>
+        Player.Scenes[index] = () => Player.Root(level.Name, manager, level, typeof(AdjustScreen));
+}
