@@ -10,6 +10,27 @@ public static class SceneList
         Player.Scenes.Clear();
         Player.Scenes[0] = () => Player.Root("Loading", typeof(Loading));
         Player.Scenes[1] = Menu;
+
+        // Levels 01 to 05 (issue 5)
+
+
+        // Levels 06 to 10 (issue 6)
+
+
+        // Levels 11 to 15 (issue 7)
+
+
+        // Levels 16 to 20 (issue 8)
+
+
+        // MiniGame01, 03, 04, 14 and 24 (issue 9)
+
+
+        // MiniGame05 and MiniGame06 (issue 10)
+
+
+        // MiniGame02 (issue 11)
+
     }
 
     /// <summary>The menu and map; the SoundManager on its own object with its two AudioSources.</summary>
