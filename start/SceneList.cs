@@ -30,6 +30,13 @@ public static class SceneList
 
 
         // MiniGame02 (issue 11)
+        Player.Scenes[3] = () => Player.Root("MiniGame02", go =>
+        {
+            // The scene puts the toggle's script on the timed/relaxed toggle it listens to.
+            var miniGame = go.GetComponent<MiniGame02>();
+            miniGame.levelTimedRelaxedModeToggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+            miniGame.levelTimedRelaxedModeScript = miniGame.levelTimedRelaxedModeToggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>();
+        }, typeof(MiniGame02ManagerScript), typeof(MiniGame02), typeof(AdjustScreen));
 
     }
 
