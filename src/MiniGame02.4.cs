@@ -61,9 +61,6 @@ public partial class MiniGame02 : MonoBehaviour {
 			d.dugmad [i].GetComponent<SpriteRenderer> ().sprite = d.mustreDugmadi [i] [iznad ? 1 : 0].GetComponent<SpriteRenderer> ().sprite;
 			jeLiMisNaElementu = jeLiMisNaElementu || iznad;
 		}
-		if (!jeLiMisNaElementu) {
-			MisNijeIznadDugmeta (d);
-		}
 		return jeLiMisNaElementu;
 	}
 

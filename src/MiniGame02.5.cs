@@ -112,8 +112,7 @@ public partial class MiniGame02 : MonoBehaviour {
 	/// The timed/relaxed toggle's pictures fade with the dialog.
 	/// </summary>
 	void ObojiTimedRelaxedMode (float v) {
-		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image> ();
-		foreach (Image i in images) {
+		foreach (Image i in slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image> ()) {
 			i.color = new Color (v, v, v, v);
 		}
 	}

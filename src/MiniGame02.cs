@@ -18,7 +18,6 @@ public partial class MiniGame02 : MonoBehaviour {
 	public Text textLevelCompletedTextPoints;
 	public GameObject slikaZaMenijeULevelu;
 	public Text[] textUMeniju = new Text[UKUPAN_BROJ_REDOVA_U_MENIJU];
-	public Image[] images;
 
 	public int brojLevela = 2;
 	public int redniBrojMiniGame;
