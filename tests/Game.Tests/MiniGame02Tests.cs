@@ -136,12 +136,14 @@ public class MiniGame02Tests
         Assert.Equal('0', game.PlayerFile(1)[37]);
     }
 
+    /// <summary>The highest stage reached moves up to the skipped one, never down.</summary>
     [Theory]
-    [InlineData(2)]
-    [InlineData(110)]
-    public void Skip_No_resumes_and_Yes_saves_the_stage_passed(int stage)
+    [InlineData(2, 0, 2)]
+    [InlineData(110, 0, 110)]
+    [InlineData(14, 50, 50)]
+    public void Skip_No_resumes_and_Yes_saves_the_stage_passed(int stage, int highest, int highestAfter)
     {
-        using var game = Start(stage);
+        using var game = Start(stage, file: f => highest.ToString("000").CopyTo(0, f, 20, 3));
         WaitState(game, 10);
         Press(game, "mustraSkip[0]", 210);
         Assert.True(game.Shows("Пропустить игру"));
@@ -151,7 +153,7 @@ public class MiniGame02Tests
         game.WaitFor(() => Player.CurrentScene == 1, 5, "the map");
         Assert.Equal(95005, GameManager.stanjeIgreGameManager);
         var file = game.PlayerFile(1);
-        Assert.Equal(stage.ToString("000"), file.Substring(20, 3));
+        Assert.Equal(highestAfter.ToString("000"), file.Substring(20, 3));
         Assert.Equal("000", file.Substring(23, 3));
         Assert.Equal(stage.ToString("000"), file.Substring(41, 3));
     }
