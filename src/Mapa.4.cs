@@ -622,7 +622,7 @@ public partial class Mapa : MonoBehaviour {
 			}
 			else
 			{
-				currentPlayerIzabraniLevel = currentPlayerPoslednjiSnimljeniLevel;	
+				currentPlayerIzabraniLevel = currentPlayerPoslednjiSnimljeniLevel - 1;	
 			}
 		
 			if(currentPlayerIzabraniLevel < 0)  
