@@ -45,6 +45,21 @@ static class MenuRun
 
     public static bool Shown(GameRun game, string prefix) => game.Objects(prefix).Count > 0;
 
+    /// <summary>The exit question: No goes back to the given state, then Yes ends the program.</summary>
+    public static void ExitNoThenYes(GameRun game, string exit, int question, int back)
+    {
+        Click(game, exit);
+        State(game, question);
+        Assert.True(game.Shows("Уверены, что хотите выйти из игры?"));
+        Click(game, "mustraPodMeniExitNo");
+        State(game, back);
+        Assert.False(Player.QuitRequested);
+        Click(game, exit);
+        State(game, question);
+        Click(game, "mustraPodMeniExitYes");
+        Assert.True(Player.QuitRequested);
+    }
+
     public static string Text(GameRun game, string name) => game.Object(name).GetComponent<UnityEngine.UI.Text>().text;
 }
 
@@ -169,16 +184,7 @@ public class MenuTests
     public void Exit_asks_No_returns_to_the_menu_and_Yes_ends_the_program()
     {
         using var game = MenuRun.AtMenu(MenuRun.File("Ana", true));
-        MenuRun.Click(game, "mustraGlavniMeniExit");
-        MenuRun.State(game, 910);
-        Assert.True(game.Shows("Уверены, что хотите выйти из игры?"));
-        MenuRun.Click(game, "mustraPodMeniExitNo");
-        MenuRun.State(game, 1);
-        Assert.False(Player.QuitRequested);
-        MenuRun.Click(game, "mustraGlavniMeniExit");
-        MenuRun.State(game, 910);
-        MenuRun.Click(game, "mustraPodMeniExitYes");
-        Assert.True(Player.QuitRequested);
+        MenuRun.ExitNoThenYes(game, "mustraGlavniMeniExit", 910, 1);
     }
 
     // ---------- the rules the jobs rest on ----------
