@@ -2,50 +2,18 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
 
-public class MiniGame05 : MonoBehaviour
+public partial class MiniGame05 : MonoBehaviour
 {
 
-    /// <summary>
-    /// This is overwritten with Application.persistentDataPath on every file access.
-    /// </summary>
-    public static string docpath;
-    public Text textScore;
-    public Text textLevelCompletedPoints;
-    public GameObject slikaZaMenijeULevelu;
     //**************************************
-    private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
     //*************************************
-    public string stringZaLokalizacijuHiljada;
-    /// <summary>
-    /// The caller sets this before calling UpisiUFilePromenuModaTimedRelaxedMode, which reads it.
-    /// </summary>
-    public int currentPlayerTimedRelaxedMode; //mora da bude javna promenljiva zato sto se na nju poziva manager koji prakticno koristi ovu klasu
-    private const int MAX_BROJ_ZVEZDICA_PO_POENU = 100;
     //***********stranica skipa 
-    private const float SKIP_MENI_NASLOV_KOORDINATA_Y = 220.0f;
-    private const float SKIP_MENI_PRVI_RED_KOORDINATA_Y = 130.0f;
-    private const float SKIP_MENI_DRUGI_RED_KOORDINATA_Y = 70.0f;
-    private float timeOfAnimationSkip;
     //***********stranica skipa zavrsetak
-    private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
     //****kreiranje stranice skip, levo dugme je Skip, desno je Resume. mustraSkipSkip i mustraSkipResume su mustre za dugme Skip i dugme Resume
-    public GameObject[] mustraSkipSkip;
-    public GameObject[] mustraSkipResume;
-    private GameObject skipPozadina;
-    private GameObject skipSkip;
-    private GameObject skipResume;
     //***********
     //*************izgled objasnjenje prvi nivo
-    private const float OBJASNJENJE_PRVI_NIVO_PRVI_RED_KOORDINATA_Y = 80.0f;
-    private const float OBJASNJENJE_PRVI_NIVO_TRECI_RED_KOORDINATA_Y = -40.0f;
-    private float timeOfAnimationObjasnjenjePrviNivo;
-    public GameObject[] mustraObjasnjenjePrviNivoOK;
-    private GameObject objasnjenjePrviNivoPozadina;
-    private GameObject objasnjenjePrviNivoOK;
     //*************izgled objasnjenje prvi nivo zavrsetak
-    public Text[] textUMeniju;
 
-    private int activePlayerIndex;
 
 
 

@@ -27,7 +27,16 @@ public static class SceneList
 
 
         // MiniGame05 and MiniGame06 (issue 10)
-
+        Player.Scenes[11] = () => Player.Root("MiniGame05", go =>
+        {
+            var game = go.GetComponent<MiniGame05>();
+            (game.levelTimedRelaxedModeToggle, game.levelTimedRelaxedModeScript) = RelaxedModeToggle();
+        }, typeof(MiniGame05ManagerScript), typeof(MiniGame05), typeof(AdjustScreen));
+        Player.Scenes[13] = () => Player.Root("MiniGame06", go =>
+        {
+            var game = go.GetComponent<MiniGame06>();
+            (game.levelTimedRelaxedModeToggle, game.levelTimedRelaxedModeScript) = RelaxedModeToggle();
+        }, typeof(MiniGame06ManagerScript), typeof(MiniGame06), typeof(AdjustScreen));
 
         // MiniGame02 (issue 11)
 
@@ -57,6 +66,13 @@ public static class SceneList
             menu.fullscreenToggle = Player.Add<UnityEngine.UI.Toggle>("fullscreenToggle");
             menu.fullscreenScript = menu.fullscreenToggle.gameObject.AddComponent<FullscreenScript>();
         }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
+    }
+
+    /// <summary>The relaxed-mode Toggle of a minigame, with the script that the scene puts on its object.</summary>
+    static (UnityEngine.UI.Toggle, LevelTimedRelaxedModeScript) RelaxedModeToggle()
+    {
+        var toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+        return (toggle, toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
     }
 
     /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
