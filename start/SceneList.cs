@@ -36,6 +36,7 @@ public static class SceneList
         {
             var game = go.GetComponent<MiniGame06>();
             (game.levelTimedRelaxedModeToggle, game.levelTimedRelaxedModeScript) = RelaxedModeToggle();
+            game.mustraMiniGameElementi = new GameObject[28 * 10]; // the 28 tiles of each of its 10 pictures
         }, typeof(MiniGame06ManagerScript), typeof(MiniGame06), typeof(AdjustScreen));
 
         // MiniGame02 (issue 11)

@@ -39,6 +39,14 @@ public class MiniGame05And06Tests
         /// <summary>Clicks the clone of the named prefab (its position read from its transform).</summary>
         public void Press(string prefab) => Run.Click(Run.Object(prefab + "(Clone)"));
 
+        /// <summary>Leave (id 109), answered with the given button of its confirmation.</summary>
+        public void Leave(string answer)
+        {
+            Press("mustraBackToMainMenu[0]");
+            WaitState(902);
+            Press(answer);
+        }
+
         /// <summary>Past the first-time explanation (its OK), into play.</summary>
         public MiniGame IntoPlay()
         {
@@ -138,9 +146,7 @@ public class MiniGame05And06Tests
     /// warning comes under 41 s, and its OK leads to the relaxed-mode offer.</summary>
     static void ContinuedWith45SecondsLeftToTheWarning(MiniGame game)
     {
-        game.Press("mustraBackToMainMenu[0]");
-        game.WaitState(902);
-        game.Press("mustraLeaveCurrentLevelYes[0]");
+        game.Leave("mustraLeaveCurrentLevelYes[0]");
         game.Run.WaitFor(() => Player.CurrentScene == 1, 5, "the menu");
         string file = game.Run.PlayerFile(1);
         File.WriteAllText(Path.Combine(game.Run.Folder, "Player1.text"), file.Substring(0, 33) + "0045" + file.Substring(37));
@@ -230,14 +236,10 @@ public class MiniGame05And06Tests
         using var run = NewRun();
         var game = new MiniGame(run, scene, stage).Enter().IntoPlay();
         game.PlayStep();
-        game.Press("mustraBackToMainMenu[0]");
-        game.WaitState(902);
-        game.Press("mustraLeaveCurrentLevelNo[0]");
+        game.Leave("mustraLeaveCurrentLevelNo[0]");
         game.WaitState(10);
         var state = scene == 11 ? game.Get<int[]>("elementJeVidljiv").ToArray() : game.Get<int[]>("rotacijaElementa").ToArray();
-        game.Press("mustraBackToMainMenu[0]");
-        game.WaitState(902);
-        game.Press("mustraLeaveCurrentLevelYes[0]");
+        game.Leave("mustraLeaveCurrentLevelYes[0]");
         run.WaitFor(() => Player.CurrentScene == 1, 5, "the menu");
         Assert.Equal(1, GameManager.stanjeIgreGameManager);
         Assert.Equal(Digits(stage), run.PlayerFile(1).Substring(23, 3));
@@ -264,5 +266,49 @@ public class MiniGame05And06Tests
         game.Enter();
         run.Wait(1);
         Assert.Equal(game.Base + 10, game.State);
+    }
+
+    [Fact]
+    public void The_last_stages_load_their_own_pile_and_picture()
+    {
+        using var run = NewRun();
+        new MiniGame(run, 11, 118).Enter().WaitState(992);
+        Assert.True(run.Shows("0 / 96"));
+        var game = new MiniGame(run, 13, 120).Enter();
+        game.WaitState(992);
+        var picture = game.Get<GameObject[]>("mustraMiniGameElementi");
+        Assert.Same(picture[28 * 9].GetComponent<SpriteRenderer>().sprite, game.Get<GameObject[]>("miniGameElementi")[0].GetComponent<SpriteRenderer>().sprite);
+    }
+
+    [Fact]
+    public void A_press_on_overlapping_items_picks_the_topmost_which_drags_and_an_unlike_second_is_not_removed()
+    {
+        using var run = NewRun();
+        var game = new MiniGame(run, 11, 10).Enter().IntoPlay();
+        var items = game.Get<GameObject[]>("miniGameElementi");
+        int[] kind = game.Get<int[]>("indexElementa"), layer = game.Get<int[]>("sortingOrderElementa");
+        Vector3 At(int i) => items[i].transform.localPosition;
+        bool Holds(int i, Vector2 p) => Math.Abs(p.x - At(i).x) <= 50 && Math.Abs(p.y - At(i).y) <= 50;
+        // A point under exactly two items of different kinds.
+        var (low, high, point) = (from a in Enumerable.Range(0, 48) from b in Enumerable.Range(0, 48)
+                                  where layer[b] > layer[a] && kind[a] != kind[b]
+                                  let p = new Vector2((At(a).x + At(b).x) / 2, (At(a).y + At(b).y) / 2)
+                                  where Holds(a, p) && Holds(b, p) && Enumerable.Range(0, 48).Count(j => Holds(j, p)) == 2
+                                  select (a, b, p)).First();
+        Vector3 lowAt = At(low), highAt = At(high);
+        Player.Down(point.x, point.y);
+        Player.Move(point.x + 30, point.y - 20);
+        Player.Up(point.x + 30, point.y - 20);
+        Assert.Equal(high, game.Get<int>("indexPrvogAktivnogElementa"));
+        Assert.Equal((lowAt.x, lowAt.y), (At(low).x, At(low).y));
+        Assert.Equal((highAt.x + 30, highAt.y - 20), (At(high).x, At(high).y));
+        // The lower one, pressed where no other higher item lies, is of another kind: nothing is removed, it becomes the picked one.
+        var free = (from dx in Enumerable.Range(-4, 9) from dy in Enumerable.Range(-4, 9)
+                    let p = new Vector2(At(low).x + 10 * dx, At(low).y + 10 * dy)
+                    where !Enumerable.Range(0, 48).Any(j => j != low && j != high && layer[j] > layer[low] && Holds(j, p))
+                    select p).First();
+        run.Click(free.x, free.y);
+        Assert.Equal(48, game.Get<int[]>("elementJeVidljiv").Count(v => v == 1));
+        Assert.Equal(low, game.Get<int>("indexPrvogAktivnogElementa"));
     }
 }
