@@ -197,7 +197,6 @@ public partial class MiniGame05 : MonoBehaviour {
 		slikaZaLevelTimedRelaxedMode.SetActive(false);
 		objasnjenjePrviNivoPozadina.SetActive(false);
 		objasnjenjePrviNivoOK.SetActive(false);
-		slikaZaMenijeULevelu.SetActive(false);
 		zvezdica1Velika.SetActive(false);
 		zvezdica1VelikaGhost.SetActive(false);
 		for (int i=0; i<MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {

@@ -3,6 +3,9 @@ using UnityEngine.UI;
 
 public partial class MiniGame05 : MonoBehaviour {
 	
+	/// <summary>
+	/// This is overwritten with Application.persistentDataPath on every file access.
+	/// </summary>
 	public static string docpath;
 	public GameObject slikaZaOstaleTextoveULevelu;
 	public Text textScore;
@@ -70,7 +73,10 @@ public partial class MiniGame05 : MonoBehaviour {
 	public int currentPlayerBrojPoena = 0;
 	public int currentPlayerPreostaloVreme = 0;
     private float currentPlayerFloatPreostaloVreme = 0F;
-	public int currentPlayerTimedRelaxedMode;
+	/// <summary>
+	/// The caller sets this before calling UpisiUFilePromenuModaTimedRelaxedMode, which reads it.
+	/// </summary>
+	public int currentPlayerTimedRelaxedMode; //mora da bude javna promenljiva zato sto se na nju poziva manager koji prakticno koristi ovu klasu
 	// KONSTANTE ZA MINI GAME ANIMACIJE
 	
 	private const float TOTAL_TIME_OF_ANIMATION = (0.25f);
