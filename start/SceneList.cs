@@ -27,16 +27,11 @@ public static class SceneList
 
 
         // MiniGame05 and MiniGame06 (issue 10)
-
+        Stage(11, typeof(MiniGame05ManagerScript), typeof(MiniGame05));
+        Stage(13, typeof(MiniGame06ManagerScript), typeof(MiniGame06));
 
         // MiniGame02 (issue 11)
-        Player.Scenes[3] = () => Player.Root("MiniGame02", go =>
-        {
-            // The scene puts the toggle's script on the timed/relaxed toggle it listens to.
-            var miniGame = go.GetComponent<MiniGame02>();
-            miniGame.levelTimedRelaxedModeToggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
-            miniGame.levelTimedRelaxedModeScript = miniGame.levelTimedRelaxedModeToggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>();
-        }, typeof(MiniGame02ManagerScript), typeof(MiniGame02), typeof(AdjustScreen));
+        Stage(3, typeof(MiniGame02ManagerScript), typeof(MiniGame02));
 
     }
 
@@ -66,7 +61,16 @@ public static class SceneList
         }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
     }
 
-    /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
+    /// <summary>
+    /// A level or minigame scene: its manager, its level script and AdjustScreen on one root object. The scene puts
+    /// the timed/relaxed toggle's script on the toggle that the level script holds.
+    /// </summary>
     static void Stage(int index, Type manager, Type level) =>
-        Player.Scenes[index] = () => Player.Root(level.Name, manager, level, typeof(AdjustScreen));
+        Player.Scenes[index] = () => Player.Root(level.Name, go =>
+        {
+            var script = Array.Find(go.GetComponentsInChildren<MonoBehaviour>(), level.IsInstanceOfType);
+            var toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+            level.GetField("levelTimedRelaxedModeToggle").SetValue(script, toggle);
+            level.GetField("levelTimedRelaxedModeScript").SetValue(script, toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
+        }, manager, level, typeof(AdjustScreen));
 }

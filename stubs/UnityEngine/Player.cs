@@ -12,7 +12,7 @@ namespace UnityEngine.StandIn
     public static class Player
     {
         /// <summary>Length of an array field that the code leaves to the inspector: above every index the code uses.</summary>
-        public const int InspectorArrayLength = 256;
+        public const int InspectorArrayLength = 300;
 
         /// <summary>The scene list: index to the code that builds the scene.</summary>
         public static readonly Dictionary<int, Action> Scenes = new Dictionary<int, Action>();
