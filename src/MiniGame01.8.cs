@@ -3,86 +3,51 @@ using System;
 using System.IO;
 using UnityEngine.UI;
 
-public class MiniGame01 : MonoBehaviour {
+public partial class MiniGame01 : MonoBehaviour {
 
 	//================================ Sluzi za Unosenje Rezultata ================================= //
-	public static string docpath;
  	//================================ 5 Sekundi pre Pocetka Igranja Igre ================================= //
-	public Text textScore;
  	//================================ Level Completed ================================= //
-	public Text textLevelCompletedPoints;
 	//=============================== pozadina za menije koji se prikazuju u igrici =================//
-	public GameObject slikaZaMenijeULevelu;
 	//================================ promene svetlosti (Fade in Fade Out) =========================//
-	public Image[] images;
 
 	//=============================== Za Lokalizaciju ===============================================//
-	public string stringZaLokalizacijuHiljada;
 
 	//================================ Za playerov Timed Relaxed Mode =============================== //
-	public int currentPlayerTimedRelaxedMode;
 
 	//===================================== RelaxedMode =============================================//
-	private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290f;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 557;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_Y = -80;
 
 	//===================================== Skip ====================================================//
-	private const float SKIP_MENI_NASLOV_KOORDINATA_Y = 220f;
-	private const float SKIP_MENI_PRVI_RED_KOORDINATA_Y = 130f;
-	private const float SKIP_MENI_DRUGI_RED_KOORDINATA_Y = 70f;
 
 	//=========================== Za Animaciju Skip Menija =========================================//
 	// vreme koje je proteklo od pojavljivanja skipMeni-a
-	float timeOfAnimationSkip;
 
 	//================================ Za Pocetnu Animaciju level Completed-a ======================//
 	// max je 999 -> prikazuje se zvezdicama
-	private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
 
 	//============================================ Za Skipovanje ==================================================//
-	public GameObject[] mustraSkipSkip;
-	public GameObject[] mustraSkipResume;
 
 	// skip i resume display-uju se u slucajevima (RELAXED MODE OFF), (ESTI PEGASA) i (TIMES UP -> RELAXED MODE ON => LEVEL LOVERS)
 
 	// relaxed mode
-	private GameObject relaxedModePozadina;
-	private GameObject relaxedModeOK;
 
 	// skip, resume
-	private GameObject skipPozadina;
-	private GameObject skipSkip;
-	private GameObject skipResume;
 
 	//================================== Za Level Timed Relaxed Mode =================================//
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
 
 	//============================== Za Objasnjenje Prvog Nivoa ======================================//
-	private const float OBJASNJENJE_PRVI_NIVO_NASLOV_KOORDINATA_Y = 340f;
-	private const float OBJASNJENJE_PRVI_NIVO_TRECI_RED_KOORDINATA_Y = -60;
-	private const float OBJASNJENJE_PRVI_NIVO_PETI_RED_KOORDINATA_Y = -180f;
 
 	//=========================== Za Animaciju Objasnjenja Prvog Nivoa ===============================//
 	// vreme proteklo od pojavljivanja mini poruke
-	float timeOfAnimationObjasnjenjePrviNivo;
 
 	//============================================ Objasnjenje Prvog Nivoa ========================================//
 
 	// mustre za OK dugme objasnjenja prvog nivoa
-	public GameObject[] mustraObjasnjenjePrviNivoOK;
 
 	// objasnjenje prvog nivoa
-	private GameObject objasnjenjePrviNivoPozadina;
-	private GameObject objasnjenjePrviNivoSlicica;
-	private GameObject objasnjenjePrviNivoOK;
 	// Text
-	public Text[] textUMeniju;
 
 	// za naknadnu proveru da li je objasnjen prvi nivo potrebno je da se upise u file da je objasnjen prvi nivo
-	private int activePlayerIndex;
 
 	//=======================================================================================================//
 	//======================================= Tolgic parts ==================================================//

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class MiniGame03 : MonoBehaviour {
 
+	// vrste power elemenata: 6 brise red, 7 brise red i kolonu
+	enum ENUM_VRSTA_ELEMENTA { DRVENI_BOMBE = 6, DRVENI_SUPER_BOMBA = 7 }
+
 	/// <summary>
 	/// Each tile owns five burst pieces, in slots 5*index through 5*index+4. The guard on
 	/// podlogaPostoji means a tile that has already broken cannot restart its burst.

@@ -7,22 +7,16 @@ using UnityEngine.UI;
 /// the first-level tutorial. All three share the textUMeniju rows and slikaZaMenijeULevelu, so only
 /// one menu should be active at a time.
 /// </summary>
-public class MiniGame04 : MonoBehaviour{
+public partial class MiniGame04 : MonoBehaviour{
 
-	public static string docpath;
 
-	public Text textScore;
-	public Text textLevelCompletedPoints;
 
-	public GameObject slikaZaMenijeULevelu;
 
-	public Image[] images;
 
 	/// <summary>
 	/// Every menu loop walks exactly this many rows, so textUMeniju and each string array passed to
 	/// the Aktiviraj methods must hold at least 10 entries, or indexing throws.
 	/// </summary>
-	private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
 
 	/* ***** */
@@ -30,23 +24,17 @@ public class MiniGame04 : MonoBehaviour{
 	/* ***** */
 
 	// Lokalizacija za hiljade u uslovu da li je score > 1000
-	public string stringZaLokalizacijuHiljada;
 
 	/// <summary>
 	/// Holds 1 for the toggle being on and 0 for off. This is the digit written at offset 37 of the
 	/// player file.
 	/// </summary>
-	public int currentPlayerTimedRelaxedMode;
 
 
 	// AktivirajRelaxedMode -> setovanje koordinata
-	private const float RELAXED_MODE_NASLOV_KOORDINATA_Y= 290.0f;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 557.0f;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_Y = -80.0f;
 
 
 	// LevelFadeInRelaxedMode i LevelFadeOutRelaxedMode
-	private float timeOfAnimationRelaxedMode;
 
 
 
@@ -55,29 +43,17 @@ public class MiniGame04 : MonoBehaviour{
 	/* ***** */
 
 	// Koordinate za rad sa animacijom
-	private const float SKIP_MENI_NASLOV_KOORDINATA_Y = 220.0f;
 	// Ostale stavke u meniju iste koordinate,samo po y osi su razlicite
-	private const float SKIP_MENI_PRVI_RED_KOORDINATA_Y = 130.0f;
-	private const float SKIP_MENI_DRUGI_RED_KOORDINATA_Y = 70.0f;
 
 
 	// LevelFadeInSkip i LevelFadeOutSkip
-	private float timeOfAnimationSkip;
 
 
 	// Maksimalan broj zvezdica u text-u LevelCompleted
-	private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
 
 
-	public GameObject[] mustraSkipSkip;
-	public GameObject[] mustraSkipResume;
 
-	private GameObject relaxedModePozadina;
-	private GameObject relaxedModeOK;
 
-	private GameObject skipPozadina;
-	private GameObject skipSkip;
-	private GameObject skipResume;
 
 
 
@@ -85,9 +61,6 @@ public class MiniGame04 : MonoBehaviour{
 	/* Toggle Timed/Relaxed */
 	/* ********** */
 
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
 
 
 
@@ -96,32 +69,22 @@ public class MiniGame04 : MonoBehaviour{
 	/* *********** */
 
 	// Koordinate za rad sa animacijom
-	private const float OBJASNJENJE_PRVI_NIVO_NASLOV_KOORDINATA_Y = 370.0f;
 	// Ostale koordinate po y osi
-	private const float OBJASNJENJE_PRVI_NIVO_CETVRTI_RED_KOORDINATA_Y = -110.0f;
-	private const float OBJASNJENJE_PRVI_NIVO_SESTI_RED_KOORDINATA_Y = -230.0f;
 
 
 	// LevelFadeInObjasnjenjePrviNivo i LevelFadeOutObjasnjenjePrviNivo
-	private float timeOfAnimationObjasnjenjePrviNivo;
 
 
-	public GameObject[] mustraObjasnjenjePrviNivoOK;
 
-	private GameObject objasnjenjePrviNivoPozadina;
-	private GameObject objasnjenjePrviNivoSlicica;
-	private GameObject objasnjenjePrviNivoOK;
 
 
 	/* ***** */
 
-	public Text[] textUMeniju;
 
 	/// <summary>
 	/// Set from the index argument of each file method. The file name uses index + 1, so index 0
 	/// maps to Player1.text.
 	/// </summary>
-	private int activePlayerIndex;
 
 
 

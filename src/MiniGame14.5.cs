@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.IO;
-using UnityEngine.SocialPlatforms;
 using UnityEngine.UI;
 
 public partial class MiniGame14 : MonoBehaviour

@@ -3,42 +3,13 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
 
-public class MiniGame14 : MonoBehaviour {
-	public static string docpath; //neophodno za rad sa persistentDataPath kod tekstualnih fajlova za cuvanje podataka (u ovom slucaju statu igraca)
-	public Text textScore; //text za prikaz osvojenih poena
-	public Text textLevelCompletedPoints;
-	public GameObject slikaZaMenijeULevelu;
-	public Image[] images;
-	private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
-	public string stringZaLokalizacijuHiljada;
+public partial class MiniGame14 : MonoBehaviour {
 	//RELAXED MODE
-	public int currentPlayerTimedRelaxedMode;
-	private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290.0f;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 557.0f;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_Y = -80.0f;
-	private float timeOfAnimationRelaxedMode;
 	//SKIP
-	private const float SKIP_MENI_NASLOV_KOORDINATA_Y = 220.0f;
-	private const float SKIP_MENI_PRVI_RED_KOORDINATA_Y = 130.0f;
-	private const float SKIP_MENI_DRUGI_RED_KOORDINATA_Y = 70.0f;
-	private float timeOfAnimationSkip;
 	//SCORE
-	private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-	public GameObject[] mustraSkipSkip;
-	public GameObject[] mustraSkipResume;
 	//RELAXED MODE
-	private GameObject relaxedModePozadina;
-	private GameObject relaxedModeOK;
 	//SKIP
-	private GameObject skipPozadina;
-	private GameObject skipSkip;
-	private GameObject skipResume;
 	//RELAXED MODE
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-	public Text[] textUMeniju;
-	private int activePlayerIndex;
 
 	public bool LevelFadeInRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText) {
 		bool a = false;

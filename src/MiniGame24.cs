@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.SocialPlatforms;
 using System.Diagnostics.Tracing;
 
 public partial class MiniGame24 : MonoBehaviour

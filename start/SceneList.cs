@@ -24,6 +24,11 @@ public static class SceneList
 
 
         // MiniGame01, 03, 04, 14 and 24 (issue 9)
+        Stage(5, typeof(MiniGame01ManagerScript), typeof(MiniGame01));
+        Stage(7, typeof(MiniGame03ManagerScript), typeof(MiniGame03));
+        Stage(9, typeof(MiniGame04ManagerScript), typeof(MiniGame04));
+        Stage(22, typeof(MiniGame14ManagerScript), typeof(MiniGame14));
+        Stage(29, typeof(MiniGame24ManagerScript), typeof(MiniGame24));
 
 
         // MiniGame05 and MiniGame06 (issue 10)
