@@ -24,11 +24,22 @@ public static class SceneList
 
 
         // MiniGame01, 03, 04, 14 and 24 (issue 9)
-        Stage(5, typeof(MiniGame01ManagerScript), typeof(MiniGame01));
-        Stage(7, typeof(MiniGame03ManagerScript), typeof(MiniGame03));
-        Stage(9, typeof(MiniGame04ManagerScript), typeof(MiniGame04));
-        Stage(22, typeof(MiniGame14ManagerScript), typeof(MiniGame14));
-        Stage(29, typeof(MiniGame24ManagerScript), typeof(MiniGame24));
+        // The scene puts the relaxed-mode script on the toggle that it listens to.
+        Player.Scenes[5] = () => Player.Root("MiniGame01", go => { var g = go.GetComponent<MiniGame01>();
+            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
+            typeof(MiniGame01ManagerScript), typeof(MiniGame01), typeof(AdjustScreen));
+        Player.Scenes[7] = () => Player.Root("MiniGame03", go => { var g = go.GetComponent<MiniGame03>();
+            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
+            typeof(MiniGame03ManagerScript), typeof(MiniGame03), typeof(AdjustScreen));
+        Player.Scenes[9] = () => Player.Root("MiniGame04", go => { var g = go.GetComponent<MiniGame04>();
+            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
+            typeof(MiniGame04ManagerScript), typeof(MiniGame04), typeof(AdjustScreen));
+        Player.Scenes[22] = () => Player.Root("MiniGame14", go => { var g = go.GetComponent<MiniGame14>();
+            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
+            typeof(MiniGame14ManagerScript), typeof(MiniGame14), typeof(AdjustScreen));
+        Player.Scenes[29] = () => Player.Root("MiniGame24", go => { var g = go.GetComponent<MiniGame24>();
+            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
+            typeof(MiniGame24ManagerScript), typeof(MiniGame24), typeof(AdjustScreen));
 
 
         // MiniGame05 and MiniGame06 (issue 10)
@@ -62,6 +73,13 @@ public static class SceneList
             menu.fullscreenToggle = Player.Add<UnityEngine.UI.Toggle>("fullscreenToggle");
             menu.fullscreenScript = menu.fullscreenToggle.gameObject.AddComponent<FullscreenScript>();
         }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
+    }
+
+    /// <summary>The relaxed-mode toggle of a minigame, with its LevelTimedRelaxedModeScript on the same object.</summary>
+    static LevelTimedRelaxedModeScript RelaxedModeToggle(out UnityEngine.UI.Toggle toggle)
+    {
+        toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+        return toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>();
     }
 
     /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
