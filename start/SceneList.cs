@@ -24,22 +24,11 @@ public static class SceneList
 
 
         // MiniGame01, 03, 04, 14 and 24 (issue 9)
-        // The scene puts the relaxed-mode script on the toggle that it listens to.
-        Player.Scenes[5] = () => Player.Root("MiniGame01", go => { var g = go.GetComponent<MiniGame01>();
-            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
-            typeof(MiniGame01ManagerScript), typeof(MiniGame01), typeof(AdjustScreen));
-        Player.Scenes[7] = () => Player.Root("MiniGame03", go => { var g = go.GetComponent<MiniGame03>();
-            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
-            typeof(MiniGame03ManagerScript), typeof(MiniGame03), typeof(AdjustScreen));
-        Player.Scenes[9] = () => Player.Root("MiniGame04", go => { var g = go.GetComponent<MiniGame04>();
-            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
-            typeof(MiniGame04ManagerScript), typeof(MiniGame04), typeof(AdjustScreen));
-        Player.Scenes[22] = () => Player.Root("MiniGame14", go => { var g = go.GetComponent<MiniGame14>();
-            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
-            typeof(MiniGame14ManagerScript), typeof(MiniGame14), typeof(AdjustScreen));
-        Player.Scenes[29] = () => Player.Root("MiniGame24", go => { var g = go.GetComponent<MiniGame24>();
-            g.levelTimedRelaxedModeScript = RelaxedModeToggle(out g.levelTimedRelaxedModeToggle); },
-            typeof(MiniGame24ManagerScript), typeof(MiniGame24), typeof(AdjustScreen));
+        MiniGame(5, typeof(MiniGame01ManagerScript), typeof(MiniGame01));
+        MiniGame(7, typeof(MiniGame03ManagerScript), typeof(MiniGame03));
+        MiniGame(9, typeof(MiniGame04ManagerScript), typeof(MiniGame04));
+        MiniGame(22, typeof(MiniGame14ManagerScript), typeof(MiniGame14));
+        MiniGame(29, typeof(MiniGame24ManagerScript), typeof(MiniGame24));
 
 
         // MiniGame05 and MiniGame06 (issue 10)
@@ -75,12 +64,15 @@ public static class SceneList
         }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
     }
 
-    /// <summary>The relaxed-mode toggle of a minigame, with its LevelTimedRelaxedModeScript on the same object.</summary>
-    static LevelTimedRelaxedModeScript RelaxedModeToggle(out UnityEngine.UI.Toggle toggle)
-    {
-        toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
-        return toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>();
-    }
+    /// <summary>A minigame scene, as a level's; its LevelTimedRelaxedModeScript sits on the toggle that it listens to.</summary>
+    static void MiniGame(int index, Type manager, Type level) =>
+        Player.Scenes[index] = () => Player.Root(level.Name, go =>
+        {
+            var game = Array.Find(go.GetComponentsInChildren<MonoBehaviour>(), c => c.GetType() == level);
+            var toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+            level.GetField("levelTimedRelaxedModeToggle").SetValue(game, toggle);
+            level.GetField("levelTimedRelaxedModeScript").SetValue(game, toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
+        }, manager, level, typeof(AdjustScreen));
 
     /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
     static void Stage(int index, Type manager, Type level) =>

@@ -72,6 +72,15 @@ public class MiniGamesTests
         /// <summary>Clicks a clone that the minigame keeps in a field.</summary>
         public void Click(string field) => Run.Click((GameObject)Get(Level, field));
 
+        /// <summary>Leave (109), then Yes: the round is saved to be continued and the menu comes back.</summary>
+        public void Leave()
+        {
+            Click("backToMainMenu");
+            WaitState(902, 3);
+            Click("leaveCurrentLevelYes");
+            Run.WaitFor(() => Player.CurrentScene == 1, 5, "menu");
+        }
+
         public void Dispose() => Run.Dispose();
     }
 
@@ -231,10 +240,7 @@ public class MiniGamesTests
         play.WaitState(902, 3);
         play.Click("leaveCurrentLevelNo");
         play.WaitState(10, 3);
-        play.Click("backToMainMenu");
-        play.WaitState(902, 3);
-        play.Click("leaveCurrentLevelYes");
-        play.Run.WaitFor(() => Player.CurrentScene == 1, 5, "menu");
+        play.Leave();
         Assert.Equal(1, GameManager.stanjeIgreGameManager);
         Assert.Equal(Digits(play.Game.Stage), play.File.Substring(23, 3));
     }
@@ -247,10 +253,7 @@ public class MiniGamesTests
         play.Run.Wait(0.5f);
         var board = ((Array)Get(play.Level, Plays[name].board)).Cast<object>().ToArray();
         int points = (int)Get(play.Level, "currentPlayerBrojPoena");
-        play.Click("backToMainMenu");
-        play.WaitState(902, 3);
-        play.Click("leaveCurrentLevelYes");
-        play.Run.WaitFor(() => Player.CurrentScene == 1, 5, "menu");
+        play.Leave();
         play.Enter(resume: true);
         Assert.Equal(board, ((Array)Get(play.Level, Plays[name].board)).Cast<object>().ToArray());
         Assert.Equal(points, (int)Get(play.Level, "currentPlayerBrojPoena"));
