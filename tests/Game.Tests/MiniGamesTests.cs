@@ -145,10 +145,45 @@ public class MiniGamesTests
         }
     }
 
+    /// <summary>MiniGame03: the group of alike tiles (or the power tile) that blasts a wooden tile, clicked until none is left.</summary>
+    static void BlastWood(Play play)
+    {
+        for (int move = 0; move < 400 && play.State == play.Game.Entry + 10; move++)
+        {
+            play.Run.Click(((GameObject[])Get(play.Level, "miniGameElementi"))[BlastMove(play)]);
+            play.Run.WaitFor(() => play.State == play.Game.Entry + 10 || play.State >= play.Game.Entry + 600, 10, "the move played out");
+        }
+    }
+
+    /// <summary>MiniGame03: the cell to click: a group on wood first, else a power tile, else any group.</summary>
+    static int BlastMove(Play play)
+    {
+        var kind = (int[])Get(play.Level, "vrstaElementa");
+        var tile = (bool[])Get(play.Level, "elementPostoji");
+        var wood = (bool[])Get(play.Level, "podlogaPostoji");
+        int Group(int start)
+        {
+            var seen = new HashSet<int> { start };
+            var todo = new Stack<int>(seen);
+            while (todo.Count > 0)
+            {
+                int i = todo.Pop();
+                foreach (int j in new[] { i % 12 > 0 ? i - 1 : -1, i % 12 < 11 ? i + 1 : -1, i - 12, i + 12 })
+                    if (j >= 0 && j < 84 && tile[j] && kind[j] == kind[start] && seen.Add(j)) todo.Push(j);
+            }
+            return seen.Count;
+        }
+        var cells = Enumerable.Range(0, 84).Where(i => tile[i]).ToList();
+        var groups = cells.Where(i => kind[i] < 6 && Group(i) >= 2).ToList();
+        var power = cells.Where(i => kind[i] >= 6).ToList();
+        return groups.Where(i => wood[i]).Concat(power).Concat(groups).First();
+    }
+
     /// <summary>A whole round played, and one move of a round, as each game is played.</summary>
     static readonly Dictionary<string, (Action<Play> round, Action<Play> move, string board)> Plays = new()
     {
         ["MiniGame01"] = (BuildRoad, p => p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[3]), "element"),
+        ["MiniGame03"] = (BlastWood, p => { p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[BlastMove(p)]); p.WaitState(10); }, "vrstaElementa"),
     };
 
     static string Points(Play play)
