@@ -179,11 +179,47 @@ public class MiniGamesTests
         return groups.Where(i => wood[i]).Concat(power).Concat(groups).First();
     }
 
+    /// <summary>MiniGame04, 14 and 24: every chain of animals that is still sought, ringed by a drag from its first cell to its last.</summary>
+    static void RingChains(Play play)
+    {
+        var found = (bool[])Get(play.Level, "nadjenNizElemenataKojiSeTraze");
+        for (int chain = 0; chain < found.Length; chain++)
+            if (!found[chain]) RingChain(play, chain);
+    }
+
+    /// <summary>One chain: found in the grid read in any of the eight directions, then dragged over.</summary>
+    static void RingChain(Play play, int chain)
+    {
+        var cells = (GameObject[])Get(play.Level, "miniGameMatricaElemenata");
+        var grid = (int[])Get(play.Level, "vrstaElementaMatricaElemenata");
+        var sought = (int[])Get(play.Level, "vrstaElementaUTrazeniNizElemenata");
+        int length = ((int[])Get(play.Level, "duzinaNizaElemenata"))[chain];
+        int slots = sought.Length / ((bool[])Get(play.Level, "nadjenNizElemenataKojiSeTraze")).Length;
+        int columns = cells.Count(c => c.transform.localPosition.y == cells[0].transform.localPosition.y);
+        int rows = cells.Length / columns;
+        foreach (int start in Enumerable.Range(0, cells.Length))
+            foreach (var (dx, dy) in new[] { (1, 0), (1, 1), (0, 1), (-1, 1), (-1, 0), (-1, -1), (0, -1), (1, -1) })
+            {
+                int x = start % columns, y = start / columns, endX = x + dx * (length - 1), endY = y + dy * (length - 1);
+                if (endX < 0 || endX >= columns || endY < 0 || endY >= rows) continue;
+                if (Enumerable.Range(0, length).Any(j => grid[start + j * (dy * columns + dx)] != sought[chain * slots + j])) continue;
+                var first = cells[start].transform.localPosition;
+                var last = cells[endY * columns + endX].transform.localPosition;
+                play.Run.Do($"down {first.x} {first.y}", $"move {last.x} {last.y}", $"up {last.x} {last.y}");
+                Assert.True(((bool[])Get(play.Level, "nadjenNizElemenataKojiSeTraze"))[chain], $"chain {chain} ringed");
+                return;
+            }
+        Assert.Fail($"chain {chain} is not in the grid");
+    }
+
     /// <summary>A whole round played, and one move of a round, as each game is played.</summary>
     static readonly Dictionary<string, (Action<Play> round, Action<Play> move, string board)> Plays = new()
     {
         ["MiniGame01"] = (BuildRoad, p => p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[3]), "element"),
         ["MiniGame03"] = (BlastWood, p => { p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[BlastMove(p)]); p.WaitState(10); }, "vrstaElementa"),
+        ["MiniGame04"] = (RingChains, p => RingChain(p, 0), "vrstaElementaMatricaElemenata"),
+        ["MiniGame14"] = (RingChains, p => RingChain(p, 0), "vrstaElementaMatricaElemenata"),
+        ["MiniGame24"] = (RingChains, p => RingChain(p, 0), "vrstaElementaMatricaElemenata"),
     };
 
     static string Points(Play play)
