@@ -212,15 +212,21 @@ public class MiniGamesTests
         Assert.Fail($"chain {chain} is not in the grid");
     }
 
+    static readonly string[] Chains = { "vrstaElementaMatricaElemenata", "vrstaElementaUTrazeniNizElemenata", "nadjenNizElemenataKojiSeTraze" };
+
     /// <summary>A whole round played, and one move of a round, as each game is played.</summary>
-    static readonly Dictionary<string, (Action<Play> round, Action<Play> move, string board)> Plays = new()
+    static readonly Dictionary<string, (Action<Play> round, Action<Play> move, string[] board)> Plays = new()
     {
-        ["MiniGame01"] = (BuildRoad, p => p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[3]), "element"),
-        ["MiniGame03"] = (BlastWood, p => { p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[BlastMove(p)]); p.WaitState(10); }, "vrstaElementa"),
-        ["MiniGame04"] = (RingChains, p => RingChain(p, 0), "vrstaElementaMatricaElemenata"),
-        ["MiniGame14"] = (RingChains, p => RingChain(p, 0), "vrstaElementaMatricaElemenata"),
-        ["MiniGame24"] = (RingChains, p => RingChain(p, 0), "vrstaElementaMatricaElemenata"),
+        ["MiniGame01"] = (BuildRoad, p => p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[3]), new[] { "element", "tipElemenata" }),
+        ["MiniGame03"] = (BlastWood, p => { p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[BlastMove(p)]); p.WaitState(10); }, new[] { "vrstaElementa", "elementPostoji", "podlogaPostoji" }),
+        ["MiniGame04"] = (RingChains, p => RingChain(p, 0), Chains),
+        ["MiniGame14"] = (RingChains, p => RingChain(p, 0), Chains),
+        ["MiniGame24"] = (RingChains, p => RingChain(p, 0), Chains),
     };
+
+    /// <summary>The round's state that a saved round keeps: the board's fields, the points and the whole seconds left.</summary>
+    static string Board(Play play) => string.Join("|", Plays[play.Game.Level].board.Select(f => string.Join(",", ((Array)Get(play.Level, f)).Cast<object>())))
+        + $"|{Get(play.Level, "currentPlayerBrojPoena")}|{Get(play.Level, "currentPlayerPreostaloVreme")}";
 
     static string Points(Play play)
     {
@@ -284,6 +290,7 @@ public class MiniGamesTests
         play.Click("timesUpTryAgain");
         play.WaitState(10, 3);
         Assert.InRange((int)Get(play.Level, "currentPlayerPreostaloVreme"), full - 1, full);
+        Assert.Equal(0, (int)Get(play.Level, "currentPlayerBrojPoena"));
         Assert.Equal('0', play.File[37]);
     }
 
@@ -321,13 +328,11 @@ public class MiniGamesTests
     {
         using var play = new Play(name).Enter();
         Plays[name].move(play);
-        play.Run.Wait(0.5f);
-        var board = ((Array)Get(play.Level, Plays[name].board)).Cast<object>().ToArray();
-        int points = (int)Get(play.Level, "currentPlayerBrojPoena");
+        play.Run.Wait(1.5f);
+        string board = Board(play);
         play.Leave();
         play.Enter(resume: true);
-        Assert.Equal(board, ((Array)Get(play.Level, Plays[name].board)).Cast<object>().ToArray());
-        Assert.Equal(points, (int)Get(play.Level, "currentPlayerBrojPoena"));
+        Assert.Equal(board, Board(play));
     }
 
     [Theory, MemberData(nameof(Explaining))]
