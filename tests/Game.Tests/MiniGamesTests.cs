@@ -176,7 +176,10 @@ public class MiniGamesTests
         var cells = Enumerable.Range(0, 84).Where(i => tile[i]).ToList();
         var groups = cells.Where(i => kind[i] < 6 && Group(i) >= 2).ToList();
         var power = cells.Where(i => kind[i] >= 6).ToList();
-        return groups.Where(i => wood[i]).Concat(power).Concat(groups).First();
+        var woods = cells.Where(i => wood[i]).ToList();
+        // Else the group nearest to wood, so that the tiles falling in after it may match there.
+        int Distance(int i) => woods.Count == 0 ? 0 : woods.Min(w => Math.Abs(w % 12 - i % 12) + Math.Abs(w / 12 - i / 12));
+        return groups.Where(i => wood[i]).Concat(power).Concat(groups.OrderBy(Distance)).First();
     }
 
     /// <summary>MiniGame04, 14 and 24: every chain of animals that is still sought, ringed by a drag from its first cell to its last.</summary>
@@ -346,5 +349,47 @@ public class MiniGamesTests
         Assert.Equal('1', play.File[play.Game.Explained[0]]);
         play.Run.Wait(1);
         Assert.Equal(play.Game.Entry + 10, play.State);
+    }
+
+    // ---------- MiniGame03's own rules ----------
+
+    [Fact]
+    public void MiniGame03_a_lone_tile_shows_the_wrong_click_tip_once()
+    {
+        using var play = new Play("MiniGame03");
+        play.WriteFile(8, '0');
+        play.Enter();
+        var kind = (int[])Get(play.Level, "vrstaElementa");
+        var tile = (bool[])Get(play.Level, "elementPostoji");
+        bool Lone(int i) => tile[i] && kind[i] < 6 && new[] { i % 12 > 0 ? i - 1 : -1, i % 12 < 11 ? i + 1 : -1, i - 12, i + 12 }
+            .All(j => j < 0 || j >= 84 || !tile[j] || kind[j] != kind[i]);
+        var cells = (GameObject[])Get(play.Level, "miniGameElementi");
+        play.Run.Click(cells[Enumerable.Range(0, 84).First(Lone)]);
+        play.WaitState(972, 3);
+        play.Click("objasnjenjePrviNivoOKWrongClick");
+        play.WaitState(10, 3);
+        Assert.Equal('1', play.File[8]);
+        play.Run.Click(cells[Enumerable.Range(0, 84).First(Lone)]);
+        play.Run.Wait(0.5f);
+        Assert.Equal(play.Game.Entry + 10, play.State);
+    }
+
+    [Fact]
+    public void MiniGame03_a_power_tile_blasts_the_wood_of_its_row()
+    {
+        using var play = new Play("MiniGame03").Enter();
+        var kind = (int[])Get(play.Level, "vrstaElementa");
+        var tile = (bool[])Get(play.Level, "elementPostoji");
+        var wood = (bool[])Get(play.Level, "podlogaPostoji");
+        var cells = (GameObject[])Get(play.Level, "miniGameElementi");
+        int Power() => Enumerable.Range(0, 84).FirstOrDefault(i => tile[i] && kind[i] >= 6, -1);
+        for (int move = 0; move < 200 && Power() < 0; move++) Plays["MiniGame03"].move(play);
+        int power = Power();
+        Assert.True(power >= 0, "a power tile came in");
+        int points = (int)Get(play.Level, "currentPlayerBrojPoena"), woodInRow = Enumerable.Range(power / 12 * 12, 12).Count(i => wood[i]);
+        play.Run.Click(cells[power]);
+        play.WaitState(10, 5);
+        Assert.All(Enumerable.Range(power / 12 * 12, 12), i => Assert.False(wood[i]));
+        Assert.True((int)Get(play.Level, "currentPlayerBrojPoena") >= points + 100 * woodInRow);
     }
 }
