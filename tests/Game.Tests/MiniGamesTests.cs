@@ -215,20 +215,22 @@ public class MiniGamesTests
         Assert.Fail($"chain {chain} is not in the grid");
     }
 
-    static readonly string[] Chains = { "vrstaElementaMatricaElemenata", "vrstaElementaUTrazeniNizElemenata", "nadjenNizElemenataKojiSeTraze" };
+    static readonly string[] Chains = { "vrstaElementaMatricaElemenata", "vrstaElementaUTrazeniNizElemenata", "nadjenNizElemenataKojiSeTraze",
+        "miniGameZaokruzenNizElemenata", "miniGamePrecrtanNizElemenata" };
 
     /// <summary>A whole round played, and one move of a round, as each game is played.</summary>
     static readonly Dictionary<string, (Action<Play> round, Action<Play> move, string[] board)> Plays = new()
     {
         ["MiniGame01"] = (BuildRoad, p => p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[3]), new[] { "element", "tipElemenata" }),
-        ["MiniGame03"] = (BlastWood, p => { p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[BlastMove(p)]); p.WaitState(10); }, new[] { "vrstaElementa", "elementPostoji", "podlogaPostoji" }),
+        ["MiniGame03"] = (BlastWood, p => { p.Run.Click(((GameObject[])Get(p.Level, "miniGameElementi"))[BlastMove(p)]); p.WaitState(10); }, new[] { "vrstaElementa", "elementPostoji", "podlogaPostoji", "miniGameDrvenaPodloga" }),
         ["MiniGame04"] = (RingChains, p => RingChain(p, 0), Chains),
         ["MiniGame14"] = (RingChains, p => RingChain(p, 0), Chains),
         ["MiniGame24"] = (RingChains, p => RingChain(p, 0), Chains),
     };
 
     /// <summary>The round's state that a saved round keeps: the board's fields, the points and the whole seconds left.</summary>
-    static string Board(Play play) => string.Join("|", Plays[play.Game.Level].board.Select(f => string.Join(",", ((Array)Get(play.Level, f)).Cast<object>())))
+    static string Board(Play play) => string.Join("|", Plays[play.Game.Level].board.Select(f => string.Join(",", ((Array)Get(play.Level, f)).Cast<object>()
+            .Select(o => o is GameObject go ? $"{go.activeSelf}@{go.transform.localPosition.x:0},{go.transform.localPosition.y:0}" : o))))
         + $"|{Get(play.Level, "currentPlayerBrojPoena")}|{Get(play.Level, "currentPlayerPreostaloVreme")}";
 
     static string Points(Play play)
@@ -279,6 +281,10 @@ public class MiniGamesTests
         Set(play.Level, "currentPlayerFloatPreostaloVreme", 0.5f);
         play.Run.Wait(2);
         Assert.Equal(play.Game.Entry + 10, play.State);
+        play.Leave();
+        play.Enter();
+        play.Run.Wait(0.5f);
+        Assert.Equal((string)Get(play.Level, "stringRELAXED"), ((UnityEngine.UI.Text)Get(play.Level, "textTime")).text);
     }
 
     [Theory, MemberData(nameof(All))]
