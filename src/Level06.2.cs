@@ -3,22 +3,6 @@ using UnityEngine.UI;
 
 public partial class Level06 : MonoBehaviour
 {
-    /// <summary>
-    /// This camera renders the hidden background into a small viewport over the port. InitLevel and
-    /// UgasiSkrivenuKameru both leave that viewport at zero size.
-    /// </summary>
-    public Camera kameraZaSkrivenuPozadinu;
-    public const float SIRINA_EKRANA = 2048f;
-    public const float VISINA_EKRANA = 1152f;
-    public const float SIRINA_SKRIVENE_POZADINE = 1024f;
-    public const float POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU = 10000f;
-    public float trenutnaPozicijaXKamereZaSkrivenuPozadinu;
-    public float trenutnaPozicijaYKamereZaSkrivenuPozadinu;
-    private float skrivenaPozadinaCentarXOsa;
-    private float skrivenaPozadinaCentarYOsa;
-    private float PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X;
-    private float PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y;
-    public bool skrivenaPozadinaAktivna;
 
     private float[] PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X = new float[10];
     private float[] PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y = new float[10];
@@ -49,12 +33,7 @@ public partial class Level06 : MonoBehaviour
     private bool[] animiranjeUTokuZvezdiceSkrivenePozadine = new bool[30];
 
     private GameObject[] zvezdiceZaPortDoSkrivenePozadine = new GameObject[30];
-    private GameObject skrivenaPozadina;
 
-    /// <summary>
-    /// This is the smallest scale a hidden-background star is given.
-    /// </summary>
-    private const float MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE = .35f;
 
     private string[] imenaZivotinja = new string[180];
     private bool[] zivotinjaJeNadjena = new bool[180];
@@ -70,29 +49,13 @@ public partial class Level06 : MonoBehaviour
     private GameObject[] brodoviAlbum = new GameObject[60];
     private GameObject[] brodoviAlbumSilueta = new GameObject[60];
 
-    private bool animacija1BrodovaUToku;
-    private bool animacija2BrodovaUToku;
-    private bool animacija3BrodovaUToku;
-    private float timeOfAnimation1Brodova;
-    private float timeOfAnimation2Brodova;
-    private float timeOfAnimation3Brodova;
 
-    public bool animiranjePoena;
-    public bool animiranjeScore;
-    public bool animiranjeZvezdicaPoen;
-    private float timeOfAnimationScore;
     /// <summary>
     /// -1 means no active player yet.
     /// </summary>
     private int activePlayerIndex = -1;
 
-    public GameObject slikaZaHint;
-    public int redniBrojPredmetaNaKojiPokazujeHint;
-    public float trenutnoVremePunjenjaHint;
-    private float timeOfAnimationHintTotal;
 
-    private const int BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU = 4000;
-    private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = .4f;
 
     private float[] PREDMET_KOORDINATA_X = new float[40];
 

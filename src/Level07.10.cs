@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level07 : MonoBehaviour {
+public partial class Level07 : MonoBehaviour {
 
     /// <summary>
     /// Advances the three heart point labels by one frame, drops their star trails and adds each

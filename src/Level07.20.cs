@@ -186,6 +186,9 @@ public partial class Level07 : MonoBehaviour {
         }
     }
 
+    // Ids of the buttons, the same that PritisnutoDugme returns and the manager's switch expects.
+    enum DugmicPritisnut { HINT = 101, ZOOM_IN_SKRIVENO_KASNICE = 102, ALBUM_ZIVOTINJA = 103, ALBUM_BRODOVA = 104, BACK_TO_MAIN_MENU = 109 }
+
     public int PritisnutoDugmeSkrivenaPozadina(GameObject trenutnoAktivniPredmet)
     {
         // A result of -10 means that no button was pressed. If one object matches several checks,

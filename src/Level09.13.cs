@@ -2,6 +2,18 @@ using UnityEngine;
 
 public partial class Level09 : MonoBehaviour
     {
+        // Trajanje zumiranja (s) i koliko se uvecava, kao u ostalim nivoima: od 1 do 2 za 0.5 s.
+        private const float TIME_ANIMACIJE_ZA_KLIK_NA_ELEMENTE = 0.5f;
+        private const float UVECAVANJE = 1f;
+        private const int FIRST_PREDMET = 0;
+        private const int NUMBER_OF_PREDMETI = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;
+        private const int FIRST_SRCE = 0;
+        private const int NUMBER_OF_SRCE = 3;
+        private const int FIRST_SIDRO = 0;
+        private const int NUMBER_OF_SIDRO = 3;
+        private const int NUMBER_OF_ZVEZDICE_ZA_PORTAL = 30;
+        private const int NUMBER_OF_ZVEZDICE_ZA_PP_PORTAL = 10;
+
         // Funkcija sluzi za animaciju uvecavanja pozadine
         public bool AnimirajUvecavanjeElemenata()
         {

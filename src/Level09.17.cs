@@ -4,6 +4,14 @@ using System;
 //--------------------------------------------------------------
 public partial class Level09 : MonoBehaviour 
 {
+	// Vrednosti kao u ostalim nivoima: 0 je timed mode, 1 je nadjen; mustra 0 je obicno dugme, 1 dugme pod misem;
+	// OK u watch-out vraca 1, a 0 kad nista nije pritisnuto.
+	enum GameMode { TIMED = 0 }
+	enum NalazakIZgodeTuDatogPredmeta { DA = 1 }
+	enum EnumStanjeMustreDugmicaULevelFinished { DESNA_STRELICA_RED_CUES = 0, DESNO_STRELICA = 1 }
+	enum EnumStanjeMustreDugmicaULevelFinishedDobijenaSlika { DESNA_STRELICA_RED_CUES = 0, DESNO_STRELICA = 1 }
+	enum EnumIndexAkcijskoDugmeDugmeULakProdiNivo { NOTHING = 0, NEXT = 1 }
+
     #region LevelFinished
 	//--------------------------------------------------------------
 	public bool LevelFinishedAnimirajPrebacivanjePoena() 

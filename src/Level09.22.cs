@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
 
-public class Level09 : MonoBehaviour {
+public partial class Level09 : MonoBehaviour {
 
 	/// <summary>
 	/// Call once per frame until it returns true. The album, its buttons and the name plate fade to

@@ -9,37 +9,7 @@ using UnityEngine.UI;
 /// shorter than its width shifts all later fields, so the reads and the writes must use the same
 /// widths.
 /// </summary>
-public class Level10 : MonoBehaviour {
-
-	public static string docpath;
-
-	const int UKUPAN_BROJ_NIVOA = 120;
-	const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-	const int UKUPAN_BROJ_SVIH_ZIVOTINJA = 45 * 4;
-
-	// Nije const. U inspektoru se moze promeniti.
-	public int brojLevela = 0;
-
-	int activePlayerIndex;
-
-	int currentPlayerBrojPoena;
-	public int currentPlayerPreostaloVreme;
-	float currentPlayerFloatPreostaloVreme;
-	public int currentPlayerTimedRelaxedMode;
-
-	int UKUPNO_VREME_IGRANJA_TIMED_MODE;
-	public GameObject[] mustraRelaxedModeToggleSkrivenaLokacija;
-	GameObject relaxedModeToggleSkrivenaLokacija;
-	public Toggle levelTimedRelaxedModeToggle;
-	int[] currentPlayerDaLiSeTraziDatiPredmet;
-	int[] currentPlayerDaLiJeNadjenDatiPredmet;
-	int[] currentPlayerDaLiJeNadjenoDatoSrce;
-	int[] currentPlayerDaLiJeNadjenoDatoSidro;
-
-	int[] currentPlayerTableKojePostojeZaIspisPredmeta;
-	int[] nizKojiPamtiIndexe;
-	int[] nizIndexaDaLiSeTraziDatiPredmet;
-	
+public partial class Level10 : MonoBehaviour {
 	/// <summary>
 	/// Rebuilds the whole file in order from offset 0. New values go into the fields this level
 	/// owns, and every other range is copied unchanged. With levelZavrsen == 1 the run is reset:

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine.SocialPlatforms;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public partial class Level10 : MonoBehaviour

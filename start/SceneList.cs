@@ -15,7 +15,11 @@ public static class SceneList
 
 
         // Levels 06 to 10 (issue 6)
-
+        Stage(12, typeof(Level06ManagerScript), typeof(Level06));
+        Stage(14, typeof(Level07ManagerScript), typeof(Level07));
+        Stage(15, typeof(Level08ManagerScript), typeof(Level08));
+        Stage(16, typeof(Level09ManagerScript), typeof(Level09));
+        Stage(17, typeof(Level10ManagerScript), typeof(Level10));
 
         // Levels 11 to 15 (issue 7)
 
