@@ -15,11 +15,11 @@ public static class SceneList
 
 
         // Levels 06 to 10 (issue 6)
-        Stage(12, typeof(Level06ManagerScript), typeof(Level06));
-        Stage(14, typeof(Level07ManagerScript), typeof(Level07));
-        Stage(15, typeof(Level08ManagerScript), typeof(Level08));
-        Stage(16, typeof(Level09ManagerScript), typeof(Level09));
-        Stage(17, typeof(Level10ManagerScript), typeof(Level10));
+        LevelStage(12, typeof(Level06ManagerScript), typeof(Level06));
+        LevelStage(14, typeof(Level07ManagerScript), typeof(Level07));
+        LevelStage(15, typeof(Level08ManagerScript), typeof(Level08));
+        LevelStage(16, typeof(Level09ManagerScript), typeof(Level09));
+        LevelStage(17, typeof(Level10ManagerScript), typeof(Level10));
 
         // Levels 11 to 15 (issue 7)
 
@@ -62,6 +62,16 @@ public static class SceneList
             menu.fullscreenScript = menu.fullscreenToggle.gameObject.AddComponent<FullscreenScript>();
         }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
     }
+
+    /// <summary>A level scene whose relaxed-mode toggle carries, on the same object, the script that tells the level it was flipped.</summary>
+    static void LevelStage(int index, Type manager, Type level) =>
+        Player.Scenes[index] = () => Player.Root(level.Name, go =>
+        {
+            var script = Array.Find(go.GetComponentsInChildren<MonoBehaviour>(), c => c.GetType() == level);
+            var toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+            level.GetField("levelTimedRelaxedModeToggle").SetValue(script, toggle);
+            level.GetField("levelTimedRelaxedModeScript").SetValue(script, toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
+        }, manager, level, typeof(AdjustScreen));
 
     /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
     static void Stage(int index, Type manager, Type level) =>
