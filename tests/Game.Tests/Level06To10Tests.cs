@@ -224,6 +224,7 @@ public class Level06To10Tests
         Assert.Equal(1, GameManager.stanjeIgreGameManager);
         string file = run.Game.PlayerFile(1);
         Assert.Equal(stage.ToString("000"), file.Substring(23, 3));
+        Assert.Equal(stage.ToString("000"), file.Substring(41, 3));
         Assert.Equal(points.ToString("0000000"), file.Substring(26, 7));
         Assert.Equal("11", file.Substring(100 + 2 * item, 2));
     }
@@ -280,15 +281,41 @@ public class Level06To10Tests
         }
     }
 
-    [Theory, MemberData(nameof(Levels))]
-    public void A_finished_stage_shows_its_reward_and_score_and_Continue_saves_it_and_returns_to_the_map(int scene, int stage)
+    /// <summary>Finds a heart and the three anchors, then every listed item, and waits for the reward picture.</summary>
+    static void Finish(LevelRun run)
     {
-        using var run = new LevelRun(scene, stage);
         run.WaitState(101010);
         run.Click(run.Get<GameObject[]>("srce")[0]);
         foreach (var sidro in run.Get<GameObject[]>("sidro")) { run.Click(sidro); run.Game.Wait(0.2f); }
         FindAll(run);
         run.WaitState(101604, 20);
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Finishing_below_the_best_score_keeps_the_best_score_and_the_hearts_found_before(int scene, int stage)
+    {
+        using var run = new LevelRun(scene, stage, before: game =>
+        {
+            var file = game.PlayerFile(1).ToCharArray();
+            "0100000".CopyTo(0, file, 1000 + 10 * (stage - 1), 7);
+            file[200 + 3 * (stage - 1) + 2] = '3';
+            File.WriteAllText(Path.Combine(game.Folder, "Player1.text"), new string(file));
+        });
+        Finish(run);
+        run.Click(run.Obj("levelFinishedDobijenaSlikaOK"));
+        run.WaitState(101670, 30);
+        run.Click(run.Obj("levelFinishedContinue"));
+        run.Game.WaitFor(() => Player.CurrentScene == 1, 10, "map scene");
+        string saved = run.Game.PlayerFile(1);
+        Assert.Equal("0100000", saved.Substring(1000 + 10 * (stage - 1), 7));
+        Assert.Equal("113", saved.Substring(200 + 3 * (stage - 1), 3));
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void A_finished_stage_shows_its_reward_and_score_and_Continue_saves_it_and_returns_to_the_map(int scene, int stage)
+    {
+        using var run = new LevelRun(scene, stage);
+        Finish(run);
         Assert.True(run.Obj("levelFinishedDobijenaSlikaOK").activeSelf);
         int before = run.Get<int>("currentPlayerBrojPoena"), seconds = run.Get<int>("currentPlayerPreostaloVreme");
         run.Click(run.Obj("levelFinishedDobijenaSlikaOK"));
@@ -298,11 +325,70 @@ public class Level06To10Tests
         Assert.Equal(points.ToString(), string.Concat(run.Get<Text>("textLevelCompletedPoints").text.Where(char.IsDigit)));
         Assert.Contains("1", run.Get<Text>("textLevelCompletedBrojNadjenihSrcaBroj").text);
         Assert.Contains("3", run.Get<Text>("textLevelCompletedBrojNadjenihSidraBroj").text);
+        Assert.True(run.Obj("levelFinishedZvezdicaPredmeti").activeSelf);
+        Assert.True(run.Obj("levelFinishedZvezdicaSidro").activeSelf);
+        Assert.False(run.Obj("levelFinishedZvezdicaSrce").activeSelf);
         run.Click(run.Obj("levelFinishedContinue"));
         run.Game.WaitFor(() => Player.CurrentScene == 1, 10, "map scene");
         Assert.Equal(95005, GameManager.stanjeIgreGameManager);
         string file = run.Game.PlayerFile(1);
         Assert.Equal("111", file.Substring(200 + 3 * (stage - 1), 3));
         Assert.Equal(points.ToString("0000000"), file.Substring(1000 + 10 * (stage - 1), 7));
+    }
+
+    /// <summary>Scene, a later map stage of the level, its time limit and which appearance of the level it is.</summary>
+    public static TheoryData<int, int, int, int> LaterStages => new TheoryData<int, int, int, int>
+    {
+        { 12, 45, 600, 2 }, { 12, 97, 360, 3 }, { 14, 55, 540, 2 }, { 14, 99, 360, 3 }, { 15, 59, 540, 2 }, { 15, 81, 360, 3 },
+        { 16, 53, 540, 2 }, { 16, 95, 360, 3 }, { 17, 57, 540, 2 }, { 17, 93, 360, 3 },
+    };
+
+    [Theory, MemberData(nameof(LaterStages))]
+    public void Later_stages_take_their_own_time_animal_and_ship(int scene, int stage, int seconds, int appearance)
+    {
+        using var run = new LevelRun(scene, stage);
+        run.WaitState(101010);
+        Assert.InRange(run.Get<int>("currentPlayerPreostaloVreme"), seconds - 3, seconds);
+        run.Click(run.Get<GameObject[]>("srce")[0]);
+        run.Game.WaitFor(() => run.Get<GameObject[]>("zivotinje").Any(z => z.activeSelf), 5, "an animal");
+        Assert.True(run.Get<GameObject[]>("zivotinje")[3 * (appearance - 1)].activeSelf);
+        foreach (var sidro in run.Get<GameObject[]>("sidro")) { run.Click(sidro); run.Game.Wait(0.2f); }
+        run.Game.WaitFor(() => run.Get<GameObject[]>("brodovi").Any(b => b.activeSelf), 8, "a ship");
+        Assert.True(run.Get<GameObject[]>("brodovi")[appearance - 1].activeSelf);
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void A_continued_stage_keeps_its_hearts_anchors_and_hidden_finds(int scene, int stage)
+    {
+        using var run = new LevelRun(scene, stage);
+        run.WaitState(101010);
+        run.Click(run.Get<GameObject[]>("srce")[1]);
+        run.Click(run.Get<GameObject[]>("sidro")[2]);
+        run.Game.Wait(0.2f);
+        int hidden = run.Queue.Take(6).First(i => i >= run.MainCount);
+        run.Click(run.Obj("portDoSkrivenePozadine"));
+        run.WaitState(101110, 3);
+        run.Click(run.Item(hidden));
+        run.Game.Wait(4);
+        run.Game.Click(900, 0);
+        run.WaitState(101010, 3);
+        run.Game.Wait(3);
+        int points = run.Get<int>("currentPlayerBrojPoena");
+        run.Click(run.Obj("backToMainMenu"));
+        run.WaitState(101902, 5);
+        run.Click(run.Obj("leaveCurrentLevelYes"));
+        run.Game.WaitFor(() => Player.CurrentScene == 1, 10, "menu scene");
+        GameManager.currentPlayerNextLevelToPlayFromMap = stage;
+        GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = true;
+        run.Load(scene);
+        run.WaitState(101010);
+        Assert.Equal(points, run.Get<int>("currentPlayerBrojPoena"));
+        Assert.Equal(new[] { 0, 1, 0 }, run.Get<int[]>("currentPlayerDaLiJeNadjenoDatoSrce"));
+        Assert.Equal(new[] { 0, 0, 1 }, run.Get<int[]>("currentPlayerDaLiJeNadjenoDatoSidro"));
+        Assert.Equal("1 / 3", run.Remaining(0));
+        Assert.Equal("1 / 3", run.Remaining(3));
+        Assert.Equal(1, run.Found[hidden]);
+        Assert.False(run.Get<GameObject[]>("srce")[1].activeSelf);
+        Assert.True(run.Get<GameObject[]>("srce")[0].activeSelf);
     }
 }
