@@ -19,14 +19,14 @@ public class Level06To10Tests
         public readonly GameRun Game = new GameRun();
         public MonoBehaviour Level, Manager;
 
-        public LevelRun(int scene, int stage, bool resume = false, Action<GameRun> before = null)
+        public LevelRun(int scene, int stage, Action<GameRun> before = null)
         {
             Game.WaitFor(() => Game.Shows("Введите"), 10, "name prompt");
             Game.Do("type Ana", "wait 1");
             before?.Invoke(Game);
             GameManager.currentPlayerNextLevelToPlayFromMap = stage;
             GameManager.indexAktivnogIgraca = 0;
-            GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = resume;
+            GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
             Load(scene);
         }
 
@@ -390,5 +390,26 @@ public class Level06To10Tests
         Assert.Equal(1, run.Found[hidden]);
         Assert.False(run.Get<GameObject[]>("srce")[1].activeSelf);
         Assert.True(run.Get<GameObject[]>("srce")[0].activeSelf);
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void In_the_hidden_location_its_zoom_hint_and_leave_buttons_answer(int scene, int stage)
+    {
+        using var run = new LevelRun(scene, stage);
+        run.WaitState(101010);
+        run.Set("trenutnoVremePunjenjaHint", 40f);
+        run.Game.Wait(0.1f);
+        run.Click(run.Obj("portDoSkrivenePozadine"));
+        run.WaitState(101110, 3);
+        run.Click(run.Obj("zoomInSkrivenaLokacija"));
+        run.Game.Wait(1);
+        Assert.True(run.Get<bool>("zumiranjeUkljucenoSkrivenaLokacija"));
+        run.Click(run.Obj("hintHint"));
+        run.Game.Wait(0.2f);
+        Assert.True(run.Get<bool>("hintUToku"));
+        run.Click(run.Obj("backToMainMenu"));
+        run.WaitState(101952, 5);
+        run.Click(run.Obj("leaveCurrentLevelNo"));
+        run.WaitState(101110, 5);
     }
 }
