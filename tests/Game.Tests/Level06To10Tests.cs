@@ -194,6 +194,7 @@ public class Level06To10Tests
         Assert.True(run.Get<int>("currentPlayerPreostaloVreme") > 41);
         Assert.Equal("0 / 15", run.Remaining(2));
         Assert.DoesNotContain(1, run.Found);
+        Assert.Equal(0, run.Get<int>("currentPlayerBrojPoena"));
     }
 
     /// <summary>Finds one item, then leaves the stage with Yes; the run is back in the menu scene.</summary>
