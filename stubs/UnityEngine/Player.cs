@@ -339,7 +339,7 @@ namespace UnityEngine.StandIn
                 foreach (var g in go.GetComponentsInChildren<Graphic>())
                 {
                     line += $" alpha {g.color.a:0.##}";
-                    if (g is Text t && !string.IsNullOrWhiteSpace(t.text)) line += $" text \"{t.text}\"";
+                    if (g is Text t && t.color.a > 0 && !string.IsNullOrWhiteSpace(t.text)) line += $" text \"{t.text}\"";
                 }
                 foreach (var f in go.GetComponentsInChildren<InputField>()) line += $" input \"{f.text}\"";
                 output.WriteLine(line);
