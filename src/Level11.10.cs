@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine.Profiling;
-using SimpleJSON;
 using System;
 
 public partial class Level11 : MonoBehaviour

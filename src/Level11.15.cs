@@ -3,6 +3,34 @@ using UnityEngine.UI;
 
 public partial class Level11 : MonoBehaviour {
 
+    private const float NORMALNA_VREDNOST = 1f;
+    private const float NULTA_VREDNOST = 0f;
+    private const float DEFAULT_DUBINA = 1f;
+    private const int INDEKS_NULA = 0;
+    private const int KORISTI_PRVU_MUSTRU = 0;
+    private const float CENTAR_X_OSA_POZADINE = 0f;
+    private const float CENTAR_Y_OSA_POZADINE = 0f;
+    private const int BROJ_NIVOA_TEZINE_SAKRIVENOG_PREDMETA = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;
+    private const int VELICINA_SKRIVENE_LOKACIJE = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_DRUGOJ_SLICI;
+    private const int BROJ_SKUPLJENIH_PREDMETA = UKUPAN_BROJ_SRCA;
+    private const int BROJ_SANSI_ZA_HINT = BROJ_ZVEZDICA_ZA_HINT;
+    private const float ZVEZDICA_ZA_HINT_START_X_OSA = -923f;
+    private const float ZVEZDICA_ZA_HINT_START_Y_OSA = -485f;
+    private const float ZVEZDICA_POEN_POCETNA_X_OSA = 0f;
+    private const float ZVEZDICA_POEN_POCETNA_Y_OSA = 0f;
+    private const float TEXT_U_MENIJU_NULTI_RED_KOORDINATA_X = LEAVE_CURRENT_LEVEL_MENI_NASLOV_KOORDINATA_X;
+    private const float LEAVE_CURRENT_LEVEL_MENI_NULTI_RED_KOORDINATA_Y = LEAVE_CURRENT_LEVEL_MENI_NASLOV_KOORDINATA_Y;
+    private const float SEKUNDE_ANIMACIJE_ZA_ODLAZAK_SA_TEKUCEG_LEVELA = UKUPNO_VREME_TRAJANJA_ANIMACIJE_LEAVE_CURRENT_LEVEL;
+    private const float SEKUNDE_ANIMACIJE_ZA_GUBITAK_IGRE_USLED_ISTEKA_VREMENA = UKUPNO_VREME_TRAJANJA_ANIMACIJE_TIMES_UP;
+    private const float TIME_OF_ANIMATION_ZA_ODLAZAK_SA_TEKUCEG_LEVELA_NA_NULTI_LEVEL = 0f;
+    private const float TIME_OF_ANIMATION_ZA_GUBITAK_IGRE_USLED_ISTEKA_VREMENA_NA_NULU = 0f;
+
+    private enum DubinaMenija { _0, _1, _2, _3, _4, _5, _6, _7, _8, _9, _10 }     // redovi textUMeniju
+    private enum TipDugmeta { NO_SAMPL = 0, SAMPL = 1 }                          // mustra dugmeta: obicna, osvetljena
+    private enum IndexPritisnutogDugmeta { NULTA_DUBINA_MENIJA = 0, LEAVE_CURRENT_LEVEL_YES = 1, LEAVE_CURRENT_LEVEL_NO = 2, TIMES_UP_TRY_AGAIN = 1 }
+    private enum eGameMode { TRADITIONAL = 0 }                                   // currentPlayerTimedRelaxedMode: 0 timed
+    private enum eNadjenost { BROJ_NADJENOSTI = 3 }                              // srca i sidra u levelu
+
 
     //Funkcija IskljuciZumiranje() vraca sadrzaj skripte na pocetno stanje
     //Koristi se kada je potrebno ponovo pokrenuti nivo iz pocetka
@@ -255,13 +283,13 @@ public partial class Level11 : MonoBehaviour {
     {
         // The button copy on either scene counts as the same button.
         if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
-            return (int)PritisnutoDugme.LEAVE_CURRENT_LEVEL_YES;
+            return (int)IndexPritisnutogDugmeta.LEAVE_CURRENT_LEVEL_YES;
 
         if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
-            return (int)PritisnutoDugme.LEAVE_CURRENT_LEVEL_NO;
+            return (int)IndexPritisnutogDugmeta.LEAVE_CURRENT_LEVEL_NO;
 
         // NULTA_DUBINA_MENIJA is returned when neither button was hit.
-        return (int)PritisnutoDugme.NULTA_DUBINA_MENIJA;
+        return (int)IndexPritisnutogDugmeta.NULTA_DUBINA_MENIJA;
     }
 
 
@@ -580,10 +608,10 @@ public partial class Level11 : MonoBehaviour {
     public int PritisnutoDugmeTimesUp(GameObject xxx)
     {
         if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
-            return (int)PritisnutoDugme.TIMES_UP_TRY_AGAIN;
+            return (int)IndexPritisnutogDugmeta.TIMES_UP_TRY_AGAIN;
 
         // Anything other than the try-again button returns NULTA_DUBINA_MENIJA.
-        return (int)PritisnutoDugme.NULTA_DUBINA_MENIJA;
+        return (int)IndexPritisnutogDugmeta.NULTA_DUBINA_MENIJA;
     }
 
 

@@ -4,30 +4,13 @@ using UnityEngine.UI;
 public partial class Level11 : MonoBehaviour {
 
 
-    public Image[] images;
-    private const int UKUPAN_BROJ_NIVOA = 120;
-    private const int TIME_TEXT_POMERAJ_X = 115;
     /// <summary>
     /// 6 * 30 = 180 is the number of album entries. It bounds the loops over zivotinjeAlbum and
     /// zivotinjeAlbumSilueta, so both arrays need at least this many elements. It also matches the
     /// name indices 0 to 179.
     /// </summary>
-    private const int UKUPAN_BROJ_SVIH_ZIVOTINJA = 6 *  30 ;
 
     // PRIKAZ ZIVOTINJA
-    private float timeOfAnimationPrikazZivotinja;
-    public GameObject[] mustraZivotinjeStrelicaPrevious;
-    public GameObject[] mustraZivotinjeStrelicaNext;
-    public GameObject[] mustraZivotinjeBack;
-    private GameObject podlogaZaPrikazZivotinja;
-    private GameObject zivotinjeStrelicaPrevious;
-    private GameObject zivotinjeStrelicaNext;
-    private GameObject zivotinjeBack;
-    public GameObject slikaZaIspisImenaZivotinja;
-    private string[] imenaZivotinja;
-    private GameObject[] zivotinjeAlbum;
-    private GameObject[] zivotinjeAlbumSilueta;
-    public Text[] ispisImenaZivotinja;
 
 
     /// <summary>

@@ -7,28 +7,7 @@ using UnityEngine.UI;
 /// activePlayerIndex + 1. Every field sits at a fixed character offset, and each digit is stored as
 /// one ASCII character. A digit's value is the character minus 48, the code for '0'.
 /// </summary>
-public class Level12 : MonoBehaviour {
-	public static string docpath;
-	private const int UKUPAN_BROJ_NIVOA = 120; // ukupan broj svih nivoa
-	private int currentPlayerBrojPoena;
-	public int currentPlayerPreostaloVreme;
-	private float currentPlayerFloatPreostaloVreme;
-	public int currentPlayerTimedRelaxedMode; // 1 ukljucen, 0 iskljucen
-	private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-	public GameObject[] mustraRelaxedModeToggleSkrivenaLokacija;
-	private GameObject relaxedModeToggleSkrivenaLokacija;
-	public Toggle levelTimedRelaxedModeToggle;
-	private const int UKUPAN_BROJ_SVIH_ZIVOTINJA = 180;
-	public int brojLevela;
-	private int activePlayerIndex;
-	private int UKUPNO_VREME_IGRANJA_TIMED_MODE;
-	private int[] currentPlayerDaLiSeTraziDatiPredmet; // size == 40 (onoliko koliko lli info itema)
-	private int[] currentPlayerDaLiJeNadjenDatiPredmet; // size == 40 (onoliko koliko lli info itema)
-	private int[] currentPlayerDaLiJeNadjenoDatoSrce; // sitze == 3 (onoliko koliko ima srca)
-	private int[] currentPlayerDaLiJeNadjenoDatoSidro; // size == 3 (onoliko koliko ima sidra) 
-	private int[] currentPlayerTableKojePostojeZaIspisPredmeta; // size == 6;
-	private int[] nizKojiPamtiIndexe;
-	private int[] nizIndexaDaLiSeTraziDatiPredmet;
+public partial class Level12 : MonoBehaviour {
 
 	/// <summary>
 	/// Rebuilds the whole save string in offset order, then overwrites the file. Each append must

@@ -174,6 +174,8 @@ public partial class Level12 : MonoBehaviour
 		levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
+	private enum IndexPritisnutogDugmeta { CONTINUE = 1 }
+
 	public int PritisnutoDugmeLevelFinished(GameObject xxx)
 	{
 		// 0 means the button was not hit. A caller can only tell a hit from a miss if

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
-using UnityEngine.EventSystems;
 
 public partial class Level12 : MonoBehaviour {
 

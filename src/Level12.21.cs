@@ -1,5 +1,4 @@
 using UnityEngine;
-using Sgt;
 using UnityEngine.UI;
 
 

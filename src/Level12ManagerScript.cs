@@ -1,5 +1,4 @@
 using UnityEngine.SceneManagement;
-using UnityEngine.EventSystems;
 using UnityEngine;
 using UnityEngine.UI;
 using System;

@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;//mora i ovo zbog UI elemenata
 using System;
-using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
-using UnityEngine.Audio;
 using System.Text.RegularExpressions; // da bismo mogli da koristimo regular expression za rashavanje stringova
 
 public partial class Level13 : MonoBehaviour
@@ -190,7 +188,7 @@ public partial class Level13 : MonoBehaviour
 
 
         // "score" i "time"
-        textScore.text = Score;
+        textScore.text = "";
         textTime.text = stringTimeDveTacke;
 
         //HINT - prikazivanje opcija u prefabu za hint

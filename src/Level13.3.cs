@@ -1,7 +1,6 @@
 using System;
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public partial class Level13 : MonoBehaviour

@@ -117,7 +117,7 @@ public partial class Level13 : MonoBehaviour {
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIndex].GetComponent<SpriteRenderer>().sprite;
             for (int i = 0; i < 3; i++) {
-                this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], Level13.PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
+                this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
             }
             nadjenPredmet = true;
         }
@@ -128,7 +128,7 @@ public partial class Level13 : MonoBehaviour {
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             for (int i = 0; i < 3; i++) {
-                this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], Level13.PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
+                this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
             }
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIndex].GetComponent<SpriteRenderer>().sprite;
             nadjenPredmet = true;
@@ -144,7 +144,7 @@ public partial class Level13 : MonoBehaviour {
                 // The anchor icons shift up by 6 units only while the ship album button is under
                 // the pointer. Every other branch puts them back at their base Y.
                 this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i],
-                                                  Level13.PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i] + 6f, 0f);
+                                                  PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i] + 6f, 0f);
             }
             nadjenPredmet = true;
         }
@@ -156,7 +156,7 @@ public partial class Level13 : MonoBehaviour {
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             for (int i = 0; i < 3; i++) {
-                this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], Level13.PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
+                this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
             }
             nadjenPredmet = true;
         }
@@ -176,7 +176,7 @@ public partial class Level13 : MonoBehaviour {
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIndex].GetComponent<SpriteRenderer>().sprite;
             for (int i = 0; i < 3; i++) {
-                this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], Level13.PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
+                this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
             }
         }
 
@@ -201,7 +201,7 @@ public partial class Level13 : MonoBehaviour {
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 
         for (int i = 0; i < 3; i++) {
-            this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], Level13.PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
+            this.prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
         }
     }
 

@@ -144,7 +144,7 @@ public partial class Level14:MonoBehaviour   //MonoBehaviour je klasa od Unity-a
 	/// </summary>
 	public void PostaviKojeSuZivotinjeNadjene(int activePlayerIndex)
 	{
-		this.docpath = Application.persistentDataPath;
+		docpath = Application.persistentDataPath;
 		// The file name is one-based, so player index 0 reads "Player1.text" under
 		// persistentDataPath.
 		string dataString = File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
@@ -219,13 +219,13 @@ public partial class Level14:MonoBehaviour   //MonoBehaviour je klasa od Unity-a
 		float sirinaSlova = 0;
 		foreach (char slovo in ime)
 		{
-			sirinaSlova += this.PROSECNA_SIRINA_SLOVA;
+			sirinaSlova += PROSECNA_SIRINA_SLOVA;
 		}
-		if (sirinaSlova > this.SIRINA_ZA_ISPIS_IMENA_ZIVOTINJE)
+		if (sirinaSlova > SIRINA_ZA_ISPIS_IMENA_ZIVOTINJE)
 		{
 			// Example: if the letter width were 10 and the space 150, a 20-character name would be
 			// 200 wide and get a scale of 0.75.
-			skala = this.SIRINA_ZA_ISPIS_IMENA_ZIVOTINJE / sirinaSlova;
+			skala = SIRINA_ZA_ISPIS_IMENA_ZIVOTINJE / sirinaSlova;
 		}
 		else
 		{
@@ -801,7 +801,7 @@ public partial class Level14:MonoBehaviour   //MonoBehaviour je klasa od Unity-a
 	/// </summary>
 	public void PostaviKojiSuBrodoviNadjeni(int activePlayerIndex)
 	{
-		this.docpath = Application.persistentDataPath;
+		docpath = Application.persistentDataPath;
 		string dataString = File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
 		for (int q = 0; q < UKUPAN_BROJ_NIVOA; q += 2)
 		{

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.Analytics;
 using UnityEngine.UI;
 
 public partial class Level15 : MonoBehaviour {

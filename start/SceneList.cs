@@ -18,7 +18,11 @@ public static class SceneList
 
 
         // Levels 11 to 15 (issue 7)
-
+        Stage(18, typeof(Level11ManagerScript), typeof(Level11));
+        Stage(19, typeof(Level12ManagerScript), typeof(Level12));
+        Stage(20, typeof(Level13ManagerScript), typeof(Level13));
+        Stage(21, typeof(Level14ManagerScript), typeof(Level14));
+        Stage(23, typeof(Level15ManagerScript), typeof(Level15));
 
         // Levels 16 to 20 (issue 8)
 

@@ -2,10 +2,20 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace Com.Velroto.AnimalAdventures
-{
     public partial class Level12 : MonoBehaviour
     {      
+        private const int UKUPAN_BROJ_PREDMETA_UKLJUCUJUCI_I_SKRIVENU_LOKACIJU = UKUPAN_BROJ_PREDMETA;
+        private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_PRIKAZUJU_U_PLAYGROUND = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;
+        private const int BROJ_PREDMETA_KOJE_TRAZIMO = UKUPAN_BROJ_PREDMETA_KOJI_MOGU_DA_SE_TRAZE;
+        private const int MAX_POZICIJA_STAZE = UKUPAN_BROJ_SRCA;                 // 3 srca i 3 sidra
+        private const int BROJ_ZVEZDICA_IZ_PORTA = MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE;
+        private const int BROJ_ZVEZDICA_IZ_PP_PORTA = 10;
+        private const int BROJ_ZVEZDICA_KOJU_DATI_HINT_NADJE = BROJ_ZVEZDICA_ZA_HINT;
+        private const float MAX_SIRINA_NON_SCALING_ISPIS_PREDMETA = SIRINA_ZA_ISPIS_IMENA_PREDMETA;
+        private const int BROJ_ZVEZDICA_ZA_EFEKAT_KADA_DOBIJEMO_POENE_SA_SRCA = UKUPAN_BROJ_SRCA * 2 * MAX_BROJ_ZVEZDICA_PO_POENU_SRCE_SIDRO;
+        private const int BROJ_ZVEZDICA_ZA_EFEKAT_KADA_DOBIJEMO_POENE_SA_SIDRA = UKUPAN_BROJ_SIDRA * 2 * MAX_BROJ_ZVEZDICA_PO_POENU_SRCE_SIDRO;
+        private const int UKUPAN_BROJ_ZIVOTINJA_PO_ZADATKU = UKUPAN_BROJ_ZIVOTINJA;
+
         /// <summary>
         /// Gives each item-name label a width and a scale, estimated from character count rather
         /// than measured glyphs. For example, 20 characters at an average width of 10 give 200;
@@ -777,4 +787,3 @@ namespace Com.Velroto.AnimalAdventures
             textTime.color = new Color(0f, 0f, 0f, 0f);
         }
     }
-}
