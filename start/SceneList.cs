@@ -18,11 +18,11 @@ public static class SceneList
 
 
         // Levels 11 to 15 (issue 7)
-        Stage(18, typeof(Level11ManagerScript), typeof(Level11));
-        Stage(19, typeof(Level12ManagerScript), typeof(Level12));
-        Stage(20, typeof(Level13ManagerScript), typeof(Level13));
-        Stage(21, typeof(Level14ManagerScript), typeof(Level14));
-        Stage(23, typeof(Level15ManagerScript), typeof(Level15));
+        LevelStage<Level11ManagerScript, Level11>(18);
+        LevelStage<Level12ManagerScript, Level12>(19);
+        LevelStage<Level13ManagerScript, Level13>(20);
+        LevelStage<Level14ManagerScript, Level14>(21);
+        LevelStage<Level15ManagerScript, Level15>(23);
 
         // Levels 16 to 20 (issue 8)
 
@@ -66,4 +66,13 @@ public static class SceneList
     /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
     static void Stage(int index, Type manager, Type level) =>
         Player.Scenes[index] = () => Player.Root(level.Name, manager, level, typeof(AdjustScreen));
+
+    /// <summary>A level scene as Stage makes it, where the scene puts the relaxed-mode Toggle's script on the Toggle's object.</summary>
+    static void LevelStage<TManager, TLevel>(int index) where TLevel : MonoBehaviour =>
+        Player.Scenes[index] = () => Player.Root(typeof(TLevel).Name, go =>
+        {
+            var toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+            typeof(TLevel).GetField("levelTimedRelaxedModeToggle").SetValue(go.GetComponent<TLevel>(), toggle);
+            typeof(TLevel).GetField("levelTimedRelaxedModeScript").SetValue(go.GetComponent<TLevel>(), toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
+        }, typeof(TManager), typeof(TLevel), typeof(AdjustScreen));
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Issue 7: Levels 11 to 15, each entered from its scene as the map enters it.</summary>
@@ -10,24 +12,181 @@ public class Level11To15Tests
     /// <summary>Scene index and first map stage of each level (shared/scenes.md).</summary>
     public static TheoryData<int, int> Levels => new TheoryData<int, int> { { 18, 21 }, { 19, 23 }, { 20, 25 }, { 21, 27 }, { 23, 29 } };
 
-    /// <summary>A player added through the menu, then the level's scene entered as the map enters it.</summary>
-    static GameRun Enter(int scene, int stage, bool resume = false)
+    /// <summary>The level's scene as it plays: its level script and manager, read and clicked from outside.</summary>
+    sealed class Stage : IDisposable
     {
-        var game = new GameRun();
-        game.WaitFor(() => Player.CurrentScene == 1 && game.Shows("Введите"), 10, "name prompt");
-        game.Do("type Ana", "wait 1");
+        public readonly GameRun Game;
+        public MonoBehaviour Level, Manager;
+        public Stage(GameRun game) { Game = game; Bind(); }
+
+        public void Bind()
+        {
+            var scripts = Player.Find(g => true).SelectMany(g => g.GetComponentsInChildren<MonoBehaviour>()).ToList();
+            Level = scripts.FirstOrDefault(m => m.GetType().Name.StartsWith("Level") && !m.GetType().Name.EndsWith("ManagerScript"));
+            Manager = scripts.FirstOrDefault(m => m.GetType().Name.StartsWith("Level") && m.GetType().Name.EndsWith("ManagerScript"));
+        }
+
+        static FieldInfo Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+        public T Get<T>(string name) => (T)Field(Level, name).GetValue(Level);
+        public void Set(string name, object value) => Field(Level, name).SetValue(Level, value);
+        public int State => (int)Field(Manager, "stanjeIgreGameManager").GetValue(Manager);
+        public GameObject Obj(string name) => Get<GameObject>(name);
+        public GameObject Obj(string name, int i) => Get<GameObject[]>(name)[i];
+        public string Text(string name, int i) => Get<Text[]>(name)[i].text;
+
+        public void Click(GameObject go) => Game.Click(go);
+        public void Play(float seconds = 1) => Game.Wait(seconds);
+        public void WaitState(int state, float seconds = 10) => Game.WaitFor(() => State == state, seconds, "state " + state);
+
+        /// <summary>The item shown on plate p (its index among all items).</summary>
+        public int Plate(int p) => Get<int[]>("nizIndexaDaLiSeTraziDatiPredmet")[p];
+        /// <summary>Items below this index lie on the main picture, the others behind the portal.</summary>
+        public int MainItems => Get<int>("UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI");
+
+        public void Dispose() => Game.Dispose();
+    }
+
+    /// <summary>A player added through the menu, then the level's scene entered as the map enters it, played until it waits for clicks.</summary>
+    static Stage Enter(int scene, int stage, bool resume = false, GameRun game = null)
+    {
+        if (game == null)
+        {
+            game = new GameRun();
+            game.WaitFor(() => Player.CurrentScene == 1 && game.Shows("Введите"), 10, "name prompt");
+            game.Do("type Ana", "wait 1");
+        }
         GameManager.currentPlayerNextLevelToPlayFromMap = stage;
         GameManager.indexAktivnogIgraca = 0;
         GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = resume;
         Player.LoadScene(scene);
-        return game;
+        var s = new Stage(game);
+        s.WaitState(101010, 5);
+        return s;
     }
 
     [Theory, MemberData(nameof(Levels))]
-    public void Level_scene_loads_and_runs(int scene, int stage)
+    public void Clicking_a_listed_item_finds_it_and_the_next_item_takes_its_plate(int scene, int stage)
     {
-        using var game = Enter(scene, stage);
-        game.Wait(5);
-        Assert.Equal(scene, Player.CurrentScene);
+        using var s = Enter(scene, stage);
+        int plate = Enumerable.Range(0, 6).First(p => s.Plate(p) < s.MainItems);
+        int item = s.Plate(plate);
+        string seventh = s.Get<string[]>("imenaSvihPredmeta")[s.Plate(6)];
+        Assert.StartsWith("0", s.Text("ispisPreostalogBrojaPredmeta", 2));
+        s.Click(s.Obj("predmeti", item));
+        s.Play(4);
+        Assert.StartsWith("1", s.Text("ispisPreostalogBrojaPredmeta", 2));
+        Assert.Equal(1, s.Get<int[]>("currentPlayerDaLiJeNadjenDatiPredmet")[item]);
+        Assert.True(s.Get<int>("currentPlayerBrojPoena") > 0);
+        Assert.Equal(Convert.ToString(s.Get<int>("currentPlayerBrojPoena")), s.Get<Text>("textScore").text.Replace(GameManager.stringZaLokalizacijuHiljada ?? "", ""));
+        Assert.Equal(seventh, s.Text("ispisPredmeta", plate));
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Hint_zoom_with_panning_and_the_hidden_location(int scene, int stage)
+    {
+        using var s = Enter(scene, stage);
+        // The hint is charged at a new start: a click starts it, and it empties the charge.
+        s.Click(s.Obj("hintHint"));
+        Assert.True(s.Get<bool>("hintUToku"));
+        s.Game.WaitFor(() => !s.Get<bool>("hintUToku"), 20, "hint over");
+        Assert.True(s.Get<float>("trenutnoVremePunjenjaHint") < s.Get<float>("UKUPNO_VREME_PUNJENJA_HINT"));
+        s.Click(s.Obj("hintHint"));
+        Assert.False(s.Get<bool>("hintUToku"));
+
+        // Zoom in, pan by dragging, zoom out.
+        s.Click(s.Obj("zoomIn"));
+        s.WaitState(101010);
+        Assert.True(s.Get<float>("vrednostZumiranja") > 1);
+        s.Game.Do("down 0 0", "move 100 60", "move 200 120", "up 200 120");
+        Assert.NotEqual(0f, s.Get<float>("pozadinaCentarXOsa"));
+        s.Click(s.Obj("zoomIn"));
+        s.WaitState(101010);
+        Assert.Equal(1f, s.Get<float>("vrednostZumiranja"));
+
+        // The portal opens the hidden location, seen by its own camera, where its own items are found.
+        s.Click(s.Obj("portDoSkrivenePozadine"));
+        s.WaitState(101110);
+        Assert.True(s.Get<Camera>("kameraZaSkrivenuPozadinu").gameObject.activeInHierarchy);
+        int item = Enumerable.Range(s.MainItems, 10).First(i => s.Get<int[]>("currentPlayerDaLiSeTraziDatiPredmet")[i] == 1);
+        Assert.True(s.Obj("predmeti", item).transform.localPosition.x > 5000);
+        s.Click(s.Obj("predmeti", item));
+        s.Play(3);
+        Assert.Equal(1, s.Get<int[]>("currentPlayerDaLiJeNadjenDatiPredmet")[item]);
+        Assert.StartsWith("1", s.Text("ispisPreostalogBrojaPredmeta", 2));
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Hearts_bring_animals_and_three_anchors_bring_the_ship(int scene, int stage)
+    {
+        using var s = Enter(scene, stage);
+        for (int k = 0; k < 3; k++)
+        {
+            s.Click(s.Obj("srce", k));
+            s.Play(0.5f);
+            Assert.StartsWith(Convert.ToString(k + 1), s.Text("ispisPreostalogBrojaPredmeta", 0));
+            s.Game.WaitFor(() => s.Get<GameObject[]>("zivotinje").Any(z => z.activeSelf), 4, "an animal comes");
+            s.Game.WaitFor(() => !s.Get<GameObject[]>("zivotinje").Any(z => z.activeSelf), 4, "the animal goes");
+        }
+        int score = s.Get<int>("currentPlayerBrojPoena");
+        Assert.True(score > 0);
+        for (int k = 0; k < 3; k++)
+        {
+            Assert.DoesNotContain(s.Get<GameObject[]>("brodovi"), b => b.activeSelf);
+            s.Click(s.Obj("sidro", k));
+            s.Play(0.5f);
+            Assert.StartsWith(Convert.ToString(k + 1), s.Text("ispisPreostalogBrojaPredmeta", 3));
+        }
+        s.Game.WaitFor(() => s.Get<GameObject[]>("brodovi").Any(b => b.activeSelf), 5, "the ship comes");
+        Assert.True(s.Get<int>("currentPlayerBrojPoena") > score);
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Timed_mode_warns_before_the_limit_and_relaxed_mode_stops_the_clock(int scene, int stage)
+    {
+        using var s = Enter(scene, stage);
+        int start = s.Get<int>("currentPlayerPreostaloVreme");
+        string clock = s.Get<Text>("textTime").text;
+        s.Play(2);
+        Assert.True(s.Get<int>("currentPlayerPreostaloVreme") <= start - 2);
+        Assert.NotEqual(clock, s.Get<Text>("textTime").text);
+
+        // Below 41 s the watch-out warning comes; its OK leads to the relaxed-mode offer.
+        s.Set("currentPlayerFloatPreostaloVreme", 43f);
+        s.Play(1);
+        Assert.Equal(101010, s.State);
+        s.WaitState(101810, 4);
+        s.Click(s.Obj("watchOutOK"));
+        s.WaitState(101820, 3);
+        s.Game.Do("toggle levelTimedRelaxedModeToggle");
+        s.Click(s.Obj("relaxedModeOK"));
+        s.WaitState(101010, 3);
+        Assert.Equal('1', s.Game.PlayerFile(1)[37]);
+
+        // Relaxed: no clock.
+        int left = s.Get<int>("currentPlayerPreostaloVreme");
+        s.Play(3);
+        Assert.Equal(left, s.Get<int>("currentPlayerPreostaloVreme"));
+        Assert.DoesNotContain(":", s.Get<Text>("textTime").text);
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Times_up_offers_try_again_which_starts_the_stage_anew(int scene, int stage)
+    {
+        using var s = Enter(scene, stage);
+        int full = s.Get<int>("currentPlayerPreostaloVreme");
+        int item = s.Plate(Enumerable.Range(0, 6).First(p => s.Plate(p) < s.MainItems));
+        s.Click(s.Obj("predmeti", item));
+        s.Play(3);
+        s.Set("currentPlayerFloatPreostaloVreme", 3f);
+        s.WaitState(101810, 4);
+        s.Click(s.Obj("watchOutOK"));
+        s.WaitState(101820, 3);
+        s.Click(s.Obj("relaxedModeOK"));
+        s.WaitState(101702, 8);
+        Assert.Equal('0', s.Game.PlayerFile(1)[37]);
+        s.Click(s.Obj("timesUpTryAgain"));
+        s.WaitState(101010, 6);
+        Assert.True(s.Get<int>("currentPlayerPreostaloVreme") >= full - 1);
+        Assert.StartsWith("0", s.Text("ispisPreostalogBrojaPredmeta", 2));
     }
 }
