@@ -189,4 +189,61 @@ public class Level11To15Tests
         Assert.True(s.Get<int>("currentPlayerPreostaloVreme") >= full - 1);
         Assert.StartsWith("0", s.Text("ispisPreostalogBrojaPredmeta", 2));
     }
+
+    /// <summary>Finds the first main-picture item on the plates; returns its index.</summary>
+    static int FindOne(Stage s)
+    {
+        int item = s.Plate(Enumerable.Range(0, 6).First(p => s.Plate(p) < s.MainItems));
+        int score = s.Get<int>("currentPlayerBrojPoena");
+        s.Click(s.Obj("predmeti", item));
+        s.Game.WaitFor(() => s.Get<int>("currentPlayerBrojPoena") > score, 8, "the points reach the score");
+        s.Play(1);
+        return item;
+    }
+
+    /// <summary>The back button and the confirm's answer; Yes leaves for the menu.</summary>
+    static void Leave(Stage s, bool yes)
+    {
+        s.Click(s.Obj("backToMainMenu"));
+        s.WaitState(101902, 3);
+        s.Click(s.Obj(yes ? "leaveCurrentLevelYes" : "leaveCurrentLevelNo"));
+        if (yes) s.Game.WaitFor(() => Player.CurrentScene == 1, 5, "menu scene");
+        else s.WaitState(101010, 3);
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Leaving_asks_first_No_resumes_and_Yes_saves_the_stage_and_returns_to_the_menu(int scene, int stage)
+    {
+        using var s = Enter(scene, stage);
+        FindOne(s);
+        int score = s.Get<int>("currentPlayerBrojPoena");
+        Leave(s, yes: false);
+        s.Play(1);
+        Assert.True(s.Get<int>("currentPlayerPreostaloVreme") < s.Get<int>("UKUPNO_VREME_IGRANJA_TIMED_MODE"));
+        Leave(s, yes: true);
+        Assert.Equal(1, GameManager.stanjeIgreGameManager);
+        string file = s.Game.PlayerFile(1);
+        Assert.Equal(stage.ToString("D3"), file.Substring(23, 3));
+        Assert.Equal(score.ToString("D7"), file.Substring(26, 7));
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void A_saved_stage_continues_with_its_score_time_and_item_queue(int scene, int stage)
+    {
+        var s = Enter(scene, stage);
+        int item = FindOne(s);
+        int score = s.Get<int>("currentPlayerBrojPoena");
+        var queue = s.Get<int[]>("nizIndexaDaLiSeTraziDatiPredmet").ToArray();
+        string plates = string.Join("|", Enumerable.Range(0, 6).Select(p => s.Text("ispisPredmeta", p)));
+        Leave(s, yes: true);
+        int time = s.Get<int>("currentPlayerPreostaloVreme");
+
+        using var again = Enter(scene, stage, resume: true, game: s.Game);
+        Assert.Equal(score, again.Get<int>("currentPlayerBrojPoena"));
+        Assert.InRange(again.Get<int>("currentPlayerPreostaloVreme"), time - 1, time);
+        Assert.Equal(queue, again.Get<int[]>("nizIndexaDaLiSeTraziDatiPredmet"));
+        Assert.Equal(1, again.Get<int[]>("currentPlayerDaLiJeNadjenDatiPredmet")[item]);
+        Assert.Equal(plates, string.Join("|", Enumerable.Range(0, 6).Select(p => again.Text("ispisPredmeta", p))));
+        Assert.StartsWith("1", again.Text("ispisPreostalogBrojaPredmeta", 2));
+    }
 }
