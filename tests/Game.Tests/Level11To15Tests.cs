@@ -246,4 +246,86 @@ public class Level11To15Tests
         Assert.Equal(plates, string.Join("|", Enumerable.Range(0, 6).Select(p => again.Text("ispisPredmeta", p))));
         Assert.StartsWith("1", again.Text("ispisPreostalogBrojaPredmeta", 2));
     }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void The_animals_and_ships_albums_open_from_the_level_and_show_what_was_found(int scene, int stage)
+    {
+        using var s = Enter(scene, stage);
+        s.Click(s.Obj("srce", 0));
+        for (int k = 0; k < 3; k++) { s.Click(s.Obj("sidro", k)); s.Play(0.5f); }
+        s.Play(4);
+
+        Album(s, "albumZivotinja", 101751, "zivotinjaJeNadjena", "ispisImenaZivotinja", "zivotinjeStrelicaNext", "zivotinjeBack");
+        Album(s, "albumBrodova", 101771, "brodJeNadjen", "ispisImenaBrodova", "brodoviStrelicaNext", "brodoviBack");
+    }
+
+    /// <summary>Opens an album, pages on until the one found entry shows its name (the others stay blank), and closes it.</summary>
+    static void Album(Stage s, string button, int open, string found, string names, string next, string back)
+    {
+        s.Click(s.Obj(button));
+        s.WaitState(open, 3);
+        Assert.Equal(1, s.Get<bool[]>(found).Count(f => f));
+        int pages = 0;
+        while (Enumerable.Range(0, 12).All(i => s.Text(names, i) == "") && pages < 20)
+        {
+            Assert.True(s.Obj(next).activeSelf);
+            s.Click(s.Obj(next));
+            pages++;
+        }
+        Assert.Single(Enumerable.Range(0, 12), i => s.Text(names, i) != "");
+        s.Click(s.Obj(back));
+        s.WaitState(101010, 3);
+    }
+
+    /// <summary>Plays the stage to its end: the listed items on the main picture by their plates, the hidden ones behind the portal.</summary>
+    static void FindAll(Stage s)
+    {
+        int[] sought() => s.Get<int[]>("currentPlayerDaLiSeTraziDatiPredmet");
+        int[] found() => s.Get<int[]>("currentPlayerDaLiJeNadjenDatiPredmet");
+        bool open(int i) => sought()[i] == 1 && found()[i] == 0;
+        int total = s.Get<GameObject[]>("predmeti").Length;
+        for (int round = 0; round < 40 && Enumerable.Range(0, total).Any(open); round++)
+        {
+            var hidden = Enumerable.Range(s.MainItems, total - s.MainItems).Where(open).ToList();
+            var plates = Enumerable.Range(0, 6).Select(s.Plate).Where(i => i < s.MainItems && open(i)).ToList();
+            if (plates.Count == 0 && hidden.Count > 0)
+            {
+                s.Click(s.Obj("portDoSkrivenePozadine"));
+                s.WaitState(101110, 5);
+                foreach (int i in hidden) { s.Click(s.Obj("predmeti", i)); s.Play(0.5f); }
+                s.Game.WaitFor(() => s.State != 101110 && s.State != 101120, 10, "back from the hidden location");
+            }
+            else if (plates.Count > 0)
+            {
+                s.Click(s.Obj("predmeti", plates[0]));
+                s.Play(1.5f);
+            }
+            else s.Play(1);
+        }
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void A_finished_stage_shows_its_reward_and_results_and_Continue_saves_it_for_the_map(int scene, int stage)
+    {
+        using var s = Enter(scene, stage);
+        for (int k = 0; k < 3; k++) { s.Click(s.Obj("srce", k)); s.Click(s.Obj("sidro", k)); s.Play(0.5f); }
+        FindAll(s);
+        s.WaitState(101604, 15);
+        Assert.True(s.Obj("levelFinishedSlikaZaPrikazSlike").activeSelf);
+        int score = s.Get<int>("currentPlayerBrojPoena");
+        s.Click(s.Obj("levelFinishedDobijenaSlikaOK"));
+        s.WaitState(101670, 30);
+        Assert.True(s.Get<int>("currentPlayerBrojPoena") > score);
+        Assert.Contains("3", s.Get<Text>("textLevelCompletedBrojNadjenihSrcaBroj").text);
+        Assert.Contains("3", s.Get<Text>("textLevelCompletedBrojNadjenihSidraBroj").text);
+        Assert.True(s.Obj("levelFinishedZvezdicaSrce").activeSelf && s.Obj("levelFinishedZvezdicaSidro").activeSelf);
+        int best = s.Get<int>("currentPlayerBrojPoena");
+        s.Click(s.Obj("levelFinishedContinue"));
+        s.Game.WaitFor(() => Player.CurrentScene == 1, 5, "map scene");
+        Assert.Equal(95005, GameManager.stanjeIgreGameManager);
+        string file = s.Game.PlayerFile(1);
+        Assert.Equal('1', file[200 + 3 * (stage - 1)]);
+        Assert.Equal(best.ToString("D7"), file.Substring(1000 + 10 * (stage - 1), 7));
+        Assert.Equal("000", file.Substring(23, 3));
+    }
 }
