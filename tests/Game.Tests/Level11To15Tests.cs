@@ -328,4 +328,54 @@ public class Level11To15Tests
         Assert.Equal(best.ToString("D7"), file.Substring(1000 + 10 * (stage - 1), 7));
         Assert.Equal("000", file.Substring(23, 3));
     }
+
+    /// <summary>The menu's player file with some characters put in place, as an earlier play would have left them.</summary>
+    static GameRun PlayerWith(params (int at, string text)[] changes)
+    {
+        var game = new GameRun();
+        game.WaitFor(() => Player.CurrentScene == 1 && game.Shows("Введите"), 10, "name prompt");
+        game.Do("type Ana", "wait 1");
+        var file = new System.Text.StringBuilder(game.PlayerFile(1));
+        foreach (var (at, text) in changes) { file.Remove(at, text.Length); file.Insert(at, text); }
+        System.IO.File.WriteAllText(System.IO.Path.Combine(game.Folder, "Player1.text"), file.ToString());
+        return game;
+    }
+
+    /// <summary>From the reward picture through the points transfer to the results; returns the score before the transfer.</summary>
+    static int Results(Stage s)
+    {
+        s.WaitState(101604, 15);
+        int score = s.Get<int>("currentPlayerBrojPoena");
+        s.Click(s.Obj("levelFinishedDobijenaSlikaOK"));
+        s.WaitState(101670, 30);
+        return score;
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void A_finished_stage_keeps_the_better_records_saved_before(int scene, int stage)
+    {
+        int block = 200 + 3 * (stage - 1);
+        using var s = Enter(scene, stage, game: PlayerWith((20, "099"), (block, "013"), (1000 + 10 * (stage - 1), "9999999")));
+        FindAll(s);
+        Results(s);
+        s.Click(s.Obj("levelFinishedContinue"));
+        s.Game.WaitFor(() => Player.CurrentScene == 1, 5, "map scene");
+        string file = s.Game.PlayerFile(1);
+        Assert.Equal("099", file.Substring(20, 3));
+        Assert.Equal("113", file.Substring(block, 3));
+        Assert.Equal("9999999", file.Substring(1000 + 10 * (stage - 1), 7));
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Relaxed_mode_has_no_clock_and_its_finish_gives_no_time_bonus(int scene, int stage)
+    {
+        using var s = Enter(scene, stage, game: PlayerWith((37, "1")));
+        int time = s.Get<int>("currentPlayerPreostaloVreme");
+        s.Play(2);
+        Assert.Equal(time, s.Get<int>("currentPlayerPreostaloVreme"));
+        Assert.True(s.Get<Toggle>("levelTimedRelaxedModeToggle").isOn);
+        FindAll(s);
+        int score = Results(s);
+        Assert.Equal(score, s.Get<int>("currentPlayerBrojPoena"));
+    }
 }
