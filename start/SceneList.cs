@@ -18,11 +18,11 @@ public static class SceneList
 
 
         // Levels 11 to 15 (issue 7)
-        LevelStage<Level11ManagerScript, Level11>(18);
-        LevelStage<Level12ManagerScript, Level12>(19);
-        LevelStage<Level13ManagerScript, Level13>(20);
-        LevelStage<Level14ManagerScript, Level14>(21);
-        LevelStage<Level15ManagerScript, Level15>(23);
+        Stage(18, typeof(Level11ManagerScript), typeof(Level11));
+        Stage(19, typeof(Level12ManagerScript), typeof(Level12));
+        Stage(20, typeof(Level13ManagerScript), typeof(Level13));
+        Stage(21, typeof(Level14ManagerScript), typeof(Level14));
+        Stage(23, typeof(Level15ManagerScript), typeof(Level15));
 
         // Levels 16 to 20 (issue 8)
 
@@ -63,16 +63,16 @@ public static class SceneList
         }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
     }
 
-    /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
+    /// <summary>
+    /// A level or minigame scene: its manager, its level script and AdjustScreen on one root object. The scene puts
+    /// the timed/relaxed toggle's script on the toggle that the level script holds.
+    /// </summary>
     static void Stage(int index, Type manager, Type level) =>
-        Player.Scenes[index] = () => Player.Root(level.Name, manager, level, typeof(AdjustScreen));
-
-    /// <summary>A level scene as Stage makes it, where the scene puts the relaxed-mode Toggle's script on the Toggle's object.</summary>
-    static void LevelStage<TManager, TLevel>(int index) where TLevel : MonoBehaviour =>
-        Player.Scenes[index] = () => Player.Root(typeof(TLevel).Name, go =>
+        Player.Scenes[index] = () => Player.Root(level.Name, go =>
         {
+            var script = Array.Find(go.GetComponentsInChildren<MonoBehaviour>(), level.IsInstanceOfType);
             var toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
-            typeof(TLevel).GetField("levelTimedRelaxedModeToggle").SetValue(go.GetComponent<TLevel>(), toggle);
-            typeof(TLevel).GetField("levelTimedRelaxedModeScript").SetValue(go.GetComponent<TLevel>(), toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
-        }, typeof(TManager), typeof(TLevel), typeof(AdjustScreen));
+            level.GetField("levelTimedRelaxedModeToggle").SetValue(script, toggle);
+            level.GetField("levelTimedRelaxedModeScript").SetValue(script, toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
+        }, manager, level, typeof(AdjustScreen));
 }
