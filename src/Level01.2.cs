@@ -4,7 +4,6 @@ using UnityEngine.UI;
 public partial class Level01 : MonoBehaviour
 {
 	#region promenljive za animaciju
-	float timeOfAnimationScore;
 	#endregion
 
 	#region promenljive za hint animaciju

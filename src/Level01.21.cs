@@ -3,9 +3,6 @@ using UnityEngine.UI;
 
 public partial class Level01 : MonoBehaviour
 {
-    private GameObject[] zivotinjeAlbum;
-    private GameObject[] zivotinjeAlbumSilueta;
-    public Text[] ispisImenaZivotinja;
 
     public void UzmiImenaZivotinja()
     {

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using UnityEngine.SceneManagement;
-using UnityEngine.SocialPlatforms;
 
 public partial class Level02 : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.IO;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using System.Xml.Serialization;
 

@@ -4,10 +4,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-using IxbeLio.Statistika;
 
 
-using CocoonLibraryManagement;
 
 #if UNITY_ANDROID
 using GoogleMobileAds.Api;

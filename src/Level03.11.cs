@@ -121,7 +121,7 @@ public partial class Level03 : MonoBehaviour
         this.animiranjeZvezdicaPoen = false;
 
         // The star arrays must hold at least this many elements.
-        for (int i = 0; i < this.BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; i++)
+        for (int i = 0; i < BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; i++)
         {
             this.timeOfAnimationZvezdicaPoen[i] = 0.0f;
             this.animacijaUTokuZvezdicaPoen[i] = false;
@@ -133,7 +133,7 @@ public partial class Level03 : MonoBehaviour
             this.prikazZvezdicaPoenSkrivenaLokacija[i].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija, this.vrednostZumiranjaSkrivenaLokacija, 1f);
         }
 
-        for (int i = 0; i < this.MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
         {
             this.timeOfAnimationZvezdicaPoenSrce[i] = 0.0f;
             this.animacijaUTokuZvezdicaPoenSrce[i] = false;
@@ -142,7 +142,7 @@ public partial class Level03 : MonoBehaviour
             this.prikazZvezdicaPoenSrce[i].transform.localScale = new Vector3(this.vrednostZumiranja, this.vrednostZumiranja, 1f);
         }
 
-        for (int i = 0; i < this.MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
         {
             this.timeOfAnimationZvezdicaPoenSidro[i] = 0.0f;
             this.animacijaUTokuZvezdicaPoenSidro[i] = false;
@@ -335,7 +335,7 @@ public partial class Level03 : MonoBehaviour
                         // The copy drawn over the hidden background is shifted by the camera X
                         // offset and the hidden background's final Y, so both copies show at the
                         // same place on screen.
-                        this.zvezdicaZaHintSkriveneLokacije[i].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[i] + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.trenutnaPozicijaYZvezdiceZaHint[i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f);
+                        this.zvezdicaZaHintSkriveneLokacije[i].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.trenutnaPozicijaYZvezdiceZaHint[i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f);
                         this.zvezdicaZaHintSkriveneLokacije[i].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.sizeZvezdiceZaHint[i], this.vrednostZumiranjaSkrivenaLokacija * this.sizeZvezdiceZaHint[i], 0.0f);
                         this.zvezdicaZaHintSkriveneLokacije[i].transform.localEulerAngles = new Vector3(0.0f, 0.0f, -this.BRZINA_OKRETANJA_ZVEZDICE * this.timeOfAnimationHintTotal);
                         this.zvezdicaZaHintSkriveneLokacije[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaTrenutna);
@@ -369,8 +369,8 @@ public partial class Level03 : MonoBehaviour
                 {
                     // Orbit phase: the star circles the target at radius 50*vrednostZumiranja. Its
                     // angle is 2t/VREME_OKRETANJA_ZVEZDICE_HINT2.
-                    this.trenutnaPozicijaXZvezdiceZaHint[i] = this.krajnjaPozicijaXHint - vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * this.timeOfAnimationHint2[i] / this.VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    this.trenutnaPozicijaYZvezdiceZaHint[i] = this.krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint2[i] / this.VREME_OKRETANJA_ZVEZDICE_HINT2);
+                    this.trenutnaPozicijaXZvezdiceZaHint[i] = this.krajnjaPozicijaXHint - vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * this.timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
+                    this.trenutnaPozicijaYZvezdiceZaHint[i] = this.krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     float alphaTrenutna = this.alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5.0f * this.timeOfAnimationHint1[i] + ((float)i * KASNJENJE_ZVEZDICE))));
 
                     this.zvezdicaZaHint[i].SetActive(true);
@@ -380,7 +380,7 @@ public partial class Level03 : MonoBehaviour
                     this.zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaTrenutna);
 
                     this.zvezdicaZaHintSkriveneLokacije[i].SetActive(true);
-                    this.zvezdicaZaHintSkriveneLokacije[i].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[i] + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.trenutnaPozicijaYZvezdiceZaHint[i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f);
+                    this.zvezdicaZaHintSkriveneLokacije[i].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.trenutnaPozicijaYZvezdiceZaHint[i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f);
                     this.zvezdicaZaHintSkriveneLokacije[i].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.sizeZvezdiceZaHint[i], this.vrednostZumiranjaSkrivenaLokacija * this.sizeZvezdiceZaHint[i], 0.0f);
                     this.zvezdicaZaHintSkriveneLokacije[i].transform.localEulerAngles = new Vector3(0.0f, 0.0f, -this.BRZINA_OKRETANJA_ZVEZDICE * this.timeOfAnimationHintTotal);
                     this.zvezdicaZaHintSkriveneLokacije[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaTrenutna);
@@ -401,8 +401,8 @@ public partial class Level03 : MonoBehaviour
                 }  // kraj - else if (this.animacija2HintUToku[i] == true)
                 else if (this.animacija3HintUToku[i] == true)
                 {
-                    this.trenutnaPozicijaXZvezdiceZaHint[i] = this.krajnjaPozicijaXHint - vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * this.timeOfAnimationHint3[i] / this.VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    this.trenutnaPozicijaYZvezdiceZaHint[i] = this.krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint3[i] / this.VREME_OKRETANJA_ZVEZDICE_HINT2);
+                    this.trenutnaPozicijaXZvezdiceZaHint[i] = this.krajnjaPozicijaXHint - vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * this.timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
+                    this.trenutnaPozicijaYZvezdiceZaHint[i] = this.krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     // Alpha falls linearly from its base to 0 between 5 s and 7 s. It is clamped
                     // so the color never gets a negative alpha.
                     float alphaTrenutna = this.alphaZvezdiceZaHint[i] - (this.timeOfAnimationHint3[0] - 5.0f) / 2.0f;
@@ -416,7 +416,7 @@ public partial class Level03 : MonoBehaviour
                     this.zvezdicaZaHint[i].transform.localEulerAngles = new Vector3(0.0f, 0.0f, -this.BRZINA_OKRETANJA_ZVEZDICE * this.timeOfAnimationHintTotal);
                     this.zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaTrenutna);
 
-                    this.zvezdicaZaHintSkriveneLokacije[i].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[i] + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.trenutnaPozicijaYZvezdiceZaHint[i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f);
+                    this.zvezdicaZaHintSkriveneLokacije[i].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.trenutnaPozicijaYZvezdiceZaHint[i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f);
                     this.zvezdicaZaHintSkriveneLokacije[i].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.sizeZvezdiceZaHint[i], this.vrednostZumiranjaSkrivenaLokacija * this.sizeZvezdiceZaHint[i], 0.0f);
                     this.zvezdicaZaHintSkriveneLokacije[i].transform.localEulerAngles = new Vector3(0.0f, 0.0f, -this.BRZINA_OKRETANJA_ZVEZDICE * this.timeOfAnimationHintTotal);
                     this.zvezdicaZaHintSkriveneLokacije[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaTrenutna);
@@ -682,7 +682,7 @@ public partial class Level03 : MonoBehaviour
             this.zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, this.alphaZvezdiceZaHint[i]);
             this.zvezdicaZaHint[i].SetActive(false);
 
-            this.zvezdicaZaHintSkriveneLokacije[i].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[i] + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.trenutnaPozicijaYZvezdiceZaHint[i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f);
+            this.zvezdicaZaHintSkriveneLokacije[i].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.trenutnaPozicijaYZvezdiceZaHint[i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f);
             this.zvezdicaZaHintSkriveneLokacije[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, this.alphaZvezdiceZaHint[i]);
             this.zvezdicaZaHintSkriveneLokacije[i].SetActive(false);
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using Random = UnityEngine.Random;
 using UnityEngine.UI;
 
 public partial class Level04 : MonoBehaviour

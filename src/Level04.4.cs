@@ -3,7 +3,6 @@ using System;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-using AssemblyCSharp;
 
 public partial class Level04 : MonoBehaviour
 {

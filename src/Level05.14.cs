@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
 using Rnd = UnityEngine.Random;
 
 public partial class Level05 : MonoBehaviour

@@ -3,6 +3,23 @@ using UnityEngine.UI;
 
 public partial class Level05 : MonoBehaviour {
 
+	// Values of the names used below, as the same lines of the other levels' .16 files hold them as literals.
+	private const float JEDINICA = 1.0f;
+	private const int BROJ_NORMALNIH_PREDMETA = 30;
+	private const int BROJ_SRCA = 3;
+	private const int BROJ_SIDRI = 3;
+	private const int INDEX_NASLOV = 0, INDEX_TXT1 = 1, INDEX_TXT2 = 2, INDEX_TXT3 = 3, INDEX_TXT4 = 4, INDEX_TXT5 = 5, INDEX_TXT6 = 6, INDEX_TXT7 = 7, INDEX_TXT8 = 8, INDEX_TXT9 = 9;
+	private const int BROJ_LINIJA_STRINGOVA_LEAVE_CURRENT_LEVEL = 10;
+	private const int BROJ_LINIJA_STRINGOVA_TIMES_UP = 10;
+	private const int INDEKS_LEAVE_CURRENT_LEVEL_YES = 0, INDEKS_LEAVE_CURRENT_LEVEL_YES_HIGHLIGHTED = 1;
+	private const int INDEKS_LEAVE_CURRENT_LEVEL_NO = 0, INDEKS_LEAVE_CURRENT_LEVEL_NO_HIGHLIGHTED = 1;
+	private const int INDEKS_TIMES_UP_TRY_AGAIN = 0, INDEKS_TIMES_UP_TRY_AGAIN_HIGHLIGHTED = 1;
+	private const int INDEKS_DUGME_PRITISNUTO_NIJE_NI_JEDNO = 0;
+	private const int INDEKS_DUGME_PRITISNUTO_JE_LEAVE_CURRENT_LEVEL_YES = 1, INDEKS_DUGME_PRITISNUTO_JE_LEAVE_CURRENT_LEVEL_NO = 2;
+	private const int INDEKS_DUGME_PRITISNUTO_JE_TIMES_UP_TRY_AGAIN = 1;
+	private const float DUZINA_ANIMACIJE_LEAVE_CURRENT_LEVEL = 0.25f;
+	private const float DUZINA_ANIMACIJE_TIMES_UP = 0.25f;
+
 	/// <summary>
 	/// Resets both zoom levels to 1 and puts every scene object back to its starting position and
 	/// scale, in the main area and the hidden area, then turns the hidden camera off.
@@ -95,7 +112,7 @@ public partial class Level05 : MonoBehaviour {
 			krugZaVaranje[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, JEDINICA);
 		} 
 
-		for(int i=0; i<BROJ_ZVEZDICA_HINT; i++){
+		for(int i=0; i<BROJ_ZVEZDICA_ZA_HINT; i++){
 			zvezdicaZaHint[i].transform.localPosition = new Vector3(-923.0f, -485.0f, JEDINICA);
 			zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, JEDINICA);
 			

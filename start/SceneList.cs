@@ -12,6 +12,11 @@ public static class SceneList
         Player.Scenes[1] = Menu;
 
         // Levels 01 to 05 (issue 5)
+        Stage(2, typeof(Level01ManagerScript), typeof(Level01));
+        Stage(4, typeof(Level02ManagerScript), typeof(Level02));
+        Stage(6, typeof(Level03ManagerScript), typeof(Level03));
+        Stage(8, typeof(Level04ManagerScript), typeof(Level04));
+        Stage(10, typeof(Level05ManagerScript), typeof(Level05));
 
 
         // Levels 06 to 10 (issue 6)
