@@ -232,20 +232,19 @@ public partial class Level01 : MonoBehaviour
             //Treca Selekt pejdz - // 2 - cheat Selekt pejdz broj2 - 15 predmeta za nadjiti Selekt pejdz broj 2
             //Cetvrta Selekt pejdz ili Skrivena pozadina - //3 -  Selekt pejdz broj 4 ili Skrivena pozadina - skriveni predmeti za nadjiti
 
-            if (cheatOnSwitch <= 2) //for select page 1 do 15, 16 do 30 i 31 do 45
+            if (cheatOnSwitch < 2) //for select page 1 do 15, 16 do 30 i 31 do 45
             {
                 //cheat za skrivenu pozadinu - ovde samo za Level0_14
                 for (int i = (cheatOnSwitch)*15; i < (cheatOnSwitch + 1) * 15; i++)
                 {
-                    // Switch 0, 1 and 2 select item blocks 0..14, 15..29 and 30..44. For switch 2
-                    // the range reaches past index 39 of the 40-slot arrays.
+                    // Switch 0 and 1 select item blocks 0..14 and 15..29.
                     currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
                 }
             }
 
             else  //za skrivenu pozadinu velicina je 10, jer je u dve cetvrte duzine normalne pozadine
             {
-                // Any switch above 2 marks the fixed block 25..39: five regular items plus all ten
+                // Switch 2 and above marks the fixed block 25..39: five regular items plus all ten
                 // secret-background items.
                 for (int i = 25; i < 25 + 15; i++)
                 {
@@ -546,8 +545,7 @@ new Vector3(scaleIspisaPredmeta[nizIndexaDaLiSeTraziDatiPredmet[indeksNizaKojiPa
          currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
       }
 
-       // Here switch 2 already takes the fixed block 25..39, unlike the other method, where only
-       // values above 2 do.
+       // Switch 2 takes the fixed block 25..39, as in the method above.
        if (cheatOnSwitch < 2)
       {
          //cheat za skrivenu pozadinu - ovde samo za Level0_14

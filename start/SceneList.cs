@@ -12,11 +12,12 @@ public static class SceneList
         Player.Scenes[1] = Menu;
 
         // Levels 01 to 05 (issue 5)
-        Stage(2, typeof(Level01ManagerScript), typeof(Level01));
-        Stage(4, typeof(Level02ManagerScript), typeof(Level02));
-        Stage(6, typeof(Level03ManagerScript), typeof(Level03));
-        Stage(8, typeof(Level04ManagerScript), typeof(Level04));
-        Stage(10, typeof(Level05ManagerScript), typeof(Level05));
+        // The relaxed-mode toggle carries the script that watches it (the level reads the two fields).
+        Player.Scenes[2] = () => Player.Root("Level01", go => { var l = go.GetComponent<Level01>(); l.levelTimedRelaxedModeScript = RelaxedModeToggle(out l.levelTimedRelaxedModeToggle); }, typeof(Level01ManagerScript), typeof(Level01), typeof(AdjustScreen));
+        Player.Scenes[4] = () => Player.Root("Level02", go => { var l = go.GetComponent<Level02>(); l.levelTimedRelaxedModeScript = RelaxedModeToggle(out l.levelTimedRelaxedModeToggle); }, typeof(Level02ManagerScript), typeof(Level02), typeof(AdjustScreen));
+        Player.Scenes[6] = () => Player.Root("Level03", go => { var l = go.GetComponent<Level03>(); l.levelTimedRelaxedModeScript = RelaxedModeToggle(out l.levelTimedRelaxedModeToggle); }, typeof(Level03ManagerScript), typeof(Level03), typeof(AdjustScreen));
+        Player.Scenes[8] = () => Player.Root("Level04", go => { var l = go.GetComponent<Level04>(); l.levelTimedRelaxedModeScript = RelaxedModeToggle(out l.levelTimedRelaxedModeToggle); }, typeof(Level04ManagerScript), typeof(Level04), typeof(AdjustScreen));
+        Player.Scenes[10] = () => Player.Root("Level05", go => { var l = go.GetComponent<Level05>(); l.levelTimedRelaxedModeScript = RelaxedModeToggle(out l.levelTimedRelaxedModeToggle); }, typeof(Level05ManagerScript), typeof(Level05), typeof(AdjustScreen));
 
 
         // Levels 06 to 10 (issue 6)
@@ -62,6 +63,13 @@ public static class SceneList
             menu.fullscreenToggle = Player.Add<UnityEngine.UI.Toggle>("fullscreenToggle");
             menu.fullscreenScript = menu.fullscreenToggle.gameObject.AddComponent<FullscreenScript>();
         }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
+    }
+
+    /// <summary>A level's relaxed-mode Toggle with its LevelTimedRelaxedModeScript on the same object.</summary>
+    static LevelTimedRelaxedModeScript RelaxedModeToggle(out UnityEngine.UI.Toggle toggle)
+    {
+        toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+        return toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>();
     }
 
     /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
