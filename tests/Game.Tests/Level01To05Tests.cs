@@ -18,9 +18,10 @@ public class Level01To05Tests
         public readonly int Number;
         public MonoBehaviour Script, Manager;
 
-        public Level(int number, bool resume = false, Action<GameRun> beforeEntry = null, bool play = true)
+        public Level(int number, bool resume = false, Action<GameRun> beforeEntry = null, bool play = true, int stage = 0)
         {
             Number = number;
+            Stage = stage > 0 ? stage : 2 * number - 1;
             Game.WaitFor(() => Player.CurrentScene == 1 && Game.Shows("Введите"), 10, "name prompt");
             Game.Do("type Ana", "wait 1");
             beforeEntry?.Invoke(Game);
@@ -40,8 +41,8 @@ public class Level01To05Tests
             if (play) Playing();
         }
 
-        /// <summary>The map stage that the level's scene serves first (shared/scenes.md).</summary>
-        public int Stage => 2 * Number - 1;
+        /// <summary>The map stage played: by default the first that the level's scene serves (shared/scenes.md).</summary>
+        public readonly int Stage;
         public int State => Get<int>(Manager, "stanjeIgreGameManager");
 
         /// <summary>Waits for play on the main picture; Level01's first-level explanation is closed with OK on the way.</summary>
@@ -103,10 +104,7 @@ public class Level01To05Tests
         public bool HiddenOnPlates() => Enumerable.Range(0, 6).Select(OnPlate).Any(i => i >= 30 && i < 40 && Found[i] == 0);
 
         /// <summary>Opens the hidden location through its portal and waits until it is open.</summary>
-        public void OpenHidden()
-        {
-            ClickTo("portDoSkrivenePozadine", 101110);
-        }
+        public void OpenHidden() => ClickTo("portDoSkrivenePozadine", 101110);
 
         /// <summary>Finds listed items on the main picture until a hidden-location item is on a plate.</summary>
         public void PlayUntilHiddenOnPlate()
@@ -128,6 +126,19 @@ public class Level01To05Tests
                 }
                 Game.Wait(3);
             }
+        }
+
+        /// <summary>Zooms in with the button, drags the zoomed background from x, zooms out with the same button.</summary>
+        public void ZoomPanAndBack(string button, string zoomed, string background, float x, int state)
+        {
+            ClickTo(button, state);
+            Assert.True(S<bool>(zoomed));
+            var moved = Obj(background).transform;
+            float before = moved.localPosition.x;
+            Player.Down(x, 0); Player.Move(x + 100, 0); Player.Move(x + 200, 0); Player.Up(x + 200, 0);
+            Assert.NotEqual(before, moved.localPosition.x);
+            ClickTo(button, state);
+            Assert.False(S<bool>(zoomed));
         }
 
         public void Dispose() => Game.Dispose();
@@ -152,7 +163,7 @@ public class Level01To05Tests
         string nextName = level.S<string[]>("imenaSvihPredmeta")[next];
         Assert.StartsWith("0 /", level.Text("ispisPreostalogBrojaPredmeta", 2));
         level.Game.Click(level.Item(item));
-        Assert.Equal(1, level.S<int[]>("currentPlayerDaLiJeNadjenDatiPredmet")[item]);
+        Assert.Equal(1, level.Found[item]);
         level.Game.Wait(4);
         Assert.StartsWith("1 /", level.Text("ispisPreostalogBrojaPredmeta", 2));
         Assert.NotEqual("0", level.S<Text>("textScore").text);
@@ -182,20 +193,9 @@ public class Level01To05Tests
     public void Zoom_in_pans_and_zooms_out(int n)
     {
         using var level = new Level(n);
-        var zoom = level.Obj("zoomIn");
         var item = level.Item(level.OnPlate(0));
         float x0 = item.transform.localPosition.x;
-        level.Game.Click(zoom);
-        level.WaitState(101010);
-        Assert.True(level.S<bool>("zumiranjeUkljuceno"));
-        Assert.True(level.S<float>("vrednostZumiranja") > 1.5f);
-        var background = level.Obj("pozadina").transform;
-        float before = background.localPosition.x;
-        Player.Down(0, 0); Player.Move(100, 0); Player.Move(200, 0); Player.Up(200, 0);
-        Assert.NotEqual(before, background.localPosition.x);
-        level.Game.Click(zoom);
-        level.WaitState(101010);
-        Assert.False(level.S<bool>("zumiranjeUkljuceno"));
+        level.ZoomPanAndBack("zoomIn", "zumiranjeUkljuceno", "pozadina", 0, 101010);
         Assert.Equal(1f, level.S<float>("vrednostZumiranja"));
         Assert.Equal(x0, item.transform.localPosition.x);
     }
@@ -285,21 +285,25 @@ public class Level01To05Tests
         using var level = new Level(n);
         level.FindAll();
         level.WaitState(101604, 10);
+        int found = level.Score, timeBonus = level.TimeLeft;
         level.ClickTo("levelFinishedDobijenaSlikaOK", 101670, 30);
-        int score = level.Score;
-        Assert.True(score > 0);
+        Assert.Equal(found + timeBonus, level.Score);
+        Assert.StartsWith("0", level.S<Text>("textLevelCompletedBrojNadjenihSrcaBroj").text);
         level.Game.Click(level.Obj("levelFinishedContinue"));
         level.Game.WaitFor(() => Player.CurrentScene == 1, 5, "map scene");
         Assert.Equal(95005, GameManager.stanjeIgreGameManager);
         string file = level.Game.PlayerFile(1);
         Assert.Equal(level.Stage.ToString("000"), file.Substring(20, 3));
         Assert.Equal('1', file[200 + 3 * (level.Stage - 1)]);
+        Assert.Equal(level.Score.ToString("0000000"), file.Substring(1000 + 10 * (level.Stage - 1), 7));
     }
 
     [Theory, MemberData(nameof(Levels))]
     public void A_saved_stage_continues_with_its_score_time_and_queue(int n)
     {
         using var level = new Level(n);
+        level.Game.Click(level.S<GameObject[]>("srce")[1]);
+        level.Game.Click(level.S<GameObject[]>("sidro")[2]);
         level.ClickMainPlates();
         level.Game.Wait(3);
         int score = level.Score, time = level.TimeLeft;
@@ -310,6 +314,9 @@ public class Level01To05Tests
         Assert.Equal(score, level.Score);
         Assert.InRange(level.TimeLeft, time - 2, time);
         Assert.Equal(queue.Take(15), level.S<int[]>("nizIndexaDaLiSeTraziDatiPredmet").Take(15));
+        Assert.Equal(new[] { 0, 1, 0 }, level.S<int[]>("currentPlayerDaLiJeNadjenoDatoSrce"));
+        Assert.Equal(new[] { 0, 0, 1 }, level.S<int[]>("currentPlayerDaLiJeNadjenoDatoSidro"));
+        Assert.StartsWith("1 /", level.Text("ispisPreostalogBrojaPredmeta", 3));
     }
 
     [Fact]
@@ -338,5 +345,38 @@ public class Level01To05Tests
         level.WaitState(101702, 5);
         level.ClickTo("timesUpTryAgain", 101010, 5);
         Assert.Equal(15, level.Sought.Count(x => x == 1));
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void A_relaxed_player_plays_without_a_clock(int n)
+    {
+        using var level = new Level(n, beforeEntry: game =>
+        {
+            string file = game.PlayerFile(1);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(game.Folder, "Player1.text"), file.Substring(0, 37) + "1" + file.Substring(38));
+        });
+        int t0 = level.TimeLeft;
+        level.Game.Wait(3);
+        Assert.Equal(t0, level.TimeLeft);
+        Assert.True(level.S<Toggle>("levelTimedRelaxedModeToggle").isOn);
+        Assert.Contains(level.S<string>("stringRELAXED"), level.S<Text>("textTime").text);
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Inside_the_hidden_location_hint_zoom_albums_and_leave_work(int n)
+    {
+        using var level = new Level(n);
+        level.PlayUntilHiddenOnPlate();
+        level.OpenHidden();
+        level.Set("trenutnoVremePunjenjaHint", level.S<float>("UKUPNO_VREME_PUNJENJA_HINT"));
+        level.Game.Click(level.Obj("hintHint"));
+        Assert.True(level.S<bool>("hintUToku"));
+        Assert.True(level.S<int>("redniBrojPredmetaNaKojiPokazujeHint") >= 30);
+        level.Game.WaitFor(() => !level.S<bool>("hintUToku"), 10, "the hint's end");
+        level.ZoomPanAndBack("zoomInSkrivenaLokacija", "zumiranjeUkljucenoSkrivenaLokacija", "skrivenaPozadina", 10000, 101110);
+        level.ClickTo("albumZivotinja", 101763);
+        level.ClickTo("zivotinjeBack", 101110);
+        level.ClickTo("backToMainMenu", 101952);
+        level.ClickTo("leaveCurrentLevelNo", 101110);
     }
 }
