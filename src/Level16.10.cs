@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using DragonSpace;
-using DragonSpace2;
 using UnityEngine.SceneManagement;
 
 public partial class Level16 : MonoBehaviour

@@ -21,7 +21,7 @@ public static class SceneList
 
 
         // Levels 16 to 20 (issue 8)
-
+        Stage(24, typeof(Level16ManagerScript), typeof(Level16));
 
         // MiniGame01, 03, 04, 14 and 24 (issue 9)
 
