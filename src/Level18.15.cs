@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 
 public partial class Level18 : MonoBehaviour {
 	// This function is used to turn zoom off.

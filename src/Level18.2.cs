@@ -2,46 +2,15 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public partial class Level18 : MonoBehaviour {
-    public Camera kameraZaSkrivenuPozadinu;
-    public const float SIRINA_EKRANA = 2048.0f;
-    public const float VISINA_EKRANA = 1152.0f;
-    public const float SIRINA_SKRIVENE_POZADINE = 1024.0f;
-    public const float POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU = 10000.0f;
 
-    public float trenutnaPozicijaXKamereZaSkrivenuPozadinu;
-    public float trenutnaPozicijaYKamereZaSkrivenuPozadinu;
-    private float skrivenaPozadinaCentarXOsa;
-    private float skrivenaPozadinaCentarYOsa;
-    private float PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X;
-    private float PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y;
 
-    public bool skrivenaPozadinaAktivna;
 
-    private const float MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE = 0.350f;
 
-    private bool animacija1BrodovaUToku;
-    private bool animacija2BrodovaUToku;
-    private bool animacija3BrodovaUToku;
-    private float timeOfAnimation1Brodova;
-    private float timeOfAnimation2Brodova;
-    private float timeOfAnimation3Brodova;
 
-    private const int TIME_TEXT_POMERAJ_X = 115;
 
-    public bool animiranjePoena;
-    public bool animiranjeScore; //krajnji ispis Scora, posto se nagomilalo na poene, prebacicemo taj score na kraju u poene igraca
-    public bool animiranjeZvezdicaPoen;
-    private float timeOfAnimationScore;
 
-    public GameObject slikaZaHint; // glavna slika levela
-    public int redniBrojPredmetaNaKojiPokazujeHint;
-    public float trenutnoVremePunjenjaHint;
-    private float timeOfAnimationHintTotal;
 
-    private const int BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU = 4000; //mora se podesiti u odnosu na to koliko je frejmova u sekundi! ovde se ide po frejm principu (framerate fix)
-    private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
 
-    private GameObject skrivenaPozadina;
 
     public Text[] ispisPredmeta = new Text[6];
     public Text[] ispisPredmetaKadaPadaju = new Text[6];

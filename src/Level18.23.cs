@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using icms.core;
 using UnityEngine.UI;
 
 public partial class Level18 : MonoBehaviour

@@ -243,6 +243,28 @@ public partial class Level18 : MonoBehaviour
     const int UKUPAN_BROJ_BRODOVA = 3;
 
     /// <summary>
+    /// The names under which Level18.4.cs and Level18.7.cs read the counts above (the values their
+    /// comments give): 40 items, 30 of them in the main picture, 6 name plates, 4 remaining-count
+    /// texts, 30 port stars, 10 PP stars, 600 point stars per heart or anchor trail set.
+    /// </summary>
+    const int ukupanBrojPredmetaUIgri = UKUPAN_BROJ_PREDMETA;
+    const int ukupanBrojPredmetaZaDatiLevel = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;
+    const int ukupanBrojSrcaZaDatiLevel = UKUPAN_BROJ_SRCA;
+    const int ukupanBrojSidraZaDatiLevel = UKUPAN_BROJ_SIDRA;
+    const int BROJ_SRCA = UKUPAN_BROJ_SRCA;
+    const int BROJ_SIDRA = UKUPAN_BROJ_SIDRA;
+    const int SVE_ZIVOTINJE_U_IGRI = UKUPAN_BROJ_ZIVOTINJA;
+    const int BROJ_BRODOVA_KOJE_MOZEMO_HINT_DA_PRIKAZUJEMO_SIDRA = UKUPAN_BROJ_BRODOVA;
+    const int BROJ_ZF_BRODOVA_U_ZAVISNOSTI_OD_AKTUELNOG_NIVOA = UKUPAN_BROJ_BRODOVA;
+    const int BROJ_PREDMETA_KOJE_IZ_PRICE_TRAZIMO = UKUPAN_BROJ_PREDMETA_KOJI_MOGU_DA_SE_TRAZE;
+    const int BROJ_PODATAKA_ZA_ISPIS_PREOSTALOG_BROJA_PREDMETA = 4;
+    const int BROJ_ZVEZDICA_KOJE_TITRAJU_OKO_PORTA_DO_SKRIVENE_POZADINE = MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE;
+    const int PAUZIRAJ_TITRANJE_SKRIVENE_ZVEZDICE_ZA_BROJ_FRAMOVA = PP_BROJ_ZVEZDICA_KOJE_ISPUSTAMO;
+    const int BROJ_ZVEZDICA_KOJE_TITRAJU_OKO_POENA_ZA_SRCE = 2 * UKUPAN_BROJ_SRCA * MAX_BROJ_ZVEZDICA_PO_POENU_SRCE_SIDRO;
+    const int BROJ_ZVEZDICA_KOJE_TITRAJU_OKO_POENA_ZA_SIDRO = 2 * UKUPAN_BROJ_SIDRA * MAX_BROJ_ZVEZDICA_PO_POENU_SRCE_SIDRO;
+    const float DUZINA_OKVIRA_U_PIXELIMA_ISPISA_PREDMETA = SIRINA_ZA_ISPIS_IMENA_PREDMETA;
+
+    /// <summary>
     /// Per-level counters; each stays within 0 and its matching UKUPAN_BROJ total.
     /// </summary>
     int brojNadjenihPredmetaUOvomLevelu;
@@ -871,14 +893,14 @@ public partial class Level18 : MonoBehaviour
     public GameObject[] mustraZivotinjeStrelicaNext;
     public GameObject[] mustraZivotinjeBack;
     /// <summary>
-    /// One entry per album page (15); a single object holds all 12 animals of its page.
+    /// One entry per animal (180), as GamePlayUcitaj clones one for each.
     /// </summary>
-    public GameObject[] mustraZivotinjeAlbum = new GameObject[BROJ_LISTOVA_ZIVOTINJA];   //Svaki objekat ide na svoj list za svaku zivotinju
+    public GameObject[] mustraZivotinjeAlbum = new GameObject[UKUPAN_BROJ_SVIH_ZIVOTINJA];   //Svaki objekat ide na svoj list za svaku zivotinju
     /// <summary>
-    /// Silhouette twin of mustraZivotinjeAlbum, also one entry per page, shown in place of animals
+    /// Silhouette twin of mustraZivotinjeAlbum, also one entry per animal, shown in place of animals
     /// that have not been found yet.
     /// </summary>
-    public GameObject[] mustraZivotinjeAlbumSilueta = new GameObject[BROJ_LISTOVA_ZIVOTINJA];   //Svaki objekat ide na svoj list za svaku zivotinju siluetu
+    public GameObject[] mustraZivotinjeAlbumSilueta = new GameObject[UKUPAN_BROJ_SVIH_ZIVOTINJA];   //Svaki objekat ide na svoj list za svaku zivotinju siluetu
 
     GameObject podlogaZaPrikazZivotinja; //**POSEBAN_SLUCAJ**
     GameObject zivotinjeStrelicaPrevious;
@@ -949,10 +971,10 @@ public partial class Level18 : MonoBehaviour
     public GameObject[] mustraBrodoviStrelicaNext;
     public GameObject[] mustraBrodoviBack;
     /// <summary>
-    /// One entry per ship album page (5), matching the animal album layout.
+    /// One entry per ship (60), matching the animal album layout.
     /// </summary>
-    public GameObject[] mustraBrodoviAlbum = new GameObject[BROJ_LISTOVA_BRODOVA];
-    public GameObject[] mustraBrodoviAlbumSilueta = new GameObject[BROJ_LISTOVA_BRODOVA];
+    public GameObject[] mustraBrodoviAlbum = new GameObject[UKUPAN_BROJ_SVIH_BRODOVA];
+    public GameObject[] mustraBrodoviAlbumSilueta = new GameObject[UKUPAN_BROJ_SVIH_BRODOVA];
 
     GameObject podlogaZaPrikazBrodova; //**POSEBAN_SLUCAJ**
     GameObject brodoviStrelicaPrevious;
