@@ -106,6 +106,14 @@ public partial class Level20 : MonoBehaviour
     const int UKUPAN_BROJ_NIVOA = 120;
     // Ukupan broj predmeta:
     const int UKUPAN_BROJ_PREDMETA = 40;    
+    // The names under which Level20.4.cs reads these values: the item count, the found/sought
+    // flags of the player file (1 yes, 0 no), the base background centre and the timers' start.
+    const int UKUPAN_BROJ_PREDMETA_U_LEVELU = UKUPAN_BROJ_PREDMETA;
+    const int DA = 1;
+    const int NE = 0;
+    const float KOORDINATA_CENTRA_POZADINE_NULTA = 0f;
+    const float TIME_OF_ANIMATION_ZOOM_IN_FROM_ZERO = 0f;
+    const float TIME_OF_ANIMATION_FADE_IN_FROM_ZERO = 0f;
     /// <summary>
     /// Main scene plus side scene give 30 + 10 = 40, which equals UKUPAN_BROJ_PREDMETA. Change
     /// these counts together.

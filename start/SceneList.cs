@@ -24,6 +24,7 @@ public static class SceneList
         Stage(24, typeof(Level16ManagerScript), typeof(Level16));
         Stage(26, typeof(Level18ManagerScript), typeof(Level18));
         Stage(27, typeof(Level19ManagerScript), typeof(Level19));
+        Stage(28, typeof(Level20ManagerScript), typeof(Level20));
 
         // MiniGame01, 03, 04, 14 and 24 (issue 9)
 
