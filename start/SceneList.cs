@@ -22,6 +22,7 @@ public static class SceneList
 
         // Levels 16 to 20 (issue 8)
         Stage(24, typeof(Level16ManagerScript), typeof(Level16));
+        Stage(25, typeof(Level17ManagerScript), typeof(Level17));
         Stage(26, typeof(Level18ManagerScript), typeof(Level18));
         Stage(27, typeof(Level19ManagerScript), typeof(Level19));
         Stage(28, typeof(Level20ManagerScript), typeof(Level20));
