@@ -79,4 +79,56 @@ public class Level16To20Tests
         run.Game.WaitFor(() => run.Plates[plate].text != name && run.Plates[plate].text != "", 5, "next item on the freed plate");
         Assert.DoesNotContain(run.Plates, p => p.text == name);
     }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Hint_once_charged_zoom_with_panning_and_the_hidden_location_with_its_camera_and_items(int scene, int stage)
+    {
+        using var run = Enter(scene, stage);
+        // A new game starts with the hint charged; once used, it waits for the next charge.
+        run.Click(run.Get<GameObject>("hintHint"));
+        Assert.True(run.Get<bool>("hintUToku"));
+        Assert.True(run.Get<float>("trenutnoVremePunjenjaHint") < 1);
+        var target = new Vector2(run.Get<float>("krajnjaPozicijaXHint"), run.Get<float>("krajnjaPozicijaYHint"));
+        var port = run.Get<GameObject>("portDoSkrivenePozadine");
+        Assert.Contains(target, Enumerable.Range(0, 6).Select(p => At(run.Item(run.Sought(p)))).Append(At(port)));
+        run.Game.WaitFor(() => !run.Get<bool>("hintUToku"), 15, "hint over");
+        run.Click(run.Get<GameObject>("hintHint"));
+        Assert.False(run.Get<bool>("hintUToku"));
+
+        var pozadina = run.Get<GameObject>("pozadina");
+        run.Click(run.Get<GameObject>("zoomIn"));
+        run.Game.WaitFor(() => pozadina.transform.localScale.x > 1.5f, 3, "zoomed in");
+        run.Game.Wait(1);
+        float x = pozadina.transform.localPosition.x;
+        run.Game.Do("down 0 -330", "move 50 -330", "move 100 -330", "up 100 -330");
+        Assert.True(pozadina.transform.localPosition.x > x + 50, "the picture follows the drag");
+        run.Click(run.Get<GameObject>("zoomIn"));
+        run.Game.WaitFor(() => pozadina.transform.localScale.x == 1, 3, "zoomed out");
+
+        // Items of the main picture are found until one of the hidden location's comes onto a plate.
+        int plate;
+        while ((plate = Array.FindIndex(Enumerable.Range(0, 6).ToArray(), p => run.Sought(p) != 999 && run.Item(run.Sought(p)).transform.localPosition.x > 5000)) < 0)
+        {
+            int main = run.MainPlate(), item = run.Sought(main);
+            run.Click(run.Item(item));
+            run.Game.WaitFor(() => run.Sought(main) != item, 5, "plate refilled");
+            run.Game.Wait(1);
+        }
+        int hiddenItem = run.Sought(plate);
+        string found = run.Counts[2].text;
+        run.Click(port);
+        var camera = run.Get<Camera>("kameraZaSkrivenuPozadinu");
+        run.Game.WaitFor(() => run.Get<bool>("skrivenaPozadinaAktivna") && camera.rect.width > 0.4f, 3, "hidden location open");
+        run.Game.Wait(1);
+        var hidden = run.Get<GameObject[]>("predmeti").Where(go => go != null && go.activeInHierarchy && go.transform.localPosition.x > 5000).ToList();
+        Assert.NotEmpty(hidden);
+        Assert.All(hidden, go => Assert.InRange(go.transform.localPosition.x, camera.transform.localPosition.x - 512, camera.transform.localPosition.x + 512));
+        run.Click(run.Item(hiddenItem));
+        run.Game.Wait(0.2f);
+        Assert.NotEqual(found, run.Counts[2].text);
+        run.Game.Click(0, -500);
+        run.Game.WaitFor(() => !run.Get<bool>("skrivenaPozadinaAktivna"), 3, "hidden location closed");
+    }
+
+    static Vector2 At(GameObject go) => new Vector2(go.transform.localPosition.x, go.transform.localPosition.y);
 }
