@@ -130,5 +130,17 @@ public class Level16To20Tests
         run.Game.WaitFor(() => !run.Get<bool>("skrivenaPozadinaAktivna"), 3, "hidden location closed");
     }
 
+    [Theory, MemberData(nameof(Levels))]
+    public void Hearts_and_anchors_are_counted_and_bring_the_animal_and_ship_animations(int scene, int stage)
+    {
+        using var run = Enter(scene, stage);
+        foreach (var heart in run.Get<GameObject[]>("srce")) { run.Click(heart); run.Game.Wait(0.1f); }
+        run.Game.WaitFor(() => run.Get<GameObject[]>("zivotinje").Any(z => z.activeInHierarchy), 5, "an animal comes out");
+        foreach (var anchor in run.Get<GameObject[]>("sidro")) { run.Click(anchor); run.Game.Wait(0.1f); }
+        run.Game.WaitFor(() => run.Get<GameObject[]>("brodovi").Any(b => b.activeInHierarchy), 5, "the ship comes out");
+        Assert.StartsWith("3 /", run.Counts[0].text);
+        Assert.StartsWith("3 /", run.Counts[3].text);
+    }
+
     static Vector2 At(GameObject go) => new Vector2(go.transform.localPosition.x, go.transform.localPosition.y);
 }
