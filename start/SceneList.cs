@@ -21,11 +21,11 @@ public static class SceneList
 
 
         // Levels 16 to 20 (issue 8)
-        Stage(24, typeof(Level16ManagerScript), typeof(Level16));
-        Stage(25, typeof(Level17ManagerScript), typeof(Level17));
-        Stage(26, typeof(Level18ManagerScript), typeof(Level18));
-        Stage(27, typeof(Level19ManagerScript), typeof(Level19));
-        Stage(28, typeof(Level20ManagerScript), typeof(Level20));
+        Level<Level16>(24, typeof(Level16ManagerScript));
+        Level<Level17>(25, typeof(Level17ManagerScript));
+        Level<Level18>(26, typeof(Level18ManagerScript));
+        Level<Level19>(27, typeof(Level19ManagerScript));
+        Level<Level20>(28, typeof(Level20ManagerScript));
 
         // MiniGame01, 03, 04, 14 and 24 (issue 9)
 
@@ -62,6 +62,19 @@ public static class SceneList
             menu.fullscreenScript = menu.fullscreenToggle.gameObject.AddComponent<FullscreenScript>();
         }, typeof(GameManager), typeof(MenuScript), typeof(AdjustScreen), typeof(Mapa));
     }
+
+    /// <summary>
+    /// A level of Levels 16 to 20: as Stage, and the scene puts the relaxed-mode script on the toggle
+    /// that it watches (the level's two fields share that object).
+    /// </summary>
+    static void Level<TLevel>(int index, Type manager) where TLevel : MonoBehaviour =>
+        Player.Scenes[index] = () => Player.Root(typeof(TLevel).Name, go =>
+        {
+            var level = go.GetComponent<TLevel>();
+            var toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
+            typeof(TLevel).GetField("levelTimedRelaxedModeToggle").SetValue(level, toggle);
+            typeof(TLevel).GetField("levelTimedRelaxedModeScript").SetValue(level, toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
+        }, manager, typeof(TLevel), typeof(AdjustScreen));
 
     /// <summary>A level or minigame scene: its manager, its level script and AdjustScreen on one root object.</summary>
     static void Stage(int index, Type manager, Type level) =>

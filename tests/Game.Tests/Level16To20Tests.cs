@@ -143,4 +143,43 @@ public class Level16To20Tests
     }
 
     static Vector2 At(GameObject go) => new Vector2(go.transform.localPosition.x, go.transform.localPosition.y);
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Timed_mode_warns_below_41_seconds_offers_relaxed_mode_and_ends_with_times_up_and_try_again(int scene, int stage)
+    {
+        using var run = Enter(scene, stage);
+        string clock = run.Time;
+        run.Game.Wait(1.5f);
+        Assert.NotEqual(clock, run.Time);
+
+        // The clock is put a few seconds from the end (as if the limit had nearly run out).
+        run.Set("currentPlayerFloatPreostaloVreme", 3.5f);
+        run.Game.WaitFor(() => run.Get<GameObject>("watchOutOK").activeInHierarchy, 3, "watch-out warning");
+        run.Game.Wait(0.5f);
+        run.Click(run.Get<GameObject>("watchOutOK"));
+        run.Game.WaitFor(() => run.Get<GameObject>("relaxedModeOK").activeInHierarchy, 3, "relaxed-mode offer");
+        run.Game.Wait(0.5f);
+        run.Click(run.Get<GameObject>("relaxedModeOK"));
+        Assert.Equal('0', run.Game.PlayerFile(1)[37]);
+        run.Game.WaitFor(() => run.Get<GameObject>("timesUpTryAgain").activeInHierarchy, 8, "time's up");
+        run.Game.Wait(0.5f);
+        run.Click(run.Get<GameObject>("timesUpTryAgain"));
+        run.Game.WaitFor(() => run.Get<float>("currentPlayerFloatPreostaloVreme") > 60 && run.Plates[0].color.a >= 1, 5, "the level again, with its time");
+
+        // Relaxed mode, chosen in the same offer: the clock stops.
+        run.Set("currentPlayerFloatPreostaloVreme", 30f);
+        run.Game.WaitFor(() => run.Get<GameObject>("watchOutOK").activeInHierarchy, 3, "watch-out warning");
+        run.Game.Wait(0.5f);
+        run.Click(run.Get<GameObject>("watchOutOK"));
+        run.Game.WaitFor(() => run.Get<GameObject>("relaxedModeOK").activeInHierarchy, 3, "relaxed-mode offer");
+        run.Game.Wait(0.5f);
+        run.Game.Do("toggle levelTimedRelaxedModeToggle");
+        run.Click(run.Get<GameObject>("relaxedModeOK"));
+        Assert.Equal('1', run.Game.PlayerFile(1)[37]);
+        run.Game.Wait(1);
+        float left = run.Get<float>("currentPlayerFloatPreostaloVreme");
+        run.Game.Wait(2);
+        Assert.Equal(left, run.Get<float>("currentPlayerFloatPreostaloVreme"));
+        Assert.Equal(run.Get<string>("stringRELAXED"), run.Time);
+    }
 }
