@@ -182,4 +182,36 @@ public class Level16To20Tests
         Assert.Equal(left, run.Get<float>("currentPlayerFloatPreostaloVreme"));
         Assert.Equal(run.Get<string>("stringRELAXED"), run.Time);
     }
+
+    /// <summary>Finds the item of a main-picture plate and waits until its points reach the score.</summary>
+    static void FindOne(Run run)
+    {
+        string score = run.Score;
+        run.Click(run.Item(run.Sought(run.MainPlate())));
+        run.Game.WaitFor(() => run.Score != score, 5, "points reach the score");
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Leaving_asks_first_no_resumes_and_yes_saves_the_stage_and_returns_to_the_menu(int scene, int stage)
+    {
+        using var run = Enter(scene, stage);
+        FindOne(run);
+        run.Click(run.Get<GameObject>("backToMainMenu"));
+        run.Game.WaitFor(() => run.Get<GameObject>("leaveCurrentLevelNo").activeInHierarchy, 3, "leave dialog");
+        run.Game.Wait(0.5f);
+        run.Click(run.Get<GameObject>("leaveCurrentLevelNo"));
+        run.Game.WaitFor(() => !run.Get<GameObject>("leaveCurrentLevelNo").activeInHierarchy, 3, "dialog closed");
+        run.Game.Wait(1);
+        string clock = run.Time;
+        run.Game.Wait(1.5f);
+        Assert.NotEqual(clock, run.Time);
+
+        run.Click(run.Get<GameObject>("backToMainMenu"));
+        run.Game.WaitFor(() => run.Get<GameObject>("leaveCurrentLevelYes").activeInHierarchy, 3, "leave dialog");
+        run.Game.Wait(0.5f);
+        run.Click(run.Get<GameObject>("leaveCurrentLevelYes"));
+        run.Game.WaitFor(() => Player.CurrentScene == 1, 5, "back in the menu");
+        Assert.Equal(1, GameManager.stanjeIgreGameManager);
+        Assert.Equal(stage.ToString("000"), run.Game.PlayerFile(1).Substring(23, 3));
+    }
 }
