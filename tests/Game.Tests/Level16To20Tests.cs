@@ -214,4 +214,27 @@ public class Level16To20Tests
         Assert.Equal(1, GameManager.stanjeIgreGameManager);
         Assert.Equal(stage.ToString("000"), run.Game.PlayerFile(1).Substring(23, 3));
     }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void The_animals_and_ships_albums_open_from_the_level_turn_pages_and_close(int scene, int stage)
+    {
+        using var run = Enter(scene, stage);
+        foreach (var (album, page, next, back, shown) in new[] {
+            ("albumZivotinja", "aktivnaStranicaZivotinje", "zivotinjeStrelicaNext", "zivotinjeBack", "podlogaZaPrikazZivotinja"),
+            ("albumBrodova", "aktivnaStranicaBrodova", "brodoviStrelicaNext", "brodoviBack", "podlogaZaPrikazBrodova") })
+        {
+            var podloga = run.Get<GameObject>(shown);
+            run.Click(run.Get<GameObject>(album));
+            run.Game.WaitFor(() => podloga.activeInHierarchy, 3, album + " open");
+            run.Game.Wait(1);
+            int first = run.Get<int>(page);
+            run.Click(run.Get<GameObject>(next));
+            run.Game.Wait(0.5f);
+            Assert.Equal(first + 1, run.Get<int>(page));
+            run.Click(run.Get<GameObject>(back));
+            run.Game.WaitFor(() => !podloga.activeInHierarchy, 3, album + " closed");
+            run.Game.Wait(1);
+        }
+        FindOne(run);
+    }
 }
