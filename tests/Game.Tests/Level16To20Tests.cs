@@ -237,4 +237,62 @@ public class Level16To20Tests
         }
         FindOne(run);
     }
+
+    /// <summary>The plate whose item lies in the hidden location, or -1.</summary>
+    static int HiddenPlate(Run run) => Array.FindIndex(Enumerable.Range(0, 6).ToArray(),
+        p => run.Sought(p) != 999 && run.Item(run.Sought(p)).transform.localPosition.x > 5000);
+
+    /// <summary>Finds every listed item: those of the main picture, then behind the portal those of the hidden location.</summary>
+    static void FindAll(Run run)
+    {
+        var ok = run.Get<GameObject>("levelFinishedDobijenaSlikaOK");
+        for (int round = 0; round < 40 && Enumerable.Range(0, 6).Any(p => run.Sought(p) != 999); round++)
+        {
+            int plate = Array.FindIndex(Enumerable.Range(0, 6).ToArray(), p => run.Sought(p) != 999 && run.Item(run.Sought(p)).transform.localPosition.x < 5000);
+            if (plate >= 0)
+            {
+                run.Click(run.Item(run.Sought(plate)));
+                run.Game.Wait(1.5f);
+                continue;
+            }
+            run.Click(run.Get<GameObject>("portDoSkrivenePozadine"));
+            run.Game.WaitFor(() => run.Get<bool>("skrivenaPozadinaAktivna"), 3, "hidden location open");
+            run.Game.Wait(1);
+            while ((plate = HiddenPlate(run)) >= 0 && !ok.activeInHierarchy)
+            {
+                run.Click(run.Item(run.Sought(plate)));
+                run.Game.Wait(1.5f);
+            }
+            run.Game.WaitFor(() => !run.Get<bool>("skrivenaPozadinaAktivna") || ok.activeInHierarchy, 5, "hidden location closed");
+        }
+        run.Game.WaitFor(() => ok.activeInHierarchy, 10, "the reward picture");
+    }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void Level_finished_shows_the_picture_transfers_points_with_the_time_bonus_and_continue_saves_and_goes_to_the_map(int scene, int stage)
+    {
+        using var run = Enter(scene, stage);
+        foreach (var heart in run.Get<GameObject[]>("srce")) { run.Click(heart); run.Game.Wait(0.1f); }
+        FindAll(run);
+        run.Game.Wait(0.5f);
+        int score = run.Get<int>("currentPlayerBrojPoena");
+        Assert.True(run.Get<float>("currentPlayerFloatPreostaloVreme") > 60);
+        run.Click(run.Get<GameObject>("levelFinishedDobijenaSlikaOK"));
+        var cont = run.Get<GameObject>("levelFinishedContinue");
+        run.Game.WaitFor(() => cont.activeInHierarchy && cont.GetComponent<Renderer>().material.color.a >= 1, 30, "the score screen done");
+        int points = run.Get<int>("currentPlayerBrojPoena");
+        Assert.True(points > score, $"time bonus: {points} after {score}");
+        Assert.Equal(Convert.ToString(points), run.Get<Text>("textLevelCompletedPoints").text.Replace(" ", "").Replace(".", "").Replace(",", ""));
+        Assert.Equal("3", run.Get<Text>("textLevelCompletedBrojNadjenihSrcaBroj").text.Trim().Substring(0, 1));
+        Assert.True(run.Get<GameObject>("levelFinishedZvezdicaPredmeti").activeInHierarchy);
+        Assert.True(run.Get<GameObject>("levelFinishedZvezdicaSrce").activeInHierarchy);
+        Assert.False(run.Get<GameObject>("levelFinishedZvezdicaSidro").activeInHierarchy);
+        run.Game.Wait(0.5f);
+        run.Click(cont);
+        run.Game.WaitFor(() => Player.CurrentScene == 1, 5, "back on the map");
+        Assert.Equal(95005, GameManager.stanjeIgreGameManager);
+        string file = run.Game.PlayerFile(1);
+        Assert.Equal('1', file[200 + 3 * (stage - 1)]);
+        Assert.Equal(points.ToString("0000000"), file.Substring(1000 + 10 * (stage - 1), 7));
+    }
 }
