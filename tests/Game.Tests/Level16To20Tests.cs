@@ -295,4 +295,32 @@ public class Level16To20Tests
         Assert.Equal('1', file[200 + 3 * (stage - 1)]);
         Assert.Equal(points.ToString("0000000"), file.Substring(1000 + 10 * (stage - 1), 7));
     }
+
+    [Theory, MemberData(nameof(Levels))]
+    public void A_saved_stage_continues_with_its_score_time_and_item_queue(int scene, int stage)
+    {
+        using var run = Enter(scene, stage);
+        FindOne(run);
+        run.Game.Wait(2);
+        run.Click(run.Get<GameObject>("backToMainMenu"));
+        run.Game.WaitFor(() => run.Get<GameObject>("leaveCurrentLevelYes").activeInHierarchy, 3, "leave dialog");
+        run.Game.Wait(0.5f);
+        int score = run.Get<int>("currentPlayerBrojPoena");
+        int time = run.Get<int>("currentPlayerPreostaloVreme");
+        int[] queue = Enumerable.Range(0, 15).Select(run.Sought).ToArray();
+        run.Click(run.Get<GameObject>("leaveCurrentLevelYes"));
+        run.Game.WaitFor(() => Player.CurrentScene == 1, 5, "back in the menu");
+
+        // The map hands over the stage with the resume flag.
+        GameManager.currentPlayerNextLevelToPlayFromMap = stage;
+        GameManager.indexAktivnogIgraca = 0;
+        GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = true;
+        Player.LoadScene(scene);
+        run.Game.WaitFor(() => run.Plates[0].color.a >= 1 && run.Score != "", 5, "level shown");
+        Assert.Equal(score, run.Get<int>("currentPlayerBrojPoena"));
+        Assert.Equal(Convert.ToString(score), run.Score);
+        Assert.InRange(run.Get<int>("currentPlayerPreostaloVreme"), time - 1, time);
+        Assert.Equal(queue, Enumerable.Range(0, 15).Select(run.Sought).ToArray());
+        Assert.StartsWith("1", run.Counts[2].text);
+    }
 }
