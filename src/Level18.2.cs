@@ -3,15 +3,6 @@ using UnityEngine.UI;
 
 public partial class Level18 : MonoBehaviour {
 
-
-
-
-
-
-
-
-
-
     public Text[] ispisPredmeta = new Text[6];
     public Text[] ispisPredmetaKadaPadaju = new Text[6];
     public Text[] ispisPreostalogBrojaPredmeta = new Text[4];
