@@ -18,7 +18,6 @@ namespace UnityEngine.StandIn
         public static readonly Dictionary<int, Action> Scenes = new Dictionary<int, Action>();
         public static TextWriter Log = Console.Out;
         public static int CurrentScene { get; private set; } = -1;
-        public static long FrameCount { get; private set; }
 
         internal static string saveFolder = Path.Combine(Directory.GetCurrentDirectory(), "save");
         internal static bool quitRequested;
@@ -44,7 +43,6 @@ namespace UnityEngine.StandIn
             quitRequested = false;
             pendingScene = -1;
             CurrentScene = -1;
-            FrameCount = 0;
             Random.generator = new System.Random(0);
             Screen.SetResolution(2048, 1152, false);
             Input.mouse = default; Input.held = Input.pressed = Input.released = false; Input.scroll = default;
@@ -118,7 +116,7 @@ namespace UnityEngine.StandIn
             if (typeof(MonoBehaviour).IsAssignableFrom(t))
             {
                 foreach (var c in root.components) if (t.IsInstanceOfType(c)) return c;
-                foreach (var mb in behaviours) if (t.IsInstanceOfType(mb) && mb == (Object)mb) return mb;
+                foreach (var mb in behaviours) if (t.IsInstanceOfType(mb) && !mb.destroyed) return mb;
             }
             return Add(t, name);
         }
@@ -221,7 +219,6 @@ namespace UnityEngine.StandIn
                 if (!mb.started && Runs(mb)) { mb.started = true; mb.start?.Invoke(); }
             foreach (var mb in now)
                 if (mb.started && Runs(mb)) mb.update?.Invoke();
-            FrameCount++;
             EndOfFrame();
         }
 
