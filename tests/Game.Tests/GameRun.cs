@@ -11,19 +11,17 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One run of the game, as the start runs it: a fresh temporary save folder (or a given one), the game's static
+/// One run of the game, as the start runs it: a fresh temporary save folder, the game's static
 /// state as at a new start, scene 0 loaded, then typed commands.
 /// </summary>
 public sealed class GameRun : IDisposable
 {
     public readonly string Folder;
     public readonly StringWriter Output = new StringWriter();
-    readonly bool ownFolder;
 
-    public GameRun(string folder = null, bool boot = true)
+    public GameRun(bool boot = true)
     {
-        ownFolder = folder == null;
-        Folder = folder ?? Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+        Folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Folder);
         if (boot) Boot();
     }
@@ -96,6 +94,6 @@ public sealed class GameRun : IDisposable
     public void Dispose()
     {
         Player.Reset();
-        if (ownFolder) try { Directory.Delete(Folder, true); } catch (IOException) { }
+        try { Directory.Delete(Folder, true); } catch (IOException) { }
     }
 }

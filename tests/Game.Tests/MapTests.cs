@@ -26,9 +26,9 @@ public class MapTests
 
     static Vector3 Highlight(GameRun game) => game.Object("mustraMapaAktivniNivo").transform.localPosition;
 
-    /// <summary>The scene index GameManager asked for: loaded, or reported as not in the build yet.</summary>
+    /// <summary>The scene index GameManager asked for, loaded.</summary>
     static void WaitForScene(GameRun game, int scene) =>
-        game.WaitFor(() => Player.CurrentScene == scene || game.Output.ToString().Contains($"scene {scene} is not"), 5, $"scene {scene}");
+        game.WaitFor(() => Player.CurrentScene == scene, 5, $"scene {scene}");
 
     [Fact]
     public void The_map_opens_with_reached_stages_open_others_locked_and_the_total_score()
