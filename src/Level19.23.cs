@@ -1,188 +1,317 @@
-using System;
 using UnityEngine;
+using UnityEngine.UI;
 
+// Level19's points methods, which the first commit lacks, written as Level18's are (Level18.8.cs)
+// with Level19's own fields.
 public partial class Level19 : MonoBehaviour
 {
-	/// <summary>
-	/// Starts the flight of item i (0 to 39) toward the score and its first trail star. Only items
-	/// 30 to 39 keep their copies at the hidden location visible.
-	/// </summary>
-	public void PostaviParametreZaPocetakAnimacijePoena(int i)
-	{
-		animiranjePoena = true;
-		animiranjeZvezdicaPoen = true;
-		animacijaUTokuPoeni[i] = true;
-		timeOfAnimationPoeni[i] = 0f;
-		prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-		prikazPoenaSkrivenaLokacija[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija, vrednostZumiranjaSkrivenaLokacija, 1f);
-		prikazPoena[i].SetActive(value: true);
-		prikazPoenaSkrivenaLokacija[i].SetActive(i >= 30);
-		// Item i owns star slots 100 * i to 100 * i + 99; the first star takes the block's base.
-		timeOfAnimationZvezdicaPoen[100 * i] = 0f;
-		timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
-		timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0f;
-		indexRednogBrojaZvezdice[i] = 0;
-		PustiZvezdicuPoena(i, 100 * i, aktuelnaPozicijaXPoen[i], aktuelnaPozicijaYPoen[i], vrednostZumiranja);
-	}
+    public void PostaviParametreZaPocetakAnimacijePoena(int i)
+    {
+        animiranjePoena = true;
+        animiranjeZvezdicaPoen = true;
+        animacijaUTokuPoeni[i] = true;
+        timeOfAnimationPoeni[i] = 0;
+        prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
+        prikazPoenaSkrivenaLokacija[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija, vrednostZumiranjaSkrivenaLokacija, 1);
+        prikazPoena[i].SetActive(true);
+        prikazPoenaSkrivenaLokacija[i].SetActive(true);
+        if (i < 30)
+        {
+            prikazPoenaSkrivenaLokacija[i].SetActive(false);
+        }
+        //AKTIVACIJA PRVE ZVEZDICE
+        animacijaUTokuZvezdicaPoen[100 * i] = true;
+        timeOfAnimationZvezdicaPoen[100 * i] = 0;
+        timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = Random.Range(0, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+        timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0;
+        indexRednogBrojaZvezdice[i] = 0;
+        scaleZvezdicaPoen[100 * i] = 0.3f + Random.Range(0, 0.3f);
+        aktuelnaPozicijaXZvezdicaPoen[100 * i] = aktuelnaPozicijaXPoen[i] + Random.Range(-20f, 20f);
+        aktuelnaPozicijaYZvezdicaPoen[100 * i] = aktuelnaPozicijaYPoen[i] + Random.Range(-20f, 0f);
+        ZVEZDICA_POEN_ALPHA[100 * i] = 1;
+        prikazZvezdicaPoen[100 * i].SetActive(true);
+        prikazZvezdicaPoen[100 * i].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[100 * i], aktuelnaPozicijaYZvezdicaPoen[100 * i], 1);
+        prikazZvezdicaPoenSkrivenaLokacija[100 * i].SetActive(true);
+        prikazZvezdicaPoenSkrivenaLokacija[100 * i].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[100 * i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, aktuelnaPozicijaYZvezdicaPoen[100 * i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1);
+        if (i < 30)
+        {
+            prikazZvezdicaPoenSkrivenaLokacija[100 * i].SetActive(false);
+        }
+        if (i < 40)
+        {
+            prikazZvezdicaPoen[100 * i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[100 * i], vrednostZumiranja * scaleZvezdicaPoen[100 * i], 1);
+            prikazZvezdicaPoenSkrivenaLokacija[100 * i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[100 * i], vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[100 * i], 1);
+        }
+    }
+    public void PostaviParametreZaPocetakAnimacijePoenaSrce(int i)
+    {
+        animiranjePoena = true;
+        animiranjeZvezdicaPoen = true;
+        animacijaUTokuPoeniSrce[i] = true;
+        timeOfAnimationPoeniSrce[i] = 0;
+        prikazPoenaSrce[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
+        prikazPoenaSrce[i].SetActive(true);
+        //AKTIVACIJA PRVE ZVEZDICE
+        animacijaUTokuZvezdicaPoenSrce[2 * i * 100] = true;
+        animacijaUTokuZvezdicaPoenSrce[(2 * i + 1) * 100] = true;
+        timeOfAnimationZvezdicaPoenSrce[2 * i * 100] = 0;
+        timeOfAnimationZvezdicaPoenSrce[(2 * i + 1) * 100] = 0;
+        timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2 * i] = Random.Range(0, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+        timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2 * i + 1] = Random.Range(0, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+        timeOfAnimationZvezdicaPoenSrceProtekloVremeOdIspustanjaPrethodneZvezdice[2 * i] = 0;
+        timeOfAnimationZvezdicaPoenSrceProtekloVremeOdIspustanjaPrethodneZvezdice[2 * i + 1] = 0;
+        indexRednogBrojaZvezdiceSrce[2 * i] = 0;
+        indexRednogBrojaZvezdiceSrce[2 * i + 1] = 0;
+        scaleZvezdicaPoenSrce[2 * i * 100] = 0.3f + Random.Range(0, 0.3f);
+        scaleZvezdicaPoenSrce[(2 * i + 1) * 100] = 0.3f + Random.Range(0, 0.3f);
+        aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100] = aktuelnaPozicijaXPoenSrce[i] + Random.Range(-20f, 20f);
+        aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100] = aktuelnaPozicijaYPoenSrce[i] + Random.Range(-20f, 0f);
+        aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100] = aktuelnaPozicijaXPoenSrce[i] + Random.Range(-20f, 20f);
+        aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100] = aktuelnaPozicijaYPoenSrce[i] + Random.Range(-20f, 0f);
+        ZVEZDICA_POEN_SRCE_ALPHA[2 * i * 100] = 1;
+        ZVEZDICA_POEN_SRCE_ALPHA[(2 * i + 1) * 100] = 1;
+        prikazZvezdicaPoenSrce[2 * i * 100].SetActive(true);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].SetActive(true);
+        prikazZvezdicaPoenSrce[2 * i * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100], aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100], 1);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100], 1);
+        prikazZvezdicaPoenSrce[2 * i * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100], 1);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], 1);
+    }
+    public void PostaviParametreZaPocetakAnimacijePoenaSidro(int i)
+    {
+        animiranjePoena = true;
+        animiranjeZvezdicaPoen = true;
+        animacijaUTokuPoeniSidro[i] = true;
+        timeOfAnimationPoeniSidro[i] = 0;
+        prikazPoenaSidro[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
+        prikazPoenaSidro[i].SetActive(true);
+        //AKTIVACIJA PRVE ZVEZDICE
+        animacijaUTokuZvezdicaPoenSidro[2 * i * 100] = true;
+        animacijaUTokuZvezdicaPoenSidro[(2 * i + 1) * 100] = true;
+        timeOfAnimationZvezdicaPoenSidro[2 * i * 100] = 0;
+        timeOfAnimationZvezdicaPoenSidro[(2 * i + 1) * 100] = 0;
+        timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice[2 * i] = Random.Range(0, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+        timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice[2 * i + 1] = Random.Range(0, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+        timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[2 * i] = 0;
+        timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[2 * i + 1] = 0;
+        indexRednogBrojaZvezdiceSidro[2 * i] = 0;
+        indexRednogBrojaZvezdiceSidro[2 * i + 1] = 0;
+        scaleZvezdicaPoenSidro[2 * i * 100] = 0.3f + Random.Range(0, 0.3f);
+        scaleZvezdicaPoenSidro[(2 * i + 1) * 100] = 0.3f + Random.Range(0, 0.3f);
+        aktuelnaPozicijaXZvezdicaPoenSidro[2 * i * 100] = aktuelnaPozicijaXPoenSidro[i] + Random.Range(-20f, 20f);
+        aktuelnaPozicijaYZvezdicaPoenSidro[2 * i * 100] = aktuelnaPozicijaYPoenSidro[i] + Random.Range(-20f, 0f);
+        aktuelnaPozicijaXZvezdicaPoenSidro[(2 * i + 1) * 100] = aktuelnaPozicijaXPoenSidro[i] + Random.Range(-20f, 20f);
+        aktuelnaPozicijaYZvezdicaPoenSidro[(2 * i + 1) * 100] = aktuelnaPozicijaYPoenSidro[i] + Random.Range(-20f, 0f);
+        ZVEZDICA_POEN_SIDRO_ALPHA[2 * i * 100] = 1;
+        ZVEZDICA_POEN_SIDRO_ALPHA[(2 * i + 1) * 100] = 1;
+        prikazZvezdicaPoenSidro[2 * i * 100].SetActive(true);
+        prikazZvezdicaPoenSidro[(2 * i + 1) * 100].SetActive(true);
+        prikazZvezdicaPoenSidro[2 * i * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSidro[2 * i * 100], aktuelnaPozicijaYZvezdicaPoenSidro[2 * i * 100], 1);
+        prikazZvezdicaPoenSidro[(2 * i + 1) * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSidro[(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSidro[(2 * i + 1) * 100], 1);
+        prikazZvezdicaPoenSidro[2 * i * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSidro[2 * i * 100], vrednostZumiranja * scaleZvezdicaPoenSidro[2 * i * 100], 1);
+        prikazZvezdicaPoenSidro[(2 * i + 1) * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSidro[(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSidro[(2 * i + 1) * 100], 1);
+    }
+    /// <summary>
+    /// Adds the points of every find whose flight or found-item animation is still running (items,
+    /// hearts, anchors), so leaving the level credits them.
+    /// </summary>
+    public void DodeliNedodeljenePoene()
+    {
+        for (int i = 0; i < 40; i++)
+        {
+            if (animacijaUTokuPoeni[i] || animacija0UToku[i] || animacija1UToku[i] || animacija2UToku[i])
+            {
+                currentPlayerBrojPoena += brojPoenaPredmeta[i];
+            }
+        }
+        for (int i = 0; i < 3; i++)
+        {
+            if (animacijaUTokuPoeniSrce[i] || animacija0SrceUToku[i] || animacija1SrceUToku[i] || animacija2SrceUToku[i])
+            {
+                currentPlayerBrojPoena += brojPoenaPredmetaSrce[i];
+            }
+        }
+        for (int i = 0; i < 3; i++)
+        {
+            if (animacijaUTokuPoeniSidro[i] || animacija0SidraUToku[i] || animacija1SidraUToku[i] || animacija2SidraUToku[i])
+            {
+                currentPlayerBrojPoena += brojPoenaPredmetaSidro[i];
+            }
+        }
+    }
+    public void AnimirajPoene()
+    {
+        #region Animiraj Poene
+        for (int i = 0; i < 30; i++)
+        {
+            //GameObject Poen
+            if (animacijaUTokuPoeni[i])
+            {
+                prikazPoena[i].GetComponent<Renderer>().sortingOrder = 100;
+                prikazPoenaSkrivenaLokacija[i].GetComponent<Renderer>().sortingOrder = 100;
+            }
+            else
+            {
+                prikazPoena[i].GetComponent<Renderer>().sortingOrder = i;
+                prikazPoenaSkrivenaLokacija[i].GetComponent<Renderer>().sortingOrder = i;
+            }
+            if (animacijaUTokuPoeni[i])
+            {
+                timeOfAnimationPoeni[i] += Time.deltaTime;
+                timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] += Time.deltaTime;
+                if (timeOfAnimationPoeni[i] > vremeAnimiranjaPoena[i])
+                {
+                    timeOfAnimationPoeni[i] = 0;
+                    animacijaUTokuPoeni[i] = false;
+                    prikazPoena[i].SetActive(false);
+                    prikazPoenaSkrivenaLokacija[i].SetActive(false);
+                    currentPlayerBrojPoena += brojPoenaPredmeta[i];
+                    textScore.text = System.Convert.ToString(currentPlayerBrojPoena);
+                    LokalizujPrikazTextScore(currentPlayerBrojPoena);
+                    if (!animiranjeScore)
+                    {
+                        PostaviParametreZaPocetakAnimacijeScore();
+                    }
+                }
+                else
+                {
+                    float KRAJNJA_POZICIJA_X_POENA = -647;
+                    float KRAJNJA_POZICIJA_Y_POENA = 534;
+                    float POCETNA_POZICIJA_X_POENA = aktuelnaPozicijaXPoen[i];
+                    float POCETNA_POZICIJA_Y_POENA = aktuelnaPozicijaYPoen[i];
+                    float NOVA_POZICIJA_X_POENA = POCETNA_POZICIJA_X_POENA + (KRAJNJA_POZICIJA_X_POENA - POCETNA_POZICIJA_X_POENA) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+                    float NOVA_POZICIJA_Y_POENA = POCETNA_POZICIJA_Y_POENA + (KRAJNJA_POZICIJA_Y_POENA - POCETNA_POZICIJA_Y_POENA) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+                    prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
+                    prikazPoena[i].transform.localPosition = new Vector3(NOVA_POZICIJA_X_POENA, NOVA_POZICIJA_Y_POENA, 1);
+                    prikazPoenaSkrivenaLokacija[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija, vrednostZumiranjaSkrivenaLokacija, 1);
+                    prikazPoenaSkrivenaLokacija[i].transform.localPosition = new Vector3(NOVA_POZICIJA_X_POENA + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, NOVA_POZICIJA_Y_POENA - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1);
+                    //ANIMIRANJE ZVEZDICA POEN
+                    if (timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] >= timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i])
+                    {
+                        timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0;
+                        timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = Random.Range(0, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+                        indexRednogBrojaZvezdice[i]++;
+                        if (indexRednogBrojaZvezdice[i] > 100 - 1)
+                        {
+                            continue;
+                        }
+                        else 
+                        {
+                            scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] = 0.3f + Random.Range(0, 0.3f);
+                            animacijaUTokuZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] = true;
+                            aktuelnaPozicijaXZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] = NOVA_POZICIJA_X_POENA + Random.Range(-20f, 20f);
+                            aktuelnaPozicijaYZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] = NOVA_POZICIJA_Y_POENA + Random.Range(-20f, 0f);
+                            ZVEZDICA_POEN_ALPHA[100 * i + indexRednogBrojaZvezdice[i]] = 1;
+                            prikazZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]].SetActive(true);
+                            prikazZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], aktuelnaPozicijaYZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], 1);
+                            prikazZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], vrednostZumiranja * scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], 1);
+                            prikazZvezdicaPoenSkrivenaLokacija[100 * i + indexRednogBrojaZvezdice[i]].SetActive(true);
+                            prikazZvezdicaPoenSkrivenaLokacija[100 * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, aktuelnaPozicijaYZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1);
+                            prikazZvezdicaPoenSkrivenaLokacija[100 * i + indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], 1);
+                            if (i < 30)
+                            {
+                                prikazZvezdicaPoenSkrivenaLokacija[100 * i + indexRednogBrojaZvezdice[i]].SetActive(false);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        for (int i = 30; i < 40; i++)
+        {
+            //GameObject Poen
+            if (animacijaUTokuPoeni[i])
+            {
+                prikazPoena[i].GetComponent<Renderer>().sortingOrder = 100;
+                prikazPoenaSkrivenaLokacija[i].GetComponent<Renderer>().sortingOrder = 100;
+            }
+            else
+            {
+                prikazPoena[i].GetComponent<Renderer>().sortingOrder = i;
+                prikazPoenaSkrivenaLokacija[i].GetComponent<Renderer>().sortingOrder = i;
+            }
+            if (animacijaUTokuPoeni[i])
+            {
+                timeOfAnimationPoeni[i] += Time.deltaTime;
+                timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] += Time.deltaTime;
+                if (timeOfAnimationPoeni[i] > vremeAnimiranjaPoena[i])
+                {
+                    timeOfAnimationPoeni[i] = 0;
+                    animacijaUTokuPoeni[i] = false;
+                    prikazPoena[i].SetActive(false);
+                    prikazPoenaSkrivenaLokacija[i].SetActive(false);
+                    currentPlayerBrojPoena += brojPoenaPredmeta[i];
+                    textScore.text = System.Convert.ToString(currentPlayerBrojPoena);
+                    LokalizujPrikazTextScore(currentPlayerBrojPoena);
+                    if (!animiranjeScore) 
+                    {
+                        PostaviParametreZaPocetakAnimacijeScore();
+                    }
+                }
+                else
+                {
+                    float KRAJNJA_POZICIJA_X_POENA = -647;
+                    float KRAJNJA_POZICIJA_Y_POENA = 534;
+                    float POCETNA_POZICIJA_X_POENA = aktuelnaPozicijaXPoen[i];
+                    float POCETNA_POZICIJA_Y_POENA = aktuelnaPozicijaYPoen[i];
+                    float NOVA_POZICIJA_X_POENA = POCETNA_POZICIJA_X_POENA + (KRAJNJA_POZICIJA_X_POENA - POCETNA_POZICIJA_X_POENA) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+                    float NOVA_POZICIJA_Y_POENA = POCETNA_POZICIJA_Y_POENA + (KRAJNJA_POZICIJA_Y_POENA - POCETNA_POZICIJA_Y_POENA) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+                    prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
+                    prikazPoena[i].transform.localPosition = new Vector3(NOVA_POZICIJA_X_POENA, NOVA_POZICIJA_Y_POENA, 1);
+                    prikazPoenaSkrivenaLokacija[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija, vrednostZumiranjaSkrivenaLokacija, 1);
+                    prikazPoenaSkrivenaLokacija[i].transform.localPosition = new Vector3(NOVA_POZICIJA_X_POENA + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, NOVA_POZICIJA_Y_POENA - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1);
+                    //ANIMIRANJE ZVEZDICA POEN
+                    if (timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] >= timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i])
+                    {
+                        timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0;
+                        timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = Random.Range(0, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+                        indexRednogBrojaZvezdice[i]++;
+                        if (indexRednogBrojaZvezdice[i] > 100 - 1)
+                        {
+                            continue;
+                        }
+                        else
+                        {
+                            scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] = 0.3f + Random.Range(0, 0.3f);
+                            animacijaUTokuZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] = true;
+                            aktuelnaPozicijaXZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] = NOVA_POZICIJA_X_POENA + Random.Range(-20f, 20f);
+                            aktuelnaPozicijaYZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] = NOVA_POZICIJA_Y_POENA + Random.Range(-20f, 0f);
+                            ZVEZDICA_POEN_ALPHA[100 * i + indexRednogBrojaZvezdice[i]] = 1;
+                            prikazZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]].SetActive(true);
+                            prikazZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], aktuelnaPozicijaYZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], 1);
+                            prikazZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3(1 * scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], 1 * scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], 1);
+                            prikazZvezdicaPoenSkrivenaLokacija[100 * i + indexRednogBrojaZvezdice[i]].SetActive(true);
+                            prikazZvezdicaPoenSkrivenaLokacija[100 * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, aktuelnaPozicijaYZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1);
+                            prikazZvezdicaPoenSkrivenaLokacija[100 * i + indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[100 * i + indexRednogBrojaZvezdice[i]], 1);
+                        }
+                    }
+                }
+            }
+        }
+        animiranjePoena = false;
+        for (int i = 0; i < 40; i++)
+        {
+            if (animacijaUTokuPoeni[i])
+            {
+                animiranjePoena = true;
+            }
+        }
 
-	/// <summary>
-	/// Shows trail star z of item i at (x, y); its hidden-location copy is shifted by the hidden
-	/// camera's offset and stays active only for items 30 to 39.
-	/// </summary>
-	void PustiZvezdicuPoena(int i, int z, float x, float y, float zum)
-	{
-		PustiZvezdicu(z, x, y, zum, scaleZvezdicaPoen, animacijaUTokuZvezdicaPoen, aktuelnaPozicijaXZvezdicaPoen, aktuelnaPozicijaYZvezdicaPoen, ZVEZDICA_POEN_ALPHA, prikazZvezdicaPoen);
-		prikazZvezdicaPoenSkrivenaLokacija[z].SetActive(i >= 30);
-		prikazZvezdicaPoenSkrivenaLokacija[z].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[z] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, aktuelnaPozicijaYZvezdicaPoen[z] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
-		prikazZvezdicaPoenSkrivenaLokacija[z].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[z], vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[z], 1f);
-	}
+        for (int i = 0; i < 3; i++)
+        {
+            if (animacijaUTokuPoeniSrce[i])
+            {
+                animiranjePoena = true;
+            }
+        }
 
-	/// <summary>
-	/// Shows star z of a trail at (x, y) scattered ±20 sideways and up to 20 below, with a random
-	/// size in [0.3, 0.6] times the given zoom.
-	/// </summary>
-	void PustiZvezdicu(int z, float x, float y, float zum, float[] scale, bool[] uToku, float[] pozicijaX, float[] pozicijaY, float[] alpha, GameObject[] zvezdice)
-	{
-		scale[z] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
-		uToku[z] = true;
-		pozicijaX[z] = x + UnityEngine.Random.Range(-20f, 20f);
-		pozicijaY[z] = y + UnityEngine.Random.Range(-20f, 0f);
-		alpha[z] = 1f;
-		zvezdice[z].SetActive(value: true);
-		zvezdice[z].transform.localPosition = new Vector3(pozicijaX[z], pozicijaY[z], 1f);
-		zvezdice[z].transform.localScale = new Vector3(zum * scale[z], zum * scale[z], 1f);
-	}
-
-	/// <summary>
-	/// Starts the flight of heart i and the first star of each of its two trails (trails 2i and
-	/// 2i + 1, star blocks 200i and 200i + 100).
-	/// </summary>
-	public void PostaviParametreZaPocetakAnimacijePoenaSrce(int i)
-	{
-		animacijaUTokuPoeniSrce[i] = true;
-		timeOfAnimationPoeniSrce[i] = 0f;
-		PostaviPocetakDvaTragaPoena(i, prikazPoenaSrce[i], aktuelnaPozicijaXPoenSrce[i], aktuelnaPozicijaYPoenSrce[i], animacijaUTokuZvezdicaPoenSrce, timeOfAnimationZvezdicaPoenSrce, timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice, timeOfAnimationZvezdicaPoenSrceProtekloVremeOdIspustanjaPrethodneZvezdice, indexRednogBrojaZvezdiceSrce, scaleZvezdicaPoenSrce, aktuelnaPozicijaXZvezdicaPoenSrce, aktuelnaPozicijaYZvezdicaPoenSrce, ZVEZDICA_POEN_SRCE_ALPHA, prikazZvezdicaPoenSrce);
-	}
-
-	/// <summary>
-	/// Starts the flight of anchor i, with its two trails laid out as for hearts.
-	/// </summary>
-	public void PostaviParametreZaPocetakAnimacijePoenaSidro(int i)
-	{
-		animacijaUTokuPoeniSidro[i] = true;
-		timeOfAnimationPoeniSidro[i] = 0f;
-		PostaviPocetakDvaTragaPoena(i, prikazPoenaSidro[i], aktuelnaPozicijaXPoenSidro[i], aktuelnaPozicijaYPoenSidro[i], animacijaUTokuZvezdicaPoenSidro, timeOfAnimationZvezdicaPoenSidro, timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice, timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice, indexRednogBrojaZvezdiceSidro, scaleZvezdicaPoenSidro, aktuelnaPozicijaXZvezdicaPoenSidro, aktuelnaPozicijaYZvezdicaPoenSidro, ZVEZDICA_POEN_SIDRO_ALPHA, prikazZvezdicaPoenSidro);
-	}
-
-	/// <summary>
-	/// The common start of a heart or anchor flight: the points shown at the current zoom and the
-	/// first star of trails 2i and 2i + 1 dropped near the start point.
-	/// </summary>
-	void PostaviPocetakDvaTragaPoena(int i, GameObject prikaz, float x, float y, bool[] uToku, float[] vreme, float[] vremeDoSledece, float[] proteklo, int[] indexZvezdice, float[] scale, float[] pozicijaX, float[] pozicijaY, float[] alpha, GameObject[] zvezdice)
-	{
-		animiranjePoena = true;
-		animiranjeZvezdicaPoen = true;
-		prikaz.transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-		prikaz.SetActive(value: true);
-		for (int trag = 2 * i; trag <= 2 * i + 1; trag++)
-		{
-			int z = trag * 100;
-			vreme[z] = 0f;
-			vremeDoSledece[trag] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
-			proteklo[trag] = 0f;
-			indexZvezdice[trag] = 0;
-			PustiZvezdicu(z, x, y, vrednostZumiranja, scale, uToku, pozicijaX, pozicijaY, alpha, zvezdice);
-		}
-	}
-
-	/// <summary>
-	/// Adds at once the points of every find whose flight or found-item animation is still
-	/// running (items, hearts, anchors), so the level end credits no find twice and misses none.
-	/// </summary>
-	public void DodeliNedodeljenePoene()
-	{
-		for (int i = 0; i < 40; i++)
-		{
-			if (animacijaUTokuPoeni[i] || animacija0UToku[i] || animacija1UToku[i] || animacija2UToku[i])
-			{
-				currentPlayerBrojPoena += brojPoenaPredmeta[i];
-			}
-		}
-		for (int i = 0; i < 3; i++)
-		{
-			if (animacijaUTokuPoeniSrce[i] || animacija0SrceUToku[i] || animacija1SrceUToku[i] || animacija2SrceUToku[i])
-			{
-				currentPlayerBrojPoena += brojPoenaPredmetaSrce[i];
-			}
-			if (animacijaUTokuPoeniSidro[i] || animacija0SidraUToku[i] || animacija1SidraUToku[i] || animacija2SidraUToku[i])
-			{
-				currentPlayerBrojPoena += brojPoenaPredmetaSidro[i];
-			}
-		}
-	}
-
-	/// <summary>
-	/// One frame of every item's points flight: on arrival the points are added to the score once;
-	/// in flight they move in a straight line to the score at (-647, 534) and drop trail stars on a
-	/// random schedule (at most 100 per flight).
-	/// </summary>
-	public void AnimirajPoene()
-	{
-		for (int i = 0; i < 40; i++)
-		{
-			// Points in flight draw at order 100, above the idle displays, which keep their index.
-			int red = animacijaUTokuPoeni[i] ? 100 : i;
-			prikazPoena[i].GetComponent<Renderer>().sortingOrder = red;
-			prikazPoenaSkrivenaLokacija[i].GetComponent<Renderer>().sortingOrder = red;
-			if (!animacijaUTokuPoeni[i])
-			{
-				continue;
-			}
-			timeOfAnimationPoeni[i] += Time.deltaTime;
-			timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] += Time.deltaTime;
-			if (timeOfAnimationPoeni[i] > vremeAnimiranjaPoena[i])
-			{
-				timeOfAnimationPoeni[i] = 0f;
-				animacijaUTokuPoeni[i] = false;
-				prikazPoena[i].SetActive(value: false);
-				prikazPoenaSkrivenaLokacija[i].SetActive(value: false);
-				currentPlayerBrojPoena += brojPoenaPredmeta[i];
-				textScore.text = Convert.ToString(currentPlayerBrojPoena);
-				LokalizujPrikazTextScore(currentPlayerBrojPoena);
-				if (!animiranjeScore)
-				{
-					PostaviParametreZaPocetakAnimacijeScore();
-				}
-				continue;
-			}
-			float t = timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i];
-			float x = aktuelnaPozicijaXPoen[i] + (-647f - aktuelnaPozicijaXPoen[i]) * t;
-			float y = aktuelnaPozicijaYPoen[i] + (534f - aktuelnaPozicijaYPoen[i]) * t;
-			prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			prikazPoena[i].transform.localPosition = new Vector3(x, y, 1f);
-			prikazPoenaSkrivenaLokacija[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija, vrednostZumiranjaSkrivenaLokacija, 1f);
-			prikazPoenaSkrivenaLokacija[i].transform.localPosition = new Vector3(x + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
-			if (timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] < timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i])
-			{
-				continue;
-			}
-			timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0f;
-			timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
-			indexRednogBrojaZvezdice[i]++;
-			if (indexRednogBrojaZvezdice[i] <= 99)
-			{
-				// Stars of the hidden-location items (30 to 39) keep their raw size, as in the other levels.
-				PustiZvezdicuPoena(i, 100 * i + indexRednogBrojaZvezdice[i], x, y, i < 30 ? vrednostZumiranja : 1f);
-			}
-		}
-		animiranjePoena = false;
-		for (int i = 0; i < 40; i++)
-		{
-			animiranjePoena |= animacijaUTokuPoeni[i];
-		}
-		for (int i = 0; i < 3; i++)
-		{
-			animiranjePoena |= animacijaUTokuPoeniSrce[i] || animacijaUTokuPoeniSidro[i];
-		}
-	}
+        for (int i = 0; i < 3; i++)
+        {
+            if (animacijaUTokuPoeniSidro[i])
+            {
+                animiranjePoena = true;
+            }
+        }
+        #endregion
+    }
 }
