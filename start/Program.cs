@@ -37,21 +37,29 @@ public static class Program
         string[] words = line.Trim().Split(' ', 2);
         string rest = words.Length > 1 ? words[1] : "";
         string[] args = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        float Number(int i) => float.Parse(args[i], CultureInfo.InvariantCulture);
+        var number = new float[args.Length];
+        // True when the words from the given one on are that many numbers and no more.
+        bool Numbers(int from, int count)
+        {
+            if (args.Length != from + count) return false;
+            for (int i = from; i < args.Length; i++)
+                if (!float.TryParse(args[i], NumberStyles.Float, CultureInfo.InvariantCulture, out number[i])) return false;
+            return true;
+        }
         switch (words[0])
         {
             case "": break;
-            case "click": Player.Click(Number(0), Number(1)); break;
-            case "down": Player.Down(Number(0), Number(1)); break;
-            case "move": Player.Move(Number(0), Number(1)); break;
-            case "up": Player.Up(Number(0), Number(1)); break;
+            case "click" when Numbers(0, 2): Player.Click(number[0], number[1]); break;
+            case "down" when Numbers(0, 2): Player.Down(number[0], number[1]); break;
+            case "move" when Numbers(0, 2): Player.Move(number[0], number[1]); break;
+            case "up" when Numbers(0, 2): Player.Up(number[0], number[1]); break;
             case "type": if (!Player.Type(rest)) Refuse(output, "no input field is shown"); break;
             case "toggle": if (!Player.Toggle(rest)) Refuse(output, $"no toggle {rest}"); break;
-            case "slide": if (!Player.Slide(args[0], Number(1))) Refuse(output, $"no slider {args[0]}"); break;
-            case "wait": Player.Wait(args.Length > 0 ? Number(0) : 0); break;
+            case "slide" when Numbers(1, 1): if (!Player.Slide(args[0], number[1])) Refuse(output, $"no slider {args[0]}"); break;
+            case "wait" when args.Length == 0 || Numbers(0, 1): Player.Wait(args.Length > 0 ? number[0] : 0); break;
             case "show": Player.Show(output); Player.Frame(); break;
             case "quit": return false;
-            default: Refuse(output, $"unknown command: {words[0]}"); break;
+            default: Refuse(output, $"unknown command: {line.Trim()}"); break;
         }
         return !Player.QuitRequested;
     }

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.StandIn;
 
-/// <summary>The build's scene list (shared/scenes.md): which scripts each scene's objects carry.</summary>
+/// <summary>The build's scene list, by index (as GameManager loads them): which scripts each scene's objects carry.</summary>
 public static class SceneList
 {
     public static void Register()
@@ -11,47 +11,34 @@ public static class SceneList
         Player.Scenes[0] = () => Player.Root("Loading", typeof(Loading));
         Player.Scenes[1] = Menu;
 
-        // Levels 01 to 05
         Stage(2, typeof(Level01ManagerScript), typeof(Level01));
+        Stage(3, typeof(MiniGame02ManagerScript), typeof(MiniGame02));
         Stage(4, typeof(Level02ManagerScript), typeof(Level02));
+        Stage(5, typeof(MiniGame01ManagerScript), typeof(MiniGame01));
         Stage(6, typeof(Level03ManagerScript), typeof(Level03));
+        Stage(7, typeof(MiniGame03ManagerScript), typeof(MiniGame03));
         Stage(8, typeof(Level04ManagerScript), typeof(Level04));
+        Stage(9, typeof(MiniGame04ManagerScript), typeof(MiniGame04));
         Stage(10, typeof(Level05ManagerScript), typeof(Level05));
-
-        // Levels 06 to 10
+        Stage(11, typeof(MiniGame05ManagerScript), typeof(MiniGame05));
         Stage(12, typeof(Level06ManagerScript), typeof(Level06));
+        Stage(13, typeof(MiniGame06ManagerScript), typeof(MiniGame06));
         Stage(14, typeof(Level07ManagerScript), typeof(Level07));
         Stage(15, typeof(Level08ManagerScript), typeof(Level08));
         Stage(16, typeof(Level09ManagerScript), typeof(Level09));
         Stage(17, typeof(Level10ManagerScript), typeof(Level10));
-
-        // Levels 11 to 15
         Stage(18, typeof(Level11ManagerScript), typeof(Level11));
         Stage(19, typeof(Level12ManagerScript), typeof(Level12));
         Stage(20, typeof(Level13ManagerScript), typeof(Level13));
         Stage(21, typeof(Level14ManagerScript), typeof(Level14));
+        Stage(22, typeof(MiniGame14ManagerScript), typeof(MiniGame14));
         Stage(23, typeof(Level15ManagerScript), typeof(Level15));
-
-        // Levels 16 to 20
         Stage(24, typeof(Level16ManagerScript), typeof(Level16));
         Stage(25, typeof(Level17ManagerScript), typeof(Level17));
         Stage(26, typeof(Level18ManagerScript), typeof(Level18));
         Stage(27, typeof(Level19ManagerScript), typeof(Level19));
         Stage(28, typeof(Level20ManagerScript), typeof(Level20));
-
-        // MiniGame01, 03, 04, 14 and 24
-        Stage(5, typeof(MiniGame01ManagerScript), typeof(MiniGame01));
-        Stage(7, typeof(MiniGame03ManagerScript), typeof(MiniGame03));
-        Stage(9, typeof(MiniGame04ManagerScript), typeof(MiniGame04));
-        Stage(22, typeof(MiniGame14ManagerScript), typeof(MiniGame14));
         Stage(29, typeof(MiniGame24ManagerScript), typeof(MiniGame24));
-
-        // MiniGame05 and MiniGame06
-        Stage(11, typeof(MiniGame05ManagerScript), typeof(MiniGame05));
-        Stage(13, typeof(MiniGame06ManagerScript), typeof(MiniGame06));
-
-        // MiniGame02
-        Stage(3, typeof(MiniGame02ManagerScript), typeof(MiniGame02));
     }
 
     /// <summary>The menu and map; the SoundManager on its own object with its two AudioSources.</summary>

@@ -58,7 +58,6 @@ namespace UnityEngine
     {
         public const float PI = (float)System.Math.PI;
         public static float Abs(float f) => System.Math.Abs(f);
-        public static int Abs(int i) => System.Math.Abs(i);
         public static float Cos(float f) => (float)System.Math.Cos(f);
         public static float Sin(float f) => (float)System.Math.Sin(f);
         public static float Sqrt(float f) => (float)System.Math.Sqrt(f);

@@ -26,12 +26,6 @@ namespace UnityEngine
         public override int GetHashCode() => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
         public override string ToString() => name;
 
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-            return Pick(original, Player.Clone(source, source.transform.localPosition));
-        }
-
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
@@ -63,7 +57,10 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>(4);
         internal bool active = true;
-        /// <summary>False for a prefab: it gets no frames and no clicks, and is not shown.</summary>
+        /// <summary>
+        /// False for a prefab: it gets no frames and no clicks, and is not shown. A placeholder that the code shows or
+        /// hides with SetActive is a scene object from then on.
+        /// </summary>
         internal bool inScene;
         /// <summary>A blank placeholder (or a clone of one): a component asked of it is added blank.</summary>
         internal bool placeholder;
@@ -71,7 +68,6 @@ namespace UnityEngine
         internal int order;
         readonly Transform ownTransform;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -87,6 +83,7 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
+            if (placeholder && !inScene) Player.Enter(this);
             if (active == value) return;
             active = value;
             if (!inScene) return;
@@ -116,6 +113,7 @@ namespace UnityEngine
             if (type == typeof(Renderer)) type = typeof(SpriteRenderer);
             if (type == typeof(Collider2D)) type = typeof(BoxCollider2D);
             var c = (Component)Activator.CreateInstance(type);
+            if (placeholder && c is SpriteRenderer sr) sr.sprite = new Sprite { name = name.Replace("(Clone)", "") };
             Attach(c);
             return c;
         }

@@ -12,7 +12,7 @@ namespace UnityEngine.StandIn
     public static class Player
     {
         /// <summary>Length of an array field that the code leaves to the inspector: above every index the code uses.</summary>
-        public const int InspectorArrayLength = 300;
+        internal const int InspectorArrayLength = 300;
 
         /// <summary>The scene list: index to the code that builds the scene.</summary>
         public static readonly Dictionary<int, Action> Scenes = new Dictionary<int, Action>();
@@ -55,7 +55,7 @@ namespace UnityEngine.StandIn
         {
             if (!Scenes.TryGetValue(index, out var build))
             {
-                Log.WriteLine($"scene {index} is not in the build yet; the current scene stays");
+                Log.WriteLine($"scene {index} is not in the scene list; the current scene stays");
                 return;
             }
             foreach (var go in objects.ToArray())
@@ -85,7 +85,7 @@ namespace UnityEngine.StandIn
         }
 
         /// <summary>Fills what is still null among the public fields of Unity object types of the object's scripts.</summary>
-        public static void Fill(GameObject root)
+        internal static void Fill(GameObject root)
         {
             foreach (var c in root.components.ToArray())
                 if (c is MonoBehaviour) FillFields(c, root);
@@ -112,7 +112,12 @@ namespace UnityEngine.StandIn
         {
             if (t == typeof(GameObject)) return new GameObject(name) { placeholder = true };
             if (!typeof(Component).IsAssignableFrom(t))
-                return t.IsAbstract || t == typeof(Object) ? null : (Object)Activator.CreateInstance(t);
+            {
+                if (t.IsAbstract || t == typeof(Object)) return null;
+                var blank = (Object)Activator.CreateInstance(t);
+                blank.name = name;
+                return blank;
+            }
             if (typeof(MonoBehaviour).IsAssignableFrom(t))
             {
                 foreach (var c in root.components) if (t.IsInstanceOfType(c)) return c;
@@ -122,7 +127,7 @@ namespace UnityEngine.StandIn
         }
 
         /// <summary>A blank scene object named name carrying a component of type t, its fields filled, awake.</summary>
-        public static Component Add(Type t, string name)
+        internal static Component Add(Type t, string name)
         {
             var go = new GameObject(name) { placeholder = true, active = false };
             Enter(go);
@@ -137,7 +142,7 @@ namespace UnityEngine.StandIn
 
         // ---------- objects ----------
 
-        static void Enter(GameObject go)
+        internal static void Enter(GameObject go)
         {
             go.inScene = true;
             go.order = nextOrder++;
@@ -260,7 +265,7 @@ namespace UnityEngine.StandIn
         // ---------- the mouse and the UI ----------
 
         /// <summary>Puts the mouse over a world point, through the camera whose view holds it (the main camera otherwise).</summary>
-        public static void PointAt(float x, float y)
+        internal static void PointAt(float x, float y)
         {
             for (int i = cameras.Count - 1; i >= 0; i--)
             {
@@ -271,7 +276,8 @@ namespace UnityEngine.StandIn
             Camera.main?.WorldToScreen(x, y, out Input.mouse);
         }
 
-        public static void Down(float x, float y) { PointAt(x, y); Input.held = Input.pressed = true; Frame(); Input.pressed = false; }
+        /// <summary>The mouse arrives over the point in one frame and presses in the next.</summary>
+        public static void Down(float x, float y) { Move(x, y); Input.held = Input.pressed = true; Frame(); Input.pressed = false; }
         public static void Move(float x, float y) { PointAt(x, y); Frame(); }
         public static void Up(float x, float y) { PointAt(x, y); Input.held = false; Input.released = true; Frame(); Input.released = false; }
         public static void Click(float x, float y) { Down(x, y); Up(x, y); }
@@ -322,7 +328,10 @@ namespace UnityEngine.StandIn
             return found;
         }
 
-        /// <summary>The screen as text: each active object, and every shown Text with its string.</summary>
+        /// <summary>
+        /// The screen as text: each active object (position, scale, turn, alpha, sprite, a Slider's value, an
+        /// AudioSource's volume and mute), and every shown Text with its string.
+        /// </summary>
         public static void Show(TextWriter output)
         {
             foreach (var go in objects)
@@ -333,12 +342,16 @@ namespace UnityEngine.StandIn
                 var r = go.GetComponentsInChildren<Renderer>();
                 if (r.Length > 0) line += $" alpha {r[0].material.color.a:0.##}";
                 if (r.Length > 0 && r[0] is SpriteRenderer sr && sr.sprite != null) line += $" sprite {sr.sprite.name}";
+                float turn = go.transform.localEulerAngles.z;
+                if (turn != 0) line += $" turn {turn:0.#}";
                 foreach (var g in go.GetComponentsInChildren<Graphic>())
                 {
                     line += $" alpha {g.color.a:0.##}";
                     if (g is Text t && t.color.a > 0 && !string.IsNullOrWhiteSpace(t.text)) line += $" text \"{t.text}\"";
                 }
                 foreach (var f in go.GetComponentsInChildren<InputField>()) line += $" input \"{f.text}\"";
+                foreach (var v in go.GetComponentsInChildren<Slider>()) line += $" value {v.value:0.##}";
+                foreach (var a in go.GetComponentsInChildren<AudioSource>()) line += $" volume {a.volume:0.##}" + (a.mute ? " muted" : "");
                 output.WriteLine(line);
             }
         }

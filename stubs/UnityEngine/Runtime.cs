@@ -27,7 +27,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public const float FrameStep = 1f / 60f;
+        internal const float FrameStep = 1f / 60f;
         public static float deltaTime => FrameStep;
     }
 
@@ -89,7 +89,7 @@ namespace UnityEngine
     /// <summary>A box of 100 x 100 world units times the object's scale, centred on the object.</summary>
     public class BoxCollider2D : Collider2D
     {
-        public const float Size = 100f;
+        internal const float Size = 100f;
         internal bool Holds(Vector2 p)
         {
             Vector3 at = transform.localPosition, scale = transform.localScale;
@@ -172,7 +172,7 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public static class SceneManager
     {

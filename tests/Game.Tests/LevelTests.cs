@@ -8,10 +8,10 @@ using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Issues 5 to 8: the twenty levels, each entered from its scene as the map enters it.</summary>
+/// <summary>The twenty levels, each entered from its scene as the map enters it.</summary>
 public class LevelTests
 {
-    /// <summary>Scene index and the first map stage of each level, Level01 to Level20 (shared/scenes.md).</summary>
+    /// <summary>Scene index and the first map stage of each level, Level01 to Level20.</summary>
     public static TheoryData<int, int> Levels => new TheoryData<int, int>
     {
         { 2, 1 }, { 4, 3 }, { 6, 5 }, { 8, 7 }, { 10, 9 }, { 12, 11 }, { 14, 13 }, { 15, 15 }, { 16, 17 }, { 17, 19 },
@@ -526,10 +526,10 @@ public class LevelTests
     }
 
     /// <summary>Level11: its player-file methods (the relaxed mode read, the finished stage written) were written anew.</summary>
-    [Theory, InlineData(18, 21)]
-    public void A_relaxed_player_plays_without_a_clock_and_a_finish_below_the_saved_records_keeps_them(int scene, int stage)
+    [Fact]
+    public void A_relaxed_player_plays_without_a_clock_and_a_finish_below_the_saved_records_keeps_them()
     {
-        using var run = new LevelRun(scene, stage, PlayerFileWith((37, "1"), (20, "099"), (Block(stage), "013"), (Best(stage), "9999999")));
+        using var run = new LevelRun(18, 21, PlayerFileWith((37, "1"), (20, "099"), (Block(21), "013"), (Best(21), "9999999")));
         int time = run.TimeLeft;
         run.Game.Wait(2);
         Assert.Equal(time, run.TimeLeft);
@@ -545,15 +545,15 @@ public class LevelTests
         run.Continue();
         string file = run.SavedFile;
         Assert.Equal("099", file.Substring(20, 3));
-        Assert.Equal("113", file.Substring(Block(stage), 3));  // the anchors' flag and three hearts kept
-        Assert.Equal("9999999", file.Substring(Best(stage), 7));
+        Assert.Equal("113", file.Substring(Block(21), 3));  // the anchors' flag and three hearts kept
+        Assert.Equal("9999999", file.Substring(Best(21), 7));
     }
 
     /// <summary>Level19: its points methods were written after the other levels' form.</summary>
-    [Theory, InlineData(27, 37)]
-    public void Leaving_while_the_points_still_fly_keeps_them_in_the_save(int scene, int stage)
+    [Fact]
+    public void Leaving_while_the_points_still_fly_keeps_them_in_the_save()
     {
-        using var run = new LevelRun(scene, stage);
+        using var run = new LevelRun(27, 37);
         int item = run.Plate(run.PlateOf(false));
         run.Click(run.Item(item));
         run.Click("backToMainMenu");
@@ -565,10 +565,10 @@ public class LevelTests
     }
 
     /// <summary>Level07: the ids of its hidden location's buttons were written.</summary>
-    [Theory, InlineData(14, 13)]
-    public void Inside_the_hidden_location_its_hint_zoom_album_and_leave_buttons_answer(int scene, int stage)
+    [Fact]
+    public void Inside_the_hidden_location_its_hint_zoom_album_and_leave_buttons_answer()
     {
-        using var run = new LevelRun(scene, stage);
+        using var run = new LevelRun(14, 13);
         run.OpenHidden();
         run.Click("hintHint");
         Assert.True(run.Get<bool>("hintUToku"));

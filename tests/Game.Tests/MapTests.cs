@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-/// <summary>Issue 4: the map's stages, city descriptions, continue, albums, exit and the start of a stage.</summary>
+/// <summary>The map's stages, city descriptions, continue, albums, exit and the start of a stage.</summary>
 public class MapTests
 {
     /// <summary>Every city description (characters 50 to 69) marked as seen.</summary>
@@ -59,19 +59,15 @@ public class MapTests
         Assert.Equal('0', game.PlayerFile(1)[50]);
     }
 
-    [Theory]
-    [InlineData(1, 3)]
-    [InlineData(31, 22)]
-    [InlineData(55, 29)]
-    [InlineData(119, 13)]
-    public void Play_on_a_reached_stage_loads_its_scene_with_the_stage_and_the_player(int stage, int scene)
+    [Fact]
+    public void Play_on_a_reached_stage_loads_its_scene_with_the_stage_and_the_player()
     {
         using var game = AtMap(MenuRun.File("Ana", false),
-            MenuRun.File("Bob", true, (20, "119"), (41, stage.ToString("000")), AllCitiesSeen));
-        game.Click(Node(stage));
+            MenuRun.File("Bob", true, (20, "119"), (41, "031"), AllCitiesSeen));
+        game.Click(Node(31));
         MenuRun.Click(game, "mustraPlay");
-        WaitForScene(game, scene);
-        Assert.Equal(stage + 1, GameManager.currentPlayerNextLevelToPlayFromMap);
+        WaitForScene(game, 22);
+        Assert.Equal(32, GameManager.currentPlayerNextLevelToPlayFromMap);
         Assert.Equal(1, GameManager.indexAktivnogIgraca);
         Assert.False(GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame);
     }

@@ -63,7 +63,7 @@ static class MenuRun
     public static string Text(GameRun game, string name) => game.Object(name).GetComponent<UnityEngine.UI.Text>().text;
 }
 
-/// <summary>Issue 3: the main menu's players, settings, how to play and exit.</summary>
+/// <summary>The main menu's players, settings, how to play and exit.</summary>
 public class MenuTests
 {
     const string Players = "mustraGlavniMeniIfThisIsNotYou", Plate = "mustraPodMeniIfThisIsNotYouPodlogaZaIspisImenaIgraca";

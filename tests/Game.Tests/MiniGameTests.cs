@@ -8,7 +8,7 @@ using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Issues 9, 10 and 11: the eight minigames, each entered from its scene as the map enters it.</summary>
+/// <summary>The eight minigames, each entered from its scene as the map enters it.</summary>
 public class MiniGameTests
 {
     /// <summary>
@@ -525,7 +525,6 @@ public class MiniGameTests
         var pieces = Pieces(play);
         var first = pieces[0].transform.localPosition;
         var other = pieces.Values.First(p => p.transform.localPosition.Equals(slots[5]) && p != pieces[0]);
-        var otherFrom = other.transform.localPosition;
 
         Drag(pieces[0], new Vector3(0, -560, 0));
         Assert.True(Played(puzzle.fxNijeMogucaZamenaMestaUSlagalici));
@@ -535,7 +534,7 @@ public class MiniGameTests
         Assert.True(Played(puzzle.fxZamenaMestaUSlagalici));
         Assert.Equal(slots[5], pieces[0].transform.localPosition);
         Assert.Equal(first, other.transform.localPosition);
-        Assert.NotEqual(first, otherFrom);
+        Assert.Equal(slots, Slots(play));
     }
 
     static bool Lone(int[] kind, bool[] tile, int i) => tile[i] && kind[i] < 6 && new[] { i % 12 > 0 ? i - 1 : -1, i % 12 < 11 ? i + 1 : -1, i - 12, i + 12 }
@@ -605,6 +604,7 @@ public class MiniGameTests
                     where !Enumerable.Range(0, 48).Any(j => j != low && j != high && layer[j] > layer[low] && Holds(j, p))
                     select p).First();
         play.Run.Click(free.x, free.y);
+        Assert.Equal((highAt.x + 30, highAt.y - 20), (At(high).x, At(high).y));
         Assert.Equal(48, play.Get<int[]>("elementJeVidljiv").Count(v => v == 1));
         Assert.Equal(low, play.Get<int>("indexPrvogAktivnogElementa"));
     }

@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine.StandIn;
 using Xunit;
 
-/// <summary>Issue 2: the splash, the first player, and a second start on the same save folder.</summary>
+/// <summary>The start: the splash, the first player, a second start on the same save folder, and a typed mistake.</summary>
 public class StartTests
 {
     [Fact]
@@ -43,5 +43,14 @@ public class StartTests
         game.Wait(1);
         Assert.True(game.Shows("Ana"));
         Assert.False(game.Shows("Введите"));
+    }
+
+    [Fact]
+    public void A_command_with_a_number_missing_or_a_word_in_its_place_is_refused_and_the_start_goes_on()
+    {
+        using var game = new GameRun();
+        game.Do("click", "click 0 -40 x", "slide musicVolumeSlider loud");
+        Assert.Equal(3, game.Output.ToString().Split("unknown command").Length - 1);
+        game.WaitFor(() => Player.CurrentScene == 1, 10, "menu scene");
     }
 }
