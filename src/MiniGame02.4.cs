@@ -1,295 +1,662 @@
 using UnityEngine;
+using UnityEngine.UI;
+using System;
 
-public partial class MiniGame02 : MonoBehaviour {
-
+public partial class MiniGame02 : MonoBehaviour
+{
 	/// <summary>
-	/// One dialog over the level: its pictures, its buttons (sprite 0 plain, sprite 1 under the mouse, taken from the
-	/// prefabs they were made from), the places of its text rows (row 0 the title), and the time of its fade.
+	/// Same hover pattern as MouseOver: the hovered button gets sprite 1 and the other is forced
+	/// back to sprite 0.
 	/// </summary>
-	class Dijalog {
-		public GameObject[] slike;
-		public GameObject[] dugmad;
-		public GameObject[][] mustreDugmadi;
-		public float[] redovi;
-		public float vreme;
-	}
-
-	const float UKUPNO_VREME_TRAJANJA_ANIMACIJE_DIJALOGA = 0.25f;
-
-	Dijalog leaveD, timesUpD, levelFinishedD, watchOutD, relaxedModeD, skipD, objasnjenjeD;
-	GameObject watchOutStrelica;
-
-	public enum PODELEMENTI_LEAVE_CURRENT_LEVELa { YES_BUTTON = 1, NO_BUTTON = 2 }
-	public enum PODELEMENTI_TIMES_UPa { CONTINUE_BUTTON = 1 }
-	public enum PODELEMENTI_SKIPa { YES_BUTTON = 1, NO_BUTTON = 2 }
-	public enum PODELEMENTI_OBJASNJENJE_PRVI_NIVOa { OK_BUTTON = 1 }
-
-	/// <summary>
-	/// Places come as x, y pairs.
-	/// </summary>
-	Dijalog NoviDijalog (GameObject[] mustreSlika, float[] pozicijeSlika, GameObject[][] mustreDugmadi, float[] pozicijeDugmadi, float[] redovi) {
-		Dijalog d = new Dijalog { slike = new GameObject[mustreSlika.Length], dugmad = new GameObject[mustreDugmadi.Length], mustreDugmadi = mustreDugmadi, redovi = redovi };
-		for (int i = 0; i < mustreSlika.Length; i++) {
-			d.slike [i] = Instantiate (mustreSlika [i], new Vector3 (pozicijeSlika [2 * i], pozicijeSlika [2 * i + 1], 0), Quaternion.identity);
-		}
-		for (int i = 0; i < mustreDugmadi.Length; i++) {
-			d.dugmad [i] = Instantiate (mustreDugmadi [i] [0], new Vector3 (pozicijeDugmadi [2 * i], pozicijeDugmadi [2 * i + 1], 0), Quaternion.identity);
-		}
-		return d;
-	}
-
-	void InitDijalozi () {
-		leaveD = NoviDijalog (new GameObject[] { mustraLeaveCurrentLevelPozadina }, new float[] { 0, 0 }, new GameObject[][] { mustraLeaveCurrentLevelYes, mustraLeaveCurrentLevelNo }, new float[] { -210, -160, 210, -160 }, new float[] { 0, 150, 0, 30, 0, -30 });
-		timesUpD = NoviDijalog (new GameObject[] { mustraTimesUpPozadina }, new float[] { 0, 0 }, new GameObject[][] { mustraTimesUpTryAgain }, new float[] { 0, -170 }, new float[] { 0, 180, 0, 60, 0, -20 });
-		levelFinishedD = NoviDijalog (new GameObject[] { mustraLevelFinishedPozadina }, new float[] { 0, 0 }, new GameObject[][] { mustraLevelFinishedContinue }, new float[] { 0, -190 }, new float[] { 0, 200, -160, 115 });
-		watchOutD = NoviDijalog (new GameObject[] { mustraWatchOutPozadina, mustraWatchOutStrelica }, new float[] { 657, 50, 889, 420 }, new GameObject[][] { mustraWatchOutOK }, new float[] { 657, -140 }, new float[] { 657, 240, 657, 140, 657, 60, 657, 0 });
-		relaxedModeD = NoviDijalog (new GameObject[] { mustraRelaxedModePozadina }, new float[] { 507, 50 }, new GameObject[][] { mustraRelaxedModeOK }, new float[] { 507, -200 }, new float[] { 507, 290, 507, 200, 507, 140, 507, 60, 507, 0, 557, -80 });
-		skipD = NoviDijalog (new GameObject[] { mustraSkipPozadina }, new float[] { 0, 0 }, new GameObject[][] { mustraSkipSkip, mustraSkipResume }, new float[] { 0, -100, 0, -220 }, new float[] { 0, 220, 0, 130, 0, 70, 0, 10 });
-		objasnjenjeD = NoviDijalog (new GameObject[] { mustraObjasnjenjePrviNivoPozadina, mustraObjasnjenjePrviNivoSlicica }, new float[] { 0, 0, 0, 210 }, new GameObject[][] { mustraObjasnjenjePrviNivoOK }, new float[] { 0, -310 }, new float[] { 0, 340, 0, 60, 0, 0, 0, -60, 0, -120, 0, -180 });
-		watchOutStrelica = watchOutD.slike [1];
-		// The arrow is turned to point down at the time.
-		watchOutStrelica.transform.localEulerAngles = new Vector3 (0, 0, 180);
-	}
-
-	/// <summary>
-	/// The button under the mouse gets its lit sprite and the others their plain one; false when none is under it.
-	/// </summary>
-	bool MisIznadDugmeta (Dijalog d, GameObject xxx) {
+	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	{
 		bool jeLiMisNaElementu = false;
-		for (int i = 0; i < d.dugmad.Length; i++) {
-			bool iznad = d.dugmad [i] == xxx;
-			d.dugmad [i].GetComponent<SpriteRenderer> ().sprite = d.mustreDugmadi [i] [iznad ? 1 : 0].GetComponent<SpriteRenderer> ().sprite;
-			jeLiMisNaElementu = jeLiMisNaElementu || iznad;
+
+		//statusne vrednosti iz prethodnog ciklusa
+		if (leaveCurrentLevelYes == xxx) {
+			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
+			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [0].GetComponent<SpriteRenderer> ().sprite;
+			jeLiMisNaElementu = true;
+		}
+		if (leaveCurrentLevelNo == xxx) {
+			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
+			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [0].GetComponent<SpriteRenderer> ().sprite;
+			jeLiMisNaElementu = true;
 		}
 		return jeLiMisNaElementu;
 	}
 
-	void MisNijeIznadDugmeta (Dijalog d) {
-		for (int i = 0; i < d.dugmad.Length; i++) {
-			d.dugmad [i].GetComponent<SpriteRenderer> ().sprite = d.mustreDugmadi [i] [0].GetComponent<SpriteRenderer> ().sprite;
-		}
+	public void MouseNotOverLeaveCurrentLevel()
+	{
+		leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [0].GetComponent<SpriteRenderer> ().sprite;
+		leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
 	/// <summary>
-	/// 1 for the dialog's first button, 2 for the second, 0 for anything else.
+	/// Returns 1 for yes, 2 for no and 0 for anything else.
 	/// </summary>
-	int PritisnutoDugmeDijaloga (Dijalog d, GameObject xxx) {
-		return System.Array.IndexOf (d.dugmad, xxx) + 1;
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	{
+		int jeLiPLejerKliknuoNaElement = 0;
+		if (leaveCurrentLevelYes == xxx) {
+			jeLiPLejerKliknuoNaElement = 1;
+		}
+		if (leaveCurrentLevelNo == xxx) {
+			jeLiPLejerKliknuoNaElement = 2;
+		}
+
+		return jeLiPLejerKliknuoNaElement;
+	}
+
+	public void SetTimeOfAnimationLeaveCurrentLevelToZero()
+	{
+		timeOfAnimationLeaveCurrentLevel = 0;
 	}
 
 	/// <summary>
-	/// Shows the dialog with its ten rows of text (row 0 the title); rows the dialog does not place stand at the centre.
+	/// Fades the dialog in over 0.25 s. The title and body colours are scaled by the progress, so
+	/// at the end they equal the given target colours. Row 0 is the title and rows 1-9 are body
+	/// text.
 	/// </summary>
-	void AktivirajDijalog (Dijalog d, string[] stringovi, int fontSizeNaslov, int fontSizeText) {
-		foreach (GameObject go in d.slike) {
-			go.SetActive (true);
+	public bool LevelFadeInLeaveCurrentLevel(Color zavrsniColorNaslov, Color zavrsniKolorText)
+	{
+		bool fadeInJeZavrsen = false;
+		timeOfAnimationLeaveCurrentLevel = timeOfAnimationLeaveCurrentLevel + Time.deltaTime;
+		float computedValue = timeOfAnimationLeaveCurrentLevel / UKUPNO_VREME_TRAJANJA_ANIMACIJE_LEAVE_CURRENT_LEVEL;
+		if (computedValue > 1) {
+			computedValue = 1;
 		}
-		foreach (GameObject go in d.dugmad) {
-			go.SetActive (true);
+		float transparetnost = computedValue;
+
+		if (timeOfAnimationLeaveCurrentLevel > UKUPNO_VREME_TRAJANJA_ANIMACIJE_LEAVE_CURRENT_LEVEL) {
+			fadeInJeZavrsen = true;
 		}
+
+		leaveCurrentLevelPozadina.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		leaveCurrentLevelYes.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		leaveCurrentLevelNo.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+
+		float r = zavrsniColorNaslov.r * computedValue;
+		float g = zavrsniColorNaslov.g * computedValue;
+		float b = zavrsniColorNaslov.b * computedValue;
+		float a = zavrsniColorNaslov.a * transparetnost;
+
+		textUMeniju [0].color = new Color (r, g, b, a);
+
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			r = zavrsniKolorText.r * computedValue;
+			g = zavrsniKolorText.g * computedValue;
+			b = zavrsniKolorText.b * computedValue;
+			a = zavrsniKolorText.a * transparetnost;
+			textUMeniju [i].color = new Color (r, g, b, a);
+		}
+
+		return fadeInJeZavrsen;
+	}
+
+	/// <summary>
+	/// The final colours here are the given targets scaled down by 1 minus progress, fading to
+	/// transparent.
+	/// </summary>
+	public bool LevelFadeOutLeaveCurrentLevel(Color zavrsniColorNaslov, Color zavrsniKolorText)
+	{
+		bool fadeOutJeZavrsen = false;
+		timeOfAnimationLeaveCurrentLevel = timeOfAnimationLeaveCurrentLevel + Time.deltaTime;
+		float computedValue = 1 - timeOfAnimationLeaveCurrentLevel / UKUPNO_VREME_TRAJANJA_ANIMACIJE_LEAVE_CURRENT_LEVEL;
+		if (computedValue < 0) {
+			computedValue = 0;
+		}
+		float transparetnost = computedValue;
+
+		if (timeOfAnimationLeaveCurrentLevel > UKUPNO_VREME_TRAJANJA_ANIMACIJE_LEAVE_CURRENT_LEVEL) {
+			fadeOutJeZavrsen = true;
+		}
+
+		leaveCurrentLevelPozadina.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		leaveCurrentLevelYes.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		leaveCurrentLevelNo.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+
+		float r = zavrsniColorNaslov.r * computedValue;
+		float g = zavrsniColorNaslov.g * computedValue;
+		float b = zavrsniColorNaslov.b * computedValue;
+		float a = zavrsniColorNaslov.a * transparetnost;
+		textUMeniju[0].color = new Color (r, g, b, a);
+
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			r = zavrsniKolorText.r * computedValue;
+			g = zavrsniKolorText.g * computedValue;
+			b = zavrsniKolorText.b * computedValue;
+			a = zavrsniKolorText.a * transparetnost;
+			textUMeniju [i].color = new Color (r, g, b, a);
+		}
+
+		return fadeOutJeZavrsen;
+	}
+
+	/// <summary>
+	/// Fills all ten text rows from the string array, which must hold at least ten entries. Only
+	/// the rows the dialog uses get real positions. The rest are parked at the centre, so they
+	/// should carry empty text.
+	/// </summary>
+	public void AktivirajLeaveCurrentLevel(string[] stringoviZaLeaveCurrentLevel, int fontSizeNaslov, int fontSizeText)
+	{
+		leaveCurrentLevelPozadina.SetActive (true);
+		leaveCurrentLevelYes.SetActive (true);
+		leaveCurrentLevelNo.SetActive (true);
+
 		slikaZaMenijeULevelu.SetActive (true);
+
 		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
-			textUMeniju [i].text = stringovi [i];
-			textUMeniju [i].fontSize = i == 0 ? fontSizeNaslov : fontSizeText;
-			bool postavljen = 2 * i < d.redovi.Length;
-			textUMeniju [i].transform.localPosition = new Vector3 (postavljen ? d.redovi [2 * i] : 0f, postavljen ? d.redovi [2 * i + 1] : 0f, 1f);
+			textUMeniju [i].text = stringoviZaLeaveCurrentLevel [i];
+			if (i == 0) {
+				// naslov
+				textUMeniju [i].fontSize = fontSizeNaslov;
+			} else {
+				// all the rest
+				textUMeniju [i].fontSize = fontSizeText;
+			}
 		}
+		textUMeniju [0].transform.localPosition = new Vector3 (LEAVE_CURRENT_LEVEL_MENI_NASLOV_KOORDINATA_X, LEAVE_CURRENT_LEVEL_MENI_NASLOV_KOORDINATA_Y, 1f);
+		textUMeniju [1].transform.localPosition = new Vector3 (LEAVE_CURRENT_LEVEL_MENI_PRVI_RED_KOORDINATA_X, LEAVE_CURRENT_LEVEL_MENI_PRVI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [2].transform.localPosition = new Vector3 (LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_X, LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [3].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [4].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [5].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [6].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [7].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [8].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [9].transform.localPosition = new Vector3 (0f, 0 , 1f);
 	}
 
-	void DeaktivirajDijalog (Dijalog d) {
-		foreach (GameObject go in d.slike) {
-			go.SetActive (false);
-		}
-		foreach (GameObject go in d.dugmad) {
-			go.SetActive (false);
-		}
+	public void DeaktivirajLeaveCurrentLevel()
+	{
+		leaveCurrentLevelPozadina.SetActive (false);
+		leaveCurrentLevelYes.SetActive (false);
+		leaveCurrentLevelNo.SetActive (false);
+
 		slikaZaMenijeULevelu.SetActive (false);
 	}
 
-	void ZatamniDijalog (Dijalog d) {
-		ObojiDijalog (d, 0, true, new Color (0, 0, 0, 0), new Color (0, 0, 0, 0));
-	}
+	public void ZatamniLeaveCurrentLevel()
+	{
+		leaveCurrentLevelPozadina.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		leaveCurrentLevelYes.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		leaveCurrentLevelNo.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
 
-	/// <summary>
-	/// One frame of the dialog's fade in (or out) over 0.25 s: its pictures grey and alpha with it, the title and the
-	/// rows toward (or from) their colours. True on the first frame past that time.
-	/// </summary>
-	bool FadeDijaloga (Dijalog d, bool fadeIn, bool saDugmadima, Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		d.vreme = d.vreme + Time.deltaTime;
-		float computedValue = ProcenatDijaloga (d);
-		ObojiDijalog (d, fadeIn ? computedValue : 1 - computedValue, saDugmadima, zavrsniColorNaslov, zavrsniKolorText);
-		return d.vreme > UKUPNO_VREME_TRAJANJA_ANIMACIJE_DIJALOGA;
-	}
-
-	/// <summary>
-	/// How far the dialog's fade has gone, 0 to 1.
-	/// </summary>
-	float ProcenatDijaloga (Dijalog d) {
-		return System.Math.Clamp (d.vreme / UKUPNO_VREME_TRAJANJA_ANIMACIJE_DIJALOGA, 0f, 1f);
-	}
-
-	void ObojiDijalog (Dijalog d, float v, bool saDugmadima, Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		foreach (GameObject go in d.slike) {
-			go.GetComponent<Renderer> ().material.color = new Color (v, v, v, v);
-		}
-		for (int i = 0; i < d.dugmad.Length && saDugmadima; i++) {
-			d.dugmad [i].GetComponent<Renderer> ().material.color = new Color (v, v, v, v);
-		}
 		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
-			Color c = i == 0 ? zavrsniColorNaslov : zavrsniKolorText;
-			textUMeniju [i].color = new Color (c.r * v, c.g * v, c.b * v, c.a * v);
+			textUMeniju [i].color = new Color (0, 0, 0, 0);
 		}
 	}
 
-	// ------------------------------ LEAVE CURRENT LEVEL ------------------------------
+	public bool MouseOverTimesUp(GameObject xxx)
+	{
+		bool jeLiMisNaElementu = false;
 
-	public bool MouseOverLeaveCurrentLevel (GameObject xxx) {
-		return MisIznadDugmeta (leaveD, xxx);
+		//statusne vrednosti iz prethodnog ciklusa
+		if (timesUpTryAgain == xxx) {
+			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite;
+			jeLiMisNaElementu = true;
+		}
+
+		return jeLiMisNaElementu;
 	}
 
-	public void MouseNotOverLeaveCurrentLevel () {
-		MisNijeIznadDugmeta (leaveD);
+	public void MouseNotOverTimesUp()
+	{
+		timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeLeaveCurrentLevel (GameObject xxx) {
-		return PritisnutoDugmeDijaloga (leaveD, xxx);
+	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	{
+		int jeLiPLejerKliknuoNaElement = 0;
+		if (timesUpTryAgain == xxx) {
+			jeLiPLejerKliknuoNaElement = 1;
+		}
+
+		return jeLiPLejerKliknuoNaElement;
 	}
 
-	public void SetTimeOfAnimationLeaveCurrentLevelToZero () {
-		leaveD.vreme = 0;
+	public void SetTimeOfAnimationTimesUpToZero()
+	{
+		timeOfAnimationTimesUp = 0;
 	}
 
-	public bool LevelFadeInLeaveCurrentLevel (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		return FadeDijaloga (leaveD, true, true, zavrsniColorNaslov, zavrsniKolorText);
+	/// <summary>
+	/// Same fade scheme as the leave dialog, except alpha here is scaled by the same progress value
+	/// directly.
+	/// </summary>
+	public bool LevelFadeInTimesUp(Color zavrsniColorNaslov, Color zavrsniKolorText)
+	{
+		bool fadeInJeZavrsen = false;
+		timeOfAnimationTimesUp = timeOfAnimationTimesUp + Time.deltaTime;
+		float computedValue = timeOfAnimationTimesUp / UKUPNO_VREME_TRAJANJA_ANIMACIJE_TIMES_UP;
+		if (computedValue > 1) {
+			computedValue = 1;
+		}
+		float transparetnost = computedValue;
+
+		if (timeOfAnimationTimesUp > UKUPNO_VREME_TRAJANJA_ANIMACIJE_TIMES_UP) {
+			fadeInJeZavrsen = true;
+		}
+
+		timesUpPozadina.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		timesUpTryAgain.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+
+		float r = zavrsniColorNaslov.r * computedValue;
+		float g = zavrsniColorNaslov.g * computedValue;
+		float b = zavrsniColorNaslov.b * computedValue;
+		float a = zavrsniColorNaslov.a * computedValue;
+		textUMeniju [0].color = new Color (r, g, b, a);
+
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			r = zavrsniKolorText.r * computedValue;
+			g = zavrsniKolorText.g * computedValue;
+			b = zavrsniKolorText.b * computedValue;
+			a = zavrsniKolorText.a * computedValue;
+			textUMeniju [i].color = new Color (r, g, b, a);
+		}
+
+		return fadeInJeZavrsen;
 	}
 
-	public bool LevelFadeOutLeaveCurrentLevel (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		return FadeDijaloga (leaveD, false, true, zavrsniColorNaslov, zavrsniKolorText);
+	public bool LevelFadeOutTimesUp(Color zavrsniColorNaslov, Color zavrsniKolorText)
+	{
+		bool fadeOutJeZavrsen = false;
+		timeOfAnimationTimesUp = timeOfAnimationTimesUp + Time.deltaTime;
+		float computedValue = 1 - timeOfAnimationTimesUp / UKUPNO_VREME_TRAJANJA_ANIMACIJE_TIMES_UP;
+		if (computedValue < 0) {
+			computedValue = 0;
+		}
+		float transparetnost = computedValue;
+
+		if (timeOfAnimationTimesUp > UKUPNO_VREME_TRAJANJA_ANIMACIJE_TIMES_UP) {
+			fadeOutJeZavrsen = true;
+		}
+
+		timesUpPozadina.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		timesUpTryAgain.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+
+		float r = zavrsniColorNaslov.r * computedValue;
+		float g = zavrsniColorNaslov.g * computedValue;
+		float b = zavrsniColorNaslov.b * computedValue;
+		float a = zavrsniColorNaslov.a * computedValue;
+		textUMeniju [0].color = new Color (r, g, b, a);
+
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			r = zavrsniKolorText.r * computedValue;
+			g = zavrsniKolorText.g * computedValue;
+			b = zavrsniKolorText.b * computedValue;
+			a = zavrsniKolorText.a * computedValue;
+			textUMeniju [i].color = new Color (r, g, b, a);
+		}
+
+		return fadeOutJeZavrsen;
 	}
 
-	public void AktivirajLeaveCurrentLevel (string[] stringoviZaLeaveCurrentLevel, int fontSizeNaslov, int fontSizeText) {
-		AktivirajDijalog (leaveD, stringoviZaLeaveCurrentLevel, fontSizeNaslov, fontSizeText);
+	/// <summary>
+	/// The array must hold ten strings. Row 0 uses the title size and the others use the body size.
+	/// </summary>
+	public void AktivirajTimesUp(string[] stringoviZaTimesUp, int fontSizeNaslov, int fontSizeText)
+	{
+		timesUpPozadina.SetActive (true);
+		timesUpTryAgain.SetActive (true);
+
+		slikaZaMenijeULevelu.SetActive (true);
+
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			textUMeniju [i].text = stringoviZaTimesUp [i];
+			if (i == 0) {
+				// naslov
+				textUMeniju [i].fontSize = fontSizeNaslov;
+			} else {
+				// all the rest
+				textUMeniju [i].fontSize = fontSizeText;
+			}
+		}
+
+		textUMeniju [0].transform.localPosition = new Vector3 (TIMES_UP_MENI_NASLOV_KOORDINATA_X, TIMES_UP_MENI_NASLOV_KOORDINATA_Y, 1f);
+		textUMeniju [1].transform.localPosition = new Vector3 (TIMES_UP_MENI_PRVI_RED_KOORDINATA_X, TIMES_UP_MENI_PRVI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [2].transform.localPosition = new Vector3 (TIMES_UP_MENI_DRUGI_RED_KOORDINATA_X, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [3].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [4].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [5].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [6].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [7].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [8].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [9].transform.localPosition = new Vector3 (0f, 0 , 1f);
 	}
 
-	public void DeaktivirajLeaveCurrentLevel () {
-		DeaktivirajDijalog (leaveD);
+	public void DeaktivirajTimesUp()
+	{
+		timesUpPozadina.SetActive (false);
+		timesUpTryAgain.SetActive (false);
+		slikaZaMenijeULevelu.SetActive (false);
 	}
 
-	public void ZatamniLeaveCurrentLevel () {
-		ZatamniDijalog (leaveD);
+	public void ZatamniTimesUp()
+	{
+		timesUpPozadina.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		timesUpTryAgain.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			textUMeniju [i].color = new Color (0, 0, 0, 0);
+		}
 	}
 
-	// ------------------------------ TIMES UP ------------------------------
+	public bool MouseOverSkip(GameObject xxx)
+	{
+		bool jeLiMisNaElementu = false;
 
-	public bool MouseOverTimesUp (GameObject xxx) {
-		return MisIznadDugmeta (timesUpD, xxx);
+		//statusne vrednosti iz prethodnog ciklusa
+		if (skipSkip == xxx) {
+			skipSkip.GetComponent<SpriteRenderer> ().sprite = mustraSkipSkip [1].GetComponent<SpriteRenderer> ().sprite;
+			skipResume.GetComponent<SpriteRenderer> ().sprite = mustraSkipResume [0].GetComponent<SpriteRenderer> ().sprite;
+			jeLiMisNaElementu = true;
+		}
+		if (skipResume == xxx) {
+			skipSkip.GetComponent<SpriteRenderer> ().sprite = mustraSkipSkip [0].GetComponent<SpriteRenderer> ().sprite;
+			skipResume.GetComponent<SpriteRenderer> ().sprite = mustraSkipResume [1].GetComponent<SpriteRenderer> ().sprite;
+			jeLiMisNaElementu = true;
+		}
+		return jeLiMisNaElementu;
 	}
 
-	public void MouseNotOverTimesUp () {
-		MisNijeIznadDugmeta (timesUpD);
+	public void MouseNotOverSkip()
+	{
+		skipSkip.GetComponent<SpriteRenderer> ().sprite = mustraSkipSkip [0].GetComponent<SpriteRenderer> ().sprite;
+		skipResume.GetComponent<SpriteRenderer> ().sprite = mustraSkipResume [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeTimesUp (GameObject xxx) {
-		return PritisnutoDugmeDijaloga (timesUpD, xxx);
+	/// <summary>
+	/// Returns 1 for skip, 2 for resume and 0 otherwise.
+	/// </summary>
+	public int PritisnutoDugmeSkip(GameObject xxx)
+	{
+		int jeLiPLejerKliknuoNaElement = 0;
+		if (skipSkip == xxx) {
+			jeLiPLejerKliknuoNaElement = 1;
+		}
+		if (skipResume == xxx) {
+			jeLiPLejerKliknuoNaElement = 2;
+		}
+		return jeLiPLejerKliknuoNaElement;
 	}
 
-	public void SetTimeOfAnimationTimesUpToZero () {
-		timesUpD.vreme = 0;
+	public void SetTimeOfAnimationSkipToZero()
+	{
+		timeOfAnimationSkip = 0;
 	}
 
-	public bool LevelFadeInTimesUp (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		return FadeDijaloga (timesUpD, true, true, zavrsniColorNaslov, zavrsniKolorText);
+	public bool LevelFadeInSkip(Color zavrsniColorNaslov, Color zavrsniKolorText)
+	{
+		bool fadeInJeZavrsen = false;
+		timeOfAnimationSkip = timeOfAnimationSkip + Time.deltaTime;
+		float computedValue = timeOfAnimationSkip / UKUPNO_VREME_TRAJANJA_ANIMACIJE_SKIP;
+		if (computedValue > 1) {
+			computedValue = 1;
+		}
+		float transparetnost = computedValue;
+
+		if (timeOfAnimationSkip > UKUPNO_VREME_TRAJANJA_ANIMACIJE_SKIP) {
+			fadeInJeZavrsen = true;
+		}
+
+		skipPozadina.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		skipSkip.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		skipResume.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+
+		float r = zavrsniColorNaslov.r * computedValue;
+		float g = zavrsniColorNaslov.g * computedValue;
+		float b = zavrsniColorNaslov.b * computedValue;
+		float a = zavrsniColorNaslov.a * computedValue;
+		textUMeniju [0].color = new Color (r, g, b, a);
+
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			r = zavrsniKolorText.r * computedValue;
+			g = zavrsniKolorText.g * computedValue;
+			b = zavrsniKolorText.b * computedValue;
+			a = zavrsniKolorText.a * computedValue;
+			textUMeniju [i].color = new Color (r, g, b, a);
+		}
+
+		return fadeInJeZavrsen;
 	}
 
-	public bool LevelFadeOutTimesUp (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		return FadeDijaloga (timesUpD, false, true, zavrsniColorNaslov, zavrsniKolorText);
+	public bool LevelFadeOutSkip(Color zavrsniColorNaslov, Color zavrsniKolorText)
+	{
+		bool fadeOutJeZavrsen = false;
+		timeOfAnimationSkip = timeOfAnimationSkip + Time.deltaTime;
+		float computedValue = 1 - timeOfAnimationSkip / UKUPNO_VREME_TRAJANJA_ANIMACIJE_SKIP;
+		if (computedValue < 0) {
+			computedValue = 0;
+		}
+		float transparetnost = computedValue;
+
+		if (timeOfAnimationSkip > UKUPNO_VREME_TRAJANJA_ANIMACIJE_SKIP) {
+			fadeOutJeZavrsen = true;
+		}
+
+		skipPozadina.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		skipSkip.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		skipResume.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+
+		float r = zavrsniColorNaslov.r * computedValue;
+		float g = zavrsniColorNaslov.g * computedValue;
+		float b = zavrsniColorNaslov.b * computedValue;
+		float a = zavrsniColorNaslov.a * computedValue;
+		textUMeniju [0].color = new Color (r, g, b, a);
+
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			r = zavrsniKolorText.r * computedValue;
+			g = zavrsniKolorText.g * computedValue;
+			b = zavrsniKolorText.b * computedValue;
+			a = zavrsniKolorText.a * computedValue;
+			textUMeniju [i].color = new Color (r, g, b, a);
+		}
+
+		return fadeOutJeZavrsen;
 	}
 
-	public void AktivirajTimesUp (string[] stringoviZaTimesUp, int fontSizeNaslov, int fontSizeText) {
-		AktivirajDijalog (timesUpD, stringoviZaTimesUp, fontSizeNaslov, fontSizeText);
+	public void AktivirajSkip(string[] stringoviZaTimesUp, int fontSizeNaslov, int fontSizeText)
+	{
+		skipPozadina.SetActive (true);
+		skipSkip.SetActive (true);
+		skipResume.SetActive (true);
+
+		slikaZaMenijeULevelu.SetActive (true);
+
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			textUMeniju [i].text = stringoviZaTimesUp [i];
+			if (i == 0) {
+				// naslov
+				textUMeniju [i].fontSize = fontSizeNaslov;
+			} else {
+				// all the rest
+				textUMeniju [i].fontSize = fontSizeText;
+			}
+		}
+
+		textUMeniju [0].transform.localPosition = new Vector3 (SKIP_MENI_NASLOV_KOORDINATA_X, SKIP_MENI_NASLOV_KOORDINATA_Y, 1f);
+		textUMeniju [1].transform.localPosition = new Vector3 (SKIP_MENI_PRVI_RED_KOORDINATA_X, SKIP_MENI_PRVI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [2].transform.localPosition = new Vector3 (SKIP_MENI_DRUGI_RED_KOORDINATA_X, SKIP_MENI_DRUGI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [3].transform.localPosition = new Vector3 (SKIP_MENI_TRECI_RED_KOORDINATA_X, SKIP_MENI_TRECI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [4].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [5].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [6].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [7].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [8].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [9].transform.localPosition = new Vector3 (0f, 0 , 1f);
 	}
 
-	public void DeaktivirajTimesUp () {
-		DeaktivirajDijalog (timesUpD);
+	public void DeaktivirajSkip()
+	{
+		skipPozadina.SetActive (false);
+		skipSkip.SetActive (false);
+		skipResume.SetActive (false);
+		slikaZaMenijeULevelu.SetActive (false);
 	}
 
-	public void ZatamniTimesUp () {
-		ZatamniDijalog (timesUpD);
+	public void ZatamniSkip()
+	{
+		skipPozadina.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		skipSkip.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		skipResume.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			textUMeniju [i].color = new Color (0, 0, 0, 0);
+		}
 	}
 
-	// ------------------------------ SKIP ------------------------------
+	public bool MouseOverObjasnjenjePrviNivo(GameObject xxx)
+	{
+		bool jeLiMisNaElementu = false;
 
-	public bool MouseOverSkip (GameObject xxx) {
-		return MisIznadDugmeta (skipD, xxx);
+		//statusne vrednosti iz prethodnog ciklusa
+		if (objasnjenjePrviNivoOK == xxx) {
+			objasnjenjePrviNivoOK.GetComponent<SpriteRenderer> ().sprite = mustraObjasnjenjePrviNivoOK [1].GetComponent<SpriteRenderer> ().sprite;
+			jeLiMisNaElementu = true;
+		}
+
+		return jeLiMisNaElementu;
 	}
 
-	public void MouseNotOverSkip () {
-		MisNijeIznadDugmeta (skipD);
+	public void MouseNotOverObjasnjenjePrviNivo()
+	{
+		objasnjenjePrviNivoOK.GetComponent<SpriteRenderer> ().sprite = mustraObjasnjenjePrviNivoOK [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeSkip (GameObject xxx) {
-		return PritisnutoDugmeDijaloga (skipD, xxx);
+	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx)
+	{
+		int jeLiPLejerKliknuoNaElement = 0;
+		if (objasnjenjePrviNivoOK == xxx) {
+			jeLiPLejerKliknuoNaElement = 1;
+		}
+
+		return jeLiPLejerKliknuoNaElement;
 	}
 
-	public void SetTimeOfAnimationSkipToZero () {
-		skipD.vreme = 0;
+	public void SetTimeOfAnimationObjasnjenjePrviNivoToZero()
+	{
+		timeOfAnimationObjasnjenjePrviNivo = 0;
 	}
 
-	public bool LevelFadeInSkip (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		return FadeDijaloga (skipD, true, true, zavrsniColorNaslov, zavrsniKolorText);
+	public bool LevelFadeInObjasnjenjePrviNivo(Color zavrsniColorNaslov, Color zavrsniKolorText)
+	{
+		bool fadeInJeZavrsen = false;
+		timeOfAnimationObjasnjenjePrviNivo = timeOfAnimationObjasnjenjePrviNivo + Time.deltaTime;
+		float computedValue = timeOfAnimationObjasnjenjePrviNivo / UKUPNO_VREME_TRAJANJA_ANIMACIJE_OBJASNJENJE_PRVI_NIVO;
+		if (computedValue > 1) {
+			computedValue = 1;
+		}
+		float transparetnost = computedValue;
+
+		if (timeOfAnimationObjasnjenjePrviNivo > UKUPNO_VREME_TRAJANJA_ANIMACIJE_OBJASNJENJE_PRVI_NIVO) {
+			fadeInJeZavrsen = true;
+		}
+
+		objasnjenjePrviNivoPozadina.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		objasnjenjePrviNivoSlicica.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		objasnjenjePrviNivoOK.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+
+		float r = zavrsniColorNaslov.r * computedValue;
+		float g = zavrsniColorNaslov.g * computedValue;
+		float b = zavrsniColorNaslov.b * computedValue;
+		float a = zavrsniColorNaslov.a * transparetnost;
+		textUMeniju [0].color = new Color (r, g, b, a);
+
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			r = zavrsniKolorText.r * computedValue;
+			g = zavrsniKolorText.g * computedValue;
+			b = zavrsniKolorText.b * computedValue;
+			a = zavrsniKolorText.a * transparetnost;
+			textUMeniju [i].color = new Color (r, g, b, a);
+		}
+
+		return fadeInJeZavrsen;
 	}
 
-	public bool LevelFadeOutSkip (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		return FadeDijaloga (skipD, false, true, zavrsniColorNaslov, zavrsniKolorText);
+	public bool LevelFadeOutObjasnjenjePrviNivo(Color zavrsniColorNaslov, Color zavrsniKolorText)
+	{
+		bool fadeOutJeZavrsen = false;
+		timeOfAnimationObjasnjenjePrviNivo = timeOfAnimationObjasnjenjePrviNivo + Time.deltaTime;
+		float computedValue = 1 - timeOfAnimationObjasnjenjePrviNivo / UKUPNO_VREME_TRAJANJA_ANIMACIJE_OBJASNJENJE_PRVI_NIVO;
+		if (computedValue < 0) {
+			computedValue = 0;
+		}
+		float transparetnost = computedValue;
+
+		if (timeOfAnimationObjasnjenjePrviNivo > UKUPNO_VREME_TRAJANJA_ANIMACIJE_OBJASNJENJE_PRVI_NIVO) {
+			fadeOutJeZavrsen = true;
+		}
+
+		objasnjenjePrviNivoPozadina.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		objasnjenjePrviNivoSlicica.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+		objasnjenjePrviNivoOK.GetComponent<Renderer> ().material.color = new Color (computedValue, computedValue, computedValue, transparetnost);
+
+		float r = zavrsniColorNaslov.r * computedValue;
+		float g = zavrsniColorNaslov.g * computedValue;
+		float b = zavrsniColorNaslov.b * computedValue;
+		float a = zavrsniColorNaslov.a * transparetnost;
+		textUMeniju [0].color = new Color (r, g, b, a);
+
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			r = zavrsniKolorText.r * computedValue;
+			g = zavrsniKolorText.g * computedValue;
+			b = zavrsniKolorText.b * computedValue;
+			a = zavrsniKolorText.a * transparetnost;
+			textUMeniju [i].color = new Color (r, g, b, a);
+		}
+
+		return fadeOutJeZavrsen;
 	}
 
-	public void AktivirajSkip (string[] stringoviZaSkip, int fontSizeNaslov, int fontSizeText) {
-		AktivirajDijalog (skipD, stringoviZaSkip, fontSizeNaslov, fontSizeText);
+	public void AktivirajObjasnjenjePrviNivo(string[] stringoviZaObjasnjenjePrviNivo, int fontSizeNaslov, int fontSizeText)
+	{
+		objasnjenjePrviNivoPozadina.SetActive (true);
+		objasnjenjePrviNivoSlicica.SetActive (true);
+		objasnjenjePrviNivoOK.SetActive (true);
+
+		slikaZaMenijeULevelu.SetActive (true);
+
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			textUMeniju [i].text = stringoviZaObjasnjenjePrviNivo [i];
+			if (i == 0) {
+				// naslov
+				textUMeniju [i].fontSize = fontSizeNaslov;
+			} else {
+				// all the rest
+				textUMeniju [i].fontSize = fontSizeText;
+			}
+		}
+
+		textUMeniju [0].transform.localPosition = new Vector3 (OBJASNJENJE_PRVI_NIVO_NASLOV_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_NASLOV_KOORDINATA_Y, 1f);
+		textUMeniju [1].transform.localPosition = new Vector3 (OBJASNJENJE_PRVI_NIVO_PRVI_RED_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_PRVI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [2].transform.localPosition = new Vector3 (OBJASNJENJE_PRVI_NIVO_DRUGI_RED_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_DRUGI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [3].transform.localPosition = new Vector3 (OBJASNJENJE_PRVI_NIVO_TRECI_RED_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_TRECI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [4].transform.localPosition = new Vector3 (OBJASNJENJE_PRVI_NIVO_CETVRTI_RED_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_CETVRTI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [5].transform.localPosition = new Vector3 (OBJASNJENJE_PRVI_NIVO_PETI_RED_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_PETI_RED_KOORDINATA_Y, 1f);
+		textUMeniju [6].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [7].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [8].transform.localPosition = new Vector3 (0f, 0, 1f);
+		textUMeniju [9].transform.localPosition = new Vector3 (0f, 0 , 1f);
 	}
 
-	public void DeaktivirajSkip () {
-		DeaktivirajDijalog (skipD);
+	public void DeaktivirajObjasnjenjePrviNivo()
+	{
+		objasnjenjePrviNivoPozadina.SetActive (false);
+		objasnjenjePrviNivoSlicica.SetActive (false);
+		objasnjenjePrviNivoOK.SetActive (false);
+
+		slikaZaMenijeULevelu.SetActive (false);
 	}
 
-	public void ZatamniSkip () {
-		ZatamniDijalog (skipD);
-	}
+	public void ZatamniObjasnjenjePrviNivo()
+	{
+		objasnjenjePrviNivoPozadina.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		objasnjenjePrviNivoSlicica.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
+		objasnjenjePrviNivoOK.GetComponent<Renderer> ().material.color = new Color (0, 0, 0, 0);
 
-	// ------------------------------ OBJASNJENJE PRVI NIVO ------------------------------
-
-	public bool MouseOverObjasnjenjePrviNivo (GameObject xxx) {
-		return MisIznadDugmeta (objasnjenjeD, xxx);
-	}
-
-	public void MouseNotOverObjasnjenjePrviNivo () {
-		MisNijeIznadDugmeta (objasnjenjeD);
-	}
-
-	public int PritisnutoDugmeObjasnjenjePrviNivo (GameObject xxx) {
-		return PritisnutoDugmeDijaloga (objasnjenjeD, xxx);
-	}
-
-	public void SetTimeOfAnimationObjasnjenjePrviNivoToZero () {
-		objasnjenjeD.vreme = 0;
-	}
-
-	public bool LevelFadeInObjasnjenjePrviNivo (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		return FadeDijaloga (objasnjenjeD, true, true, zavrsniColorNaslov, zavrsniKolorText);
-	}
-
-	public bool LevelFadeOutObjasnjenjePrviNivo (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		return FadeDijaloga (objasnjenjeD, false, true, zavrsniColorNaslov, zavrsniKolorText);
-	}
-
-	public void AktivirajObjasnjenjePrviNivo (string[] stringoviZaObjasnjenjePrviNivo, int fontSizeNaslov, int fontSizeText) {
-		AktivirajDijalog (objasnjenjeD, stringoviZaObjasnjenjePrviNivo, fontSizeNaslov, fontSizeText);
-	}
-
-	public void DeaktivirajObjasnjenjePrviNivo () {
-		DeaktivirajDijalog (objasnjenjeD);
-	}
-
-	public void ZatamniObjasnjenjePrviNivo () {
-		ZatamniDijalog (objasnjenjeD);
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			textUMeniju [i].color = new Color (0, 0, 0, 0);
+		}
 	}
 }
