@@ -538,6 +538,24 @@ public class MiniGameTests
         Assert.NotEqual(first, otherFrom);
     }
 
+    [Fact]
+    public void MiniGame02_a_piece_moved_out_of_its_slot_and_back_scores_no_more()
+    {
+        using var play = new Play("MiniGame02").Enter();
+        var slots = Slots(play);
+        var pieces = Pieces(play);
+        bool Placed(int i) => pieces[i].transform.localPosition.Equals(slots[i]);
+        int piece = Enumerable.Range(0, 12).First(i => !Placed(i));
+        Drag(pieces[piece], slots[piece]);
+        int points = play.Points;
+        // Out to a slot whose piece is not its own, so that neither move places another piece.
+        int away = Enumerable.Range(0, 12).First(i => !Placed(i));
+        Drag(pieces[piece], slots[away]);
+        Drag(pieces[piece], slots[piece]);
+        Assert.True(Placed(piece));
+        Assert.Equal(points, play.Points);
+    }
+
     static bool Lone(int[] kind, bool[] tile, int i) => tile[i] && kind[i] < 6 && new[] { i % 12 > 0 ? i - 1 : -1, i % 12 < 11 ? i + 1 : -1, i - 12, i + 12 }
         .All(j => j < 0 || j >= 84 || !tile[j] || kind[j] != kind[i]);
 
