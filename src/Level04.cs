@@ -129,14 +129,14 @@ public partial class Level04 : MonoBehaviour
 	const int TIME_KOORDINATA_Y = 544;
 
 	/// <summary>
-	/// Left edge of the 2048-wide background when it is centred at X 0: 0 - 2048/2 = -1024. The
-	/// zoomed variants are kept separately.
+	/// X centre of the 2048-wide background, where it is drawn; it starts at 0, as zoom-out sets it.
+	/// The zoomed variants are kept separately.
 	/// </summary>
-	private float pozadinaCentarXOsa = POZADINA_KOORDINATA_X - SIRINA_EKRANA / 2f;
+	private float pozadinaCentarXOsa = POZADINA_KOORDINATA_X;
 	/// <summary>
-	/// Bottom edge of the 1152-high background when it is centred at Y 0: 0 - 1152/2 = -576.
+	/// Y centre of the 1152-high background; it starts at 0, as zoom-out sets it.
 	/// </summary>
-	private float pozadinaCentarYOsa = POZADINA_KOORDINATA_Y - VISINA_EKRANA / 2f;
+	private float pozadinaCentarYOsa = POZADINA_KOORDINATA_Y;
 
 	/// <summary>
 	/// Left edge of the 1024x768 hidden background, taken from the shared per-level centre. For

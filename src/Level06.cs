@@ -199,10 +199,9 @@ public partial class Level06 : MonoBehaviour
 	private float pozadinaCentarYOsa;
 
 	// Pozicija za koju se pobrinula skrivena pozadina
-	private float skrivenaPozadinaCentarXOsa = SIRINA_EKRANA;
+	private float skrivenaPozadinaCentarXOsa;
 	/// <summary>
-	/// The X centre starts at SIRINA_EKRANA (2048), the same shift the comment below applies to
-	/// every object moved into the hidden level.
+	/// The X centre starts at 0, as zoom-out sets it.
 	/// </summary>
 	private float skrivenaPozadinaCentarYOsa;
 

@@ -596,6 +596,30 @@ public class LevelTests
         Assert.True(run.Get<bool>("skrivenaPozadinaAktivna"));
     }
 
+    /// <summary>Level12: its start hides all sixty entries of the ships' album.</summary>
+    [Theory, InlineData(19, 23)]
+    public void The_ships_album_is_not_shown_over_the_play_screen(int scene, int stage)
+    {
+        using var run = new LevelRun(scene, stage);
+        Assert.Empty(run.Game.Objects("mustraBrodoviAlbum"));
+    }
+
+    /// <summary>Level04 and Level06: the picture's centre starts at 0, in the main picture and behind the portal.</summary>
+    [Theory, InlineData(8, 7, false), InlineData(12, 11, true)]
+    public void The_first_zoom_keeps_the_items_in_their_place_on_the_picture(int scene, int stage, bool hidden)
+    {
+        using var run = new LevelRun(scene, stage);
+        if (hidden) run.OpenHidden();
+        var picture = run.Obj(hidden ? "skrivenaPozadina" : "pozadina").transform;
+        var item = run.Item(hidden ? run.MainCount : 0).transform;
+        float x = item.localPosition.x - picture.localPosition.x, y = item.localPosition.y - picture.localPosition.y;
+        run.Click(hidden ? "zoomInSkrivenaLokacija" : "zoomIn");
+        run.Game.WaitFor(() => Math.Abs(picture.localScale.x - 2) < 0.01f, 3, "zoomed in");
+        run.Game.Wait(0.5f);
+        Assert.Equal(2 * x, item.localPosition.x - picture.localPosition.x);
+        Assert.Equal(2 * y, item.localPosition.y - picture.localPosition.y);
+    }
+
     /// <summary>Scene, a later map stage of the level, its time limit and which appearance of the level it is.</summary>
     public static TheoryData<int, int, int, int> LaterStages => new TheoryData<int, int, int, int>
     {

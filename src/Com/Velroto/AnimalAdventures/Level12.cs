@@ -643,7 +643,7 @@ using UnityEngine.UI;
             brodoviStrelicaNext.SetActive(false);
             brodoviBack.SetActive(false);
             slikaZaIspisImenaBrodova.SetActive(false);
-            for (int k = 0; k < UKUPAN_BROJ_BRODOVA; k++)
+            for (int k = 0; k < UKUPAN_BROJ_SVIH_BRODOVA; k++)
             {
                 brodoviAlbum[k].SetActive(false);
                 brodoviAlbumSilueta[k].SetActive(false);
