@@ -89,6 +89,9 @@ public class GameManager : MonoBehaviour
 	public static int indexAktivnogIgraca;
 	public static int currentPlayerTalk;
 
+	public enum StanjeIgre { ZagubljenUMeniju = 2 }    // currentPlayerStanjeIgre: back in the menus
+	public enum StanjeLevela { MapScene = 1 }          // the scene of the menu and map
+
 	/// <summary>
 	/// These three counts must match the number of selectable map buttons. The map treats a click
 	/// id in 0..UKUPAN_BROJ_NIVOA-1 as a level choice.

@@ -552,7 +552,7 @@ public class MiniGame02ManagerScript : MonoBehaviour {
 				SoundManager.instance.PlaySingle(fxMenuPressedButton);
 				// Leaving marks the player as back in the menus and switches talking off, both in
 				// memory and in the player's file, before any fade starts.
-				currentPlayerStanjeIgre = 2;
+				currentPlayerStanjeIgre = (int)GameManager.StanjeIgre.ZagubljenUMeniju;
 				currentPlayerTalk = 0;
 				
 				// disable talking to current player
@@ -589,7 +589,7 @@ public class MiniGame02ManagerScript : MonoBehaviour {
 				// The scene load is requested before the statics are written back. Unity does not
 				// swap scenes until the end of this frame, so VratiPodatkeUGameManager still runs
 				// here. GameManager state 1 is what the map scene starts from after a leave.
-				UnityEngine.SceneManagement.SceneManager.LoadScene(1);
+				UnityEngine.SceneManagement.SceneManager.LoadScene((int)GameManager.StanjeLevela.MapScene);
 				GameManager.stanjeIgreGameManager = 1;
 				VratiPodatkeUGameManager ();
 			} 
@@ -719,7 +719,7 @@ public class MiniGame02ManagerScript : MonoBehaviour {
 				// The 1 here fills the slot that the leave path fills with a talk flag of 0.
 				miniGame02Script.UpdateFileOAktivnomIgracu (indexAktivnogIgraca, 1);
 
-				UnityEngine.SceneManagement.SceneManager.LoadScene(1);
+				UnityEngine.SceneManagement.SceneManager.LoadScene((int)GameManager.StanjeLevela.MapScene);
 				// 95005 is the GameManager state the map resumes in after a finished or skipped
 				// round. It differs from the 1 used when the player leaves.
 				GameManager.stanjeIgreGameManager = 95005;
@@ -1053,7 +1053,7 @@ public class MiniGame02ManagerScript : MonoBehaviour {
 				miniGame02Script.LevelDeaktiviraj ();
 				miniGame02Script.SetNaInicijalnoParametreVelikihZvezdica ();
 				miniGame02Script.UpdateFileOAktivnomIgracuSkip (indexAktivnogIgraca);
-				UnityEngine.SceneManagement.SceneManager.LoadScene(1);
+				UnityEngine.SceneManagement.SceneManager.LoadScene((int)GameManager.StanjeLevela.MapScene);
 				GameManager.stanjeIgreGameManager = 95005;
 				currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
 				VratiPodatkeUGameManager ();
