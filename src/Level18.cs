@@ -893,14 +893,14 @@ public partial class Level18 : MonoBehaviour
     public GameObject[] mustraZivotinjeStrelicaNext;
     public GameObject[] mustraZivotinjeBack;
     /// <summary>
-    /// One entry per animal (180), as GamePlayUcitaj clones one for each.
+    /// One entry per album page (15); a single object holds all 12 animals of its page.
     /// </summary>
-    public GameObject[] mustraZivotinjeAlbum = new GameObject[UKUPAN_BROJ_SVIH_ZIVOTINJA];   //Svaki objekat ide na svoj list za svaku zivotinju
+    public GameObject[] mustraZivotinjeAlbum = new GameObject[BROJ_LISTOVA_ZIVOTINJA];   //Svaki objekat ide na svoj list za svaku zivotinju
     /// <summary>
-    /// Silhouette twin of mustraZivotinjeAlbum, also one entry per animal, shown in place of animals
+    /// Silhouette twin of mustraZivotinjeAlbum, also one entry per page, shown in place of animals
     /// that have not been found yet.
     /// </summary>
-    public GameObject[] mustraZivotinjeAlbumSilueta = new GameObject[UKUPAN_BROJ_SVIH_ZIVOTINJA];   //Svaki objekat ide na svoj list za svaku zivotinju siluetu
+    public GameObject[] mustraZivotinjeAlbumSilueta = new GameObject[BROJ_LISTOVA_ZIVOTINJA];   //Svaki objekat ide na svoj list za svaku zivotinju siluetu
 
     GameObject podlogaZaPrikazZivotinja; //**POSEBAN_SLUCAJ**
     GameObject zivotinjeStrelicaPrevious;
@@ -971,10 +971,10 @@ public partial class Level18 : MonoBehaviour
     public GameObject[] mustraBrodoviStrelicaNext;
     public GameObject[] mustraBrodoviBack;
     /// <summary>
-    /// One entry per ship (60), matching the animal album layout.
+    /// One entry per ship album page (5), matching the animal album layout.
     /// </summary>
-    public GameObject[] mustraBrodoviAlbum = new GameObject[UKUPAN_BROJ_SVIH_BRODOVA];
-    public GameObject[] mustraBrodoviAlbumSilueta = new GameObject[UKUPAN_BROJ_SVIH_BRODOVA];
+    public GameObject[] mustraBrodoviAlbum = new GameObject[BROJ_LISTOVA_BRODOVA];
+    public GameObject[] mustraBrodoviAlbumSilueta = new GameObject[BROJ_LISTOVA_BRODOVA];
 
     GameObject podlogaZaPrikazBrodova; //**POSEBAN_SLUCAJ**
     GameObject brodoviStrelicaPrevious;

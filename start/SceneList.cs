@@ -35,7 +35,15 @@ public static class SceneList
         // Levels 16 to 20
         Stage(24, typeof(Level16ManagerScript), typeof(Level16));
         Stage(25, typeof(Level17ManagerScript), typeof(Level17));
-        Stage(26, typeof(Level18ManagerScript), typeof(Level18));
+        Stage(26, typeof(Level18ManagerScript), typeof(Level18), go =>
+        {
+            // The scene gives the album prefabs one entry per animal (180) and per ship (60), as GamePlayUcitaj clones them.
+            var level = go.GetComponent<Level18>();
+            level.mustraZivotinjeAlbum = new GameObject[180];
+            level.mustraZivotinjeAlbumSilueta = new GameObject[180];
+            level.mustraBrodoviAlbum = new GameObject[60];
+            level.mustraBrodoviAlbumSilueta = new GameObject[60];
+        });
         Stage(27, typeof(Level19ManagerScript), typeof(Level19));
         Stage(28, typeof(Level20ManagerScript), typeof(Level20));
 
@@ -84,12 +92,13 @@ public static class SceneList
     /// A level or minigame scene: its manager, its level script and AdjustScreen on one root object. The scene puts
     /// the timed/relaxed toggle's script on the toggle that the level script holds.
     /// </summary>
-    static void Stage(int index, Type manager, Type level) =>
+    static void Stage(int index, Type manager, Type level, Action<GameObject> wire = null) =>
         Player.Scenes[index] = () => Player.Root(level.Name, go =>
         {
             var script = Array.Find(go.GetComponentsInChildren<MonoBehaviour>(), level.IsInstanceOfType);
             var toggle = Player.Add<UnityEngine.UI.Toggle>("levelTimedRelaxedModeToggle");
             level.GetField("levelTimedRelaxedModeToggle").SetValue(script, toggle);
             level.GetField("levelTimedRelaxedModeScript").SetValue(script, toggle.gameObject.AddComponent<LevelTimedRelaxedModeScript>());
+            wire?.Invoke(go);
         }, manager, level, typeof(AdjustScreen));
 }
