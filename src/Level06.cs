@@ -13,6 +13,10 @@ public partial class Level06 : MonoBehaviour
 	//==============================================================================================
 
 	// *** NOTE ***: Za skrivenu lokaciju
+	/// <summary>
+	/// This camera renders the hidden background into a small viewport over the port. InitLevel and
+	/// UgasiSkrivenuKameru both leave that viewport at zero size.
+	/// </summary>
 	public Camera kameraZaSkrivenuPozadinu;
 
 	// Dimenzije ekrana
@@ -266,6 +270,9 @@ public partial class Level06 : MonoBehaviour
 	/// minimum above.
 	/// </summary>
 	private const float MAX_CEKANJE_NA_SLEDECU_ZVEZDICU_SKRIVENE_POZADINE = 0.1f;
+	/// <summary>
+	/// This is the smallest scale a hidden-background star is given.
+	/// </summary>
 	private const float MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE = 0.35f;
 	private const float MAX_SCALE_ZVEZDICE_SKRIVENE_POZADINE = 0.55f;
 	private const float MIN_POMERAJ_ZVEZDICE_SKRIVENE_POZADINE = 3f;

@@ -148,7 +148,10 @@ public partial class Level10 : MonoBehaviour
 	private GameObject[] brodovi = new GameObject[3];
 	
 	private int[] brojPoenaPredmetaSrce = new int[3];
-	private float[] POEN_SRCE_KOORDINATA_X = new float[3];
+	/// <summary>
+	/// These are the end coordinates of the score animation for each heart.
+	/// </summary>
+	private float[] POEN_SRCE_KOORDINATA_X = new float[3]; /* koordinate zavrsetka animacije */
 	private float[] POEN_SRCE_KOORDINATA_Y = new float[3];
 	private float[] POEN_SRCE_UVECAN_KOORDINATA_X = new float[3];
 	private float[] POEN_SRCE_UVECAN_KOORDINATA_Y = new float[3];
@@ -171,6 +174,10 @@ public partial class Level10 : MonoBehaviour
 	private GameObject[] prikazZvezdicaPoenSrce = new GameObject[600];
 	
 	private float[] timeOfAnimationPoeniSrce = new float[3];
+	/// <summary>
+	/// This holds one duration in seconds per heart, computed from the distance to a fixed target
+	/// point.
+	/// </summary>
 	private float[] vremeAnimiranjaPoenaSrce = new float[3];
 
 	private float[] timeOfAnimationZvezdicaPoenSrce = new float[600];
@@ -310,6 +317,10 @@ public partial class Level10 : MonoBehaviour
 	private float[] scaleZvezdicaPoen = new float[4000];
 	
 	private float[] timeOfAnimationPoeni = new float[40];
+	/// <summary>
+	/// This holds one duration in seconds per item (40 entries), computed from the distance to a
+	/// fixed target point.
+	/// </summary>
 	private float[] vremeAnimiranjaPoena = new float[40];
 	
 	private float[] timeOfAnimationZvezdicaPoen = new float[4000];

@@ -4,11 +4,6 @@ using UnityEngine.UI;
 public partial class Level11 : MonoBehaviour {
 
 
-    /// <summary>
-    /// 6 * 30 = 180 is the number of album entries. It bounds the loops over zivotinjeAlbum and
-    /// zivotinjeAlbumSilueta, so both arrays need at least this many elements. It also matches the
-    /// name indices 0 to 179.
-    /// </summary>
 
     // PRIKAZ ZIVOTINJA
 

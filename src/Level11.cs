@@ -910,6 +910,9 @@ public partial class Level11 : MonoBehaviour
     /// <summary>
     /// The animal album holds 180 entries: 12 per page across 15 pages, so 12 * 15 = 180. Changing
     /// one of these three values needs the other two adjusted.
+    /// 6 * 30 = 180 is the number of album entries. It bounds the loops over zivotinjeAlbum and
+    /// zivotinjeAlbumSilueta, so both arrays need at least this many elements. It also matches the
+    /// name indices 0 to 179.
     /// </summary>
     private const int UKUPAN_BROJ_SVIH_ZIVOTINJA = 180;
     private const int BROJ_ZIVOTINJA_PO_STRANICI = 12;

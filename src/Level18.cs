@@ -329,7 +329,7 @@ public partial class Level18 : MonoBehaviour
     const float MIN_SCALE_ZVEZDICA_POEN = 0.3f;
     const float MAX_SCALE_ZVEZDICA_POEN = 0.6f;
     public bool animiranjePoena = false;
-    public bool animiranjeScore = false;
+    public bool animiranjeScore = false; //krajnji ispis Scora, posto se nagomilalo na poene, prebacicemo taj score na kraju u poene igraca
     public bool animiranjeZvezdicaPoen = false;
     /// <summary>
     /// All point stars are spread over 2 s, spaced 0.03 s apart but never closer than 0.003 s.
@@ -343,7 +343,7 @@ public partial class Level18 : MonoBehaviour
     float timeOfAnimationScore;
 
     //Hint
-    public GameObject slikaZaHint;
+    public GameObject slikaZaHint; // glavna slika levela
     public Button buttonZaHint;
     public ColorBlock theColor;
     public GameObject[] mustraHint;
@@ -578,7 +578,7 @@ public partial class Level18 : MonoBehaviour
     /// Per second of transfer, 4000 points and 400 time units move, a ratio of 10 points for each
     /// time unit.
     /// </summary>
-    const int BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU = 4000;
+    const int BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU = 4000; //mora se podesiti u odnosu na to koliko je frejmova u sekundi! ovde se ide po frejm principu (framerate fix)
     const int VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU = 400;
 
     /// <summary>

@@ -13,10 +13,6 @@ public partial class MiniGame04 : MonoBehaviour{
 
 
 
-	/// <summary>
-	/// Every menu loop walks exactly this many rows, so textUMeniju and each string array passed to
-	/// the Aktiviraj methods must hold at least 10 entries, or indexing throws.
-	/// </summary>
 
 
 	/* ***** */
@@ -25,10 +21,6 @@ public partial class MiniGame04 : MonoBehaviour{
 
 	// Lokalizacija za hiljade u uslovu da li je score > 1000
 
-	/// <summary>
-	/// Holds 1 for the toggle being on and 0 for off. This is the digit written at offset 37 of the
-	/// player file.
-	/// </summary>
 
 
 	// AktivirajRelaxedMode -> setovanje koordinata
@@ -81,10 +73,6 @@ public partial class MiniGame04 : MonoBehaviour{
 	/* ***** */
 
 
-	/// <summary>
-	/// Set from the index argument of each file method. The file name uses index + 1, so index 0
-	/// maps to Player1.text.
-	/// </summary>
 
 
 

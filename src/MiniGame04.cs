@@ -80,6 +80,10 @@ public partial class MiniGame04:MonoBehaviour {
   public int brojLevela = 8;      // za sada dozvoljene opcije su za brojLevela 8 i brojLevela 20
 
 
+  /// <summary>
+  /// Set from the index argument of each file method. The file name uses index + 1, so index 0
+  /// maps to Player1.text.
+  /// </summary>
   private int activePlayerIndex = -1;
  
   const int BROJ_BAJTOVA_PODATAKA_O_PROGRESU_IGRACA = 8000;
@@ -92,6 +96,10 @@ public partial class MiniGame04:MonoBehaviour {
   const int SIRINA_KAMERE = 2048;
   const int UKUPAN_BROJ_NIVOA = 120;
 
+  /// <summary>
+  /// Every menu loop walks exactly this many rows, so textUMeniju and each string array passed to
+  /// the Aktiviraj methods must hold at least 10 entries, or indexing throws.
+  /// </summary>
   const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
   /// <summary>
   /// This is not const because PostaviBrojLevelaIOstaleParametre overwrites it at runtime. Call
@@ -481,6 +489,8 @@ public partial class MiniGame04:MonoBehaviour {
   /// <summary>
   /// This holds the mode the level was started in, kept separately from the toggle, which can
   /// change while the level runs.
+  /// Holds 1 for the toggle being on and 0 for off. This is the digit written at offset 37 of the
+  /// player file.
   /// </summary>
   public int currentPlayerTimedRelaxedMode;    // ovde pamtimo da li je level pokrenut timed ili relaxed mode
 
