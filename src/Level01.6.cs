@@ -232,7 +232,7 @@ public partial class Level01 : MonoBehaviour
             //Treca Selekt pejdz - // 2 - cheat Selekt pejdz broj2 - 15 predmeta za nadjiti Selekt pejdz broj 2
             //Cetvrta Selekt pejdz ili Skrivena pozadina - //3 -  Selekt pejdz broj 4 ili Skrivena pozadina - skriveni predmeti za nadjiti
 
-            if (cheatOnSwitch < 2) //for select page 1 do 15, 16 do 30 i 31 do 45
+            if (cheatOnSwitch < 2) //for select page 1 do 15 i 16 do 30
             {
                 //cheat za skrivenu pozadinu - ovde samo za Level0_14
                 for (int i = (cheatOnSwitch)*15; i < (cheatOnSwitch + 1) * 15; i++)

@@ -67,7 +67,7 @@ public partial class MiniGame05 : MonoBehaviour {
 	public void PostaviPocetnePozicijeElemenata() {
 		// The stages of this minigame come every 12 levels from 10 on; each later one has 4 more kinds (12 to 48 of
 		// MAX_BROJ_RAZLICITIH_ELEMENATA), so the pile holds 48 to 192 of UKUPAN_BROJ_ELEMENATA.
-		int redniBrojNivoa = (brojLevela - UKUPAN_BROJ_REDOVA_U_MENIJU) / 12;
+		int redniBrojNivoa = (brojLevela - 10) / 12;
 		brojRazlicitihElemenataPoNivou = 12 + 4 * redniBrojNivoa;
 		brojPojavljivanjaSvakogElementaPoNivou = 4;
 		int brojElemenata = brojRazlicitihElemenataPoNivou * brojPojavljivanjaSvakogElementaPoNivou;
