@@ -597,10 +597,10 @@ public class LevelTests
     }
 
     /// <summary>Level12: its start hides all sixty entries of the ships' album.</summary>
-    [Theory, InlineData(19, 23)]
-    public void The_ships_album_is_not_shown_over_the_play_screen(int scene, int stage)
+    [Fact]
+    public void The_ships_album_is_not_shown_over_the_play_screen()
     {
-        using var run = new LevelRun(scene, stage);
+        using var run = new LevelRun(19, 23);
         Assert.Empty(run.Game.Objects("mustraBrodoviAlbum"));
     }
 
