@@ -98,7 +98,7 @@ public partial class Level01 : MonoBehaviour {
 		animacijaUTokuZvezdicaPoenSrce[(2*i+1)*100 + 0 ] = true;
 
 		timeOfAnimationZvezdicaPoenSrce[2*100*i + 0 ] = 0.0f; 
-		timeOfAnimationZvezdicaPoenSrce[(2*i+1)*100 + 1 ] = 0.0f;
+		timeOfAnimationZvezdicaPoenSrce[(2*i+1)*100 + 0 ] = 0.0f;
 
 		// Each of the two trails gets its own random drop interval, so their stars do not fall in
 		// step.
@@ -126,13 +126,13 @@ public partial class Level01 : MonoBehaviour {
 		//aktiviranje prve zvezdice
 
 		prikazZvezdicaPoenSrce[2*100*i + 0].SetActive(true);
-		prikazZvezdicaPoenSrce[2*100*i + 1].SetActive(true);
+		prikazZvezdicaPoenSrce[(2*i+1)*100 + 0].SetActive(true);
 
 		prikazZvezdicaPoenSrce[2*100*i + 0 ].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2*100*i + 0], aktuelnaPozicijaYZvezdicaPoenSrce[2*100*i + 0 ],1.0f);
-		prikazZvezdicaPoenSrce[2*100*i + 1 ].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2*i+1)*100 + 0 ],aktuelnaPozicijaYZvezdicaPoenSrce[(2*i+1)*100 + 0],1.0f);
+		prikazZvezdicaPoenSrce[(2*i+1)*100 + 0 ].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2*i+1)*100 + 0 ],aktuelnaPozicijaYZvezdicaPoenSrce[(2*i+1)*100 + 0],1.0f);
 
 		prikazZvezdicaPoenSrce[2*100*i + 0 ].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[2*100*i + 0],vrednostZumiranja * scaleZvezdicaPoenSrce[2*100*i + 0],1.0f);
-		prikazZvezdicaPoenSrce[2*100*i + 1 ].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2*i+1)*100 + 0],vrednostZumiranja * scaleZvezdicaPoenSrce[(2*i+1)*100 + 0],1.0f);
+		prikazZvezdicaPoenSrce[(2*i+1)*100 + 0 ].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2*i+1)*100 + 0],vrednostZumiranja * scaleZvezdicaPoenSrce[(2*i+1)*100 + 0],1.0f);
 	}
 
 
