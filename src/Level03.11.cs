@@ -405,7 +405,7 @@ public partial class Level03 : MonoBehaviour
                     this.trenutnaPozicijaYZvezdiceZaHint[i] = this.krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     // Alpha falls linearly from its base to 0 between 5 s and 7 s. It is clamped
                     // so the color never gets a negative alpha.
-                    float alphaTrenutna = this.alphaZvezdiceZaHint[i] - (this.timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    float alphaTrenutna = this.alphaZvezdiceZaHint[i] - (this.timeOfAnimationHint3[i] - 5.0f) / 2.0f;
                     if (alphaTrenutna <= 0.0f)
                     {
                         alphaTrenutna = 0.0f;
