@@ -81,7 +81,7 @@ public partial class Level03 : MonoBehaviour
         animacijaUTokuZvezdicaPoenSrce[2 * i * 100] = true;
         animacijaUTokuZvezdicaPoenSrce[2 * i * 100 + 100] = true;
         timeOfAnimationZvezdicaPoenSrce[2 * i * 100] = 0.0f;
-        timeOfAnimationZvezdicaPoenSrce[2 * i * 100 + 100 + 1] = 0.0f;
+        timeOfAnimationZvezdicaPoenSrce[2 * i * 100 + 100] = 0.0f;
         timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2 * i] =
             Random.Range(0.000f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + 
             MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
@@ -101,14 +101,14 @@ public partial class Level03 : MonoBehaviour
         ZVEZDICA_POEN_SRCE_ALPHA[2 * i * 100] = 1.0f;
         ZVEZDICA_POEN_SRCE_ALPHA[2 * i * 100 + 100] = 1.0f;
         prikazZvezdicaPoenSrce[2 * i * 100].SetActive(true);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].SetActive(true);
+        prikazZvezdicaPoenSrce[2 * i * 100 + 100].SetActive(true);
         prikazZvezdicaPoenSrce[2 * i * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100],
             aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100], 1f);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100 + 100],
+        prikazZvezdicaPoenSrce[2 * i * 100 + 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100 + 100],
             aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100 + 100], 1f);
         prikazZvezdicaPoenSrce[2 * i * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100],
             vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100], 1);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].transform.localScale = new Vector3(
+        prikazZvezdicaPoenSrce[2 * i * 100 + 100].transform.localScale = new Vector3(
             vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100 + 100],
             vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100 + 100], 1);
     }
