@@ -118,16 +118,16 @@ public partial class Level05 : MonoBehaviour
         ZVEZDICA_POEN_SRCE_ALPHA[2 * i * 100] = 1; //u prvom frejmu - vidljiva
         ZVEZDICA_POEN_SRCE_ALPHA[(2 * i + 1) * 100] = 1; //u prvom frejmu - vidljiva
 
-        // These two lines address slots 2 * i * 100 and 2 * i * 100 + 1, while the data above was
-        // written to slots 2 * i * 100 and (2 * i + 1) * 100. The second object is placed using
+        // These two lines address slots 2 * i * 100 and (2 * i + 1) * 100, the same slots the data
+        // above was written to. The second object is placed using
         // the data from the (2 * i + 1) * 100 slot.
         prikazZvezdicaPoenSrce[2 * i * 100].SetActive(true);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].SetActive(true);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].SetActive(true);
         prikazZvezdicaPoenSrce[2 * i * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100], aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100], 1);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100], 1);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100], 1);
 
         prikazZvezdicaPoenSrce[2 * i * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100], 1);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], 1);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], 1);
     }
     //sidro
     /// <summary>
