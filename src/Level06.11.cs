@@ -395,7 +395,7 @@ public partial class Level06 : MonoBehaviour
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
                     // promena alpha parametra zvezdice
-                    float alphaTrenutna = alphaZvezdiceZaHint[i] - ((float)timeOfAnimationHint3[0] - 5f) / 2f;
+                    float alphaTrenutna = alphaZvezdiceZaHint[i] - ((float)timeOfAnimationHint3[i] - 5f) / 2f;
                     // Clamped so the colour never gets a negative alpha once the fade has run past
                     // its end.
                     if (alphaTrenutna <= 0)
