@@ -5,11 +5,10 @@ using UnityEngine.SceneManagement;
 public partial class Level07 : MonoBehaviour
 {
     /// <summary>
-    /// Static initializer reads Application.persistentDataPath when the class is first touched;
-    /// Unity allows that call only on the main thread, so the first access to Level07 must happen
-    /// there.
+    /// Each method that reads or writes the player's file sets this from Application.persistentDataPath
+    /// first, as the other levels do; Unity refuses that call in a static initializer.
     /// </summary>
-    public static string docpath = Application.persistentDataPath;  /* Ovo je putanja na koju fajlovi koje igrac napravi mogu da se stave */
+    public static string docpath;  /* Ovo je putanja na koju fajlovi koje igrac napravi mogu da se stave */
 
     public Camera kameraZaSkrivenuPozadinu;
 
