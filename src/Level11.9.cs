@@ -79,7 +79,7 @@ public partial class Level11 : MonoBehaviour
 		animacijaUTokuZvezdicaPoenSrce [2 * i * 100] = true;
 		animacijaUTokuZvezdicaPoenSrce [(2 * i + 1) * 100] = true;
 		timeOfAnimationZvezdicaPoenSrce [2 * i * 100] = 0;
-		timeOfAnimationZvezdicaPoenSrce [(2 * i + 1) * 100 + 1] = 0;
+		timeOfAnimationZvezdicaPoenSrce [(2 * i + 1) * 100] = 0;
 		// Per-trail counters are indexed by trail number (2 * i and 2 * i + 1), not by slot. Each
 		// trail gets its own random spawn interval so the two trails do not drop stars in step.
 		timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2 * i] = UnityEngine.Random.Range(0, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
@@ -97,11 +97,11 @@ public partial class Level11 : MonoBehaviour
 		ZVEZDICA_POEN_SRCE_ALPHA [2 * i * 100] = 1;
 		ZVEZDICA_POEN_SRCE_ALPHA [(2 * i + 1) * 100] = 1;
 		prikazZvezdicaPoenSrce [2 * i * 100].SetActive (true);
-		prikazZvezdicaPoenSrce [2 * i * 100 + 1].SetActive (true);
+		prikazZvezdicaPoenSrce [(2 * i + 1) * 100].SetActive (true);
 		prikazZvezdicaPoenSrce [2 * i * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce [2 * i * 100], aktuelnaPozicijaYZvezdicaPoenSrce [2 * i * 100], 1);
-		prikazZvezdicaPoenSrce [2 * i * 100 + 1].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce [(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce [(2 * i + 1) * 100], 1);
+		prikazZvezdicaPoenSrce [(2 * i + 1) * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce [(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce [(2 * i + 1) * 100], 1);
 		prikazZvezdicaPoenSrce[2 * i * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce [2 * i * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [2 * i * 100], 1);
-		prikazZvezdicaPoenSrce[2 * i * 100 + 1].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce [(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [(2 * i + 1) * 100], 1);
+		prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce [(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [(2 * i + 1) * 100], 1);
 	}
 
 	public void PostaviParametreZaPocetakAnimacijePoenaSidro(int i)
