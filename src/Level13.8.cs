@@ -107,11 +107,11 @@ public partial class Level13 : MonoBehaviour {
 		ZVEZDICA_POEN_SRCE_ALPHA[(2*i+1)*100] = 1;//100 procenata je pocetna vrednost
 
 		prikazZvezdicaPoenSrce[(2*i)*100].SetActive(true);
-		prikazZvezdicaPoenSrce[(2*i)*100 + 1].SetActive(true);
+		prikazZvezdicaPoenSrce[(2*i+1)*100].SetActive(true);
 		prikazZvezdicaPoenSrce[(2*i)*100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2*i)*100], aktuelnaPozicijaYZvezdicaPoenSrce[(2*i)*100], 1);
-		prikazZvezdicaPoenSrce[(2*i)*100 + 1].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2*i+1)*100], aktuelnaPozicijaYZvezdicaPoenSrce[(2*i+1)*100], 1);
+		prikazZvezdicaPoenSrce[(2*i+1)*100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2*i+1)*100], aktuelnaPozicijaYZvezdicaPoenSrce[(2*i+1)*100], 1);
 		prikazZvezdicaPoenSrce[(2*i)*100].transform.localScale = new Vector3(vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i)*100], vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i)*100], 1);
-		prikazZvezdicaPoenSrce[(2*i)*100 + 1].transform.localScale = new Vector3(vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i+1)*100], vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i+1)*100], 1);
+		prikazZvezdicaPoenSrce[(2*i+1)*100].transform.localScale = new Vector3(vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i+1)*100], vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i+1)*100], 1);
 	}
 	/// <summary>
 	/// Same setup as the heart version, with two star trails per anchor point at slots (2*i)*100
