@@ -406,7 +406,7 @@ public partial class Level15 : MonoBehaviour {
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos (2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					// The star fades over the 2 s between 5 s and 7 s. Alpha is clamped so it
 					// never goes below zero.
-					float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+					float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
 					if (alpha <= 0) {
 						alpha = 0;
 					}
