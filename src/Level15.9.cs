@@ -90,7 +90,7 @@ public partial class Level15 : MonoBehaviour
         animacijaUTokuZvezdicaPoenSrce[2 * i * 100] = true;
         animacijaUTokuZvezdicaPoenSrce[(2 * i + 1) * 100] = true;
         timeOfAnimationZvezdicaPoenSrce[2 * i * 100] = 0.0f;
-        timeOfAnimationZvezdicaPoenSrce[(2 * i + 1) * 100 + 1] = 0.0f;
+        timeOfAnimationZvezdicaPoenSrce[(2 * i + 1) * 100] = 0.0f;
         
         // Each trail gets its own random pause so the two trails do not drop stars in step.
         timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2 * i] = UnityEngine.Random.Range(0.0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN; //random vrednost izmedju minimalne i maksimalne pauze izmedju susenih zvezdica za dati poen
@@ -108,11 +108,11 @@ public partial class Level15 : MonoBehaviour
         ZVEZDICA_POEN_SRCE_ALPHA[2 * i * 100] = 1.0f;
         ZVEZDICA_POEN_SRCE_ALPHA[(2 * i + 1) * 100] = 1.0f;
         prikazZvezdicaPoenSrce[2 * i * 100].SetActive(true);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].SetActive(true);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].SetActive(true);
         prikazZvezdicaPoenSrce[2 * i * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100], aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100], 1.0f);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1)* 100 + 1], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100], 1.0f);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100], 1.0f);
         prikazZvezdicaPoenSrce[2 * i * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[2 * i * 100], 1.0f);
-        prikazZvezdicaPoenSrce[2 * i * 100 + 1].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], 1.0f);
+        prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], 1.0f);
 
     }
 
