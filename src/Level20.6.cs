@@ -201,7 +201,7 @@ public partial class Level20 : MonoBehaviour
                         currentPlayerDaLiJeNadjenDatiPredmet[j0] = 0;
 					}
 					
-					if (lamScopeExitParam1 <= 2)
+					if (lamScopeExitParam1 < 2)
 					{
 						// Switch s marks the block s*15 .. s*15+14. For example, switch 1 marks
 						// items 15..29.
