@@ -369,7 +369,7 @@ public partial class Level20 : MonoBehaviour
                     trenutnaPozicijaXZvezdiceZaHint[i]=krajnjaPozicijaXHint-vrednostZumiranja*50*Mathf.Sin(2*((timeOfAnimationHint3[i])/VREME_OKRETANJA_ZVEZDICE_HINT2));
                     trenutnaPozicijaYZvezdiceZaHint[i]=krajnjaPozicijaYHint-vrednostZumiranja*50*Mathf.Cos(2*((timeOfAnimationHint3[i])/VREME_OKRETANJA_ZVEZDICE_HINT2));
                     // Alpha drops by 1 per 2 s after the 5 s mark, and it is clamped at 0 below.
-                    float vrednostAlpha=alphaZvezdiceZaHint[i]-(timeOfAnimationHint3[0]-5f)/2.0f;
+                    float vrednostAlpha=alphaZvezdiceZaHint[i]-(timeOfAnimationHint3[i]-5f)/2.0f;
                     if (vrednostAlpha<=0)
                     {
                         vrednostAlpha=0.0f;
