@@ -151,7 +151,7 @@ public class MenuScript : MonoBehaviour
     /// </summary>
     public int[] activePlayerBrojZvezdica = new int[120];
     /// <summary>
-    /// Score per level, decoded from seven digits starting at file offset 1000 + level.
+    /// Score per level, decoded from seven digits starting at file offset 1000 + 10 * level.
     /// </summary>
     public int[] activePlayerBrojPoenaUSvimOdigranimNivoima = new int[120];
     public int musicVolume;
@@ -2267,15 +2267,15 @@ public class MenuScript : MonoBehaviour
         }//end-for
         for (i = 0; i < 120; i++)
         {
-            // Seven digits starting at offset 1000 + i. Consecutive levels start one character
+            // Seven digits starting at offset 1000 + 10i. Consecutive levels start ten characters
             // apart.
-            temp = string.Empty + active[i + 1000];
-            temp1 = string.Empty + active[i + 1001];
-            temp2 = string.Empty + active[i + 1002];
-            temp3 = string.Empty + active[i + 1003];
-            temp4 = string.Empty + active[i + 1004];
-            temp5 = string.Empty + active[i + 1005];
-            temp6 = string.Empty + active[i + 1006];
+            temp = string.Empty + active[10 * i + 1000];
+            temp1 = string.Empty + active[10 * i + 1001];
+            temp2 = string.Empty + active[10 * i + 1002];
+            temp3 = string.Empty + active[10 * i + 1003];
+            temp4 = string.Empty + active[10 * i + 1004];
+            temp5 = string.Empty + active[10 * i + 1005];
+            temp6 = string.Empty + active[10 * i + 1006];
             activePlayerBrojPoenaUSvimOdigranimNivoima[i] = 1000000 * System.Convert.ToInt32(temp) +
                                                             100000 * System.Convert.ToInt32(temp1) +
                                                             10000 * System.Convert.ToInt32(temp2) +
@@ -3318,13 +3318,13 @@ public class MenuScript : MonoBehaviour
         }//end-for
         for (i = 0; i < 120; i++)
         {
-            temp    = string.Empty + podaciZaNovogAktivnogIgraca[i + 1000];
-            temp1   = string.Empty + podaciZaNovogAktivnogIgraca[i + 1001];
-            temp2   = string.Empty + podaciZaNovogAktivnogIgraca[i + 1002];
-            temp3   = string.Empty + podaciZaNovogAktivnogIgraca[i + 1003];
-            temp4   = string.Empty + podaciZaNovogAktivnogIgraca[i + 1004];
-            temp5   = string.Empty + podaciZaNovogAktivnogIgraca[i + 1005];
-            temp6   = string.Empty + podaciZaNovogAktivnogIgraca[i + 1006];
+            temp    = string.Empty + podaciZaNovogAktivnogIgraca[10 * i + 1000];
+            temp1   = string.Empty + podaciZaNovogAktivnogIgraca[10 * i + 1001];
+            temp2   = string.Empty + podaciZaNovogAktivnogIgraca[10 * i + 1002];
+            temp3   = string.Empty + podaciZaNovogAktivnogIgraca[10 * i + 1003];
+            temp4   = string.Empty + podaciZaNovogAktivnogIgraca[10 * i + 1004];
+            temp5   = string.Empty + podaciZaNovogAktivnogIgraca[10 * i + 1005];
+            temp6   = string.Empty + podaciZaNovogAktivnogIgraca[10 * i + 1006];
             activePlayerBrojPoenaUSvimOdigranimNivoima[i] = 1000000 * System.Convert.ToInt32(temp) + 
                                                             100000  * System.Convert.ToInt32(temp1) + 
                                                              10000  * System.Convert.ToInt32(temp2) + 
@@ -3462,13 +3462,13 @@ public class MenuScript : MonoBehaviour
                     }//end-for
                     for (int j = 0; j < 120; j++)
                     {
-                        temp    = string.Empty + podaciKojiSeSnimaju[j + 1000];
-                        temp1   = string.Empty + podaciKojiSeSnimaju[j + 1001];
-                        temp2   = string.Empty + podaciKojiSeSnimaju[j + 1002];
-                        temp3   = string.Empty + podaciKojiSeSnimaju[j + 1003];
-                        temp4   = string.Empty + podaciKojiSeSnimaju[j + 1004];
-                        temp5   = string.Empty + podaciKojiSeSnimaju[j + 1005];
-                        temp6   = string.Empty + podaciKojiSeSnimaju[j + 1006];
+                        temp    = string.Empty + podaciKojiSeSnimaju[10 * j + 1000];
+                        temp1   = string.Empty + podaciKojiSeSnimaju[10 * j + 1001];
+                        temp2   = string.Empty + podaciKojiSeSnimaju[10 * j + 1002];
+                        temp3   = string.Empty + podaciKojiSeSnimaju[10 * j + 1003];
+                        temp4   = string.Empty + podaciKojiSeSnimaju[10 * j + 1004];
+                        temp5   = string.Empty + podaciKojiSeSnimaju[10 * j + 1005];
+                        temp6   = string.Empty + podaciKojiSeSnimaju[10 * j + 1006];
                         activePlayerBrojPoenaUSvimOdigranimNivoima[j] = 1000000 * System.Convert.ToInt32(temp) +
                                                                         100000  * System.Convert.ToInt32(temp1) +
                                                                          10000  * System.Convert.ToInt32(temp2) +
