@@ -49,7 +49,7 @@ public partial class MiniGame01 : MonoBehaviour
 				// The first triples and those near the end of the trail get no rotation. This
 				// keeps the comparison below from reading middle stars at 3*(k+2)+1, beyond the
 				// placed stars.
-				if ((i < 4) || (i > (ukupanBrojZvezdicaKojeTrebaPostaviti - 7)))
+				if ((i < 4) || (i > (ukupanBrojZvezdicaKojeTrebaPostaviti - 10)))
 				{
 					rotacijaZvezdiceResenNivo[i - 1] = 0;
 					rotacijaZvezdiceResenNivo[i] = 0;
