@@ -198,7 +198,7 @@ public partial class Level08 : MonoBehaviour
 		animacijaUTokuZvezdicaPoenSrce [(2*i) * 100] = true;
 		animacijaUTokuZvezdicaPoenSrce [(2*i+1) * 100] = true;
 		timeOfAnimationZvezdicaPoenSrce [(2*i) * 100] = 0;
-		timeOfAnimationZvezdicaPoenSrce [(2*i+1) * 100+1] = 0;
+		timeOfAnimationZvezdicaPoenSrce [(2*i+1) * 100] = 0;
 
 		timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice [2*i] = UnityEngine.Random.Range (0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 		timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice [2*i+1] = UnityEngine.Random.Range (0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
@@ -217,11 +217,11 @@ public partial class Level08 : MonoBehaviour
 		ZVEZDICA_POEN_SRCE_ALPHA [(2*i+1) * 100] = 1.0f;
 
 		prikazZvezdicaPoenSrce [2*i * 100].SetActive (true);
-		prikazZvezdicaPoenSrce [2*i * 100+1].SetActive (true);
+		prikazZvezdicaPoenSrce [(2*i+1) * 100].SetActive (true);
 		prikazZvezdicaPoenSrce [2*i * 100].transform.localPosition = new Vector3 (aktuelnaPozicijaXZvezdicaPoenSrce [2*i * 100], aktuelnaPozicijaYZvezdicaPoenSrce [2*i * 100], 1f);
-		prikazZvezdicaPoenSrce [2*i * 100+1].transform.localPosition = new Vector3 (aktuelnaPozicijaXZvezdicaPoenSrce [(2*i+1) * 100+1], aktuelnaPozicijaYZvezdicaPoenSrce [(2*i+1) * 100], 1f);
+		prikazZvezdicaPoenSrce [(2*i+1) * 100].transform.localPosition = new Vector3 (aktuelnaPozicijaXZvezdicaPoenSrce [(2*i+1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce [(2*i+1) * 100], 1f);
 		prikazZvezdicaPoenSrce [2*i * 100].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSrce [2*i * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [2*i * 100], 1f);
-		prikazZvezdicaPoenSrce [2*i * 100+1].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSrce [(2*i+1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [(2*i+1) * 100], 1f);
+		prikazZvezdicaPoenSrce [(2*i+1) * 100].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSrce [(2*i+1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [(2*i+1) * 100], 1f);
 	}
 
 	/// <summary>

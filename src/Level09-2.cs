@@ -146,18 +146,18 @@ public partial class Level09 : MonoBehaviour {
 		//izversavanje dela animacije za zvezdice
 		prikazZvezdicaPoenSrce [2 * i * 100].SetActive (true);
 		
-		prikazZvezdicaPoenSrce [2 * i * 100 + 1].SetActive (true);
+		prikazZvezdicaPoenSrce [(2 * i + 1) * 100].SetActive (true);
 
 		prikazZvezdicaPoenSrce [2 * i * 100].transform.localPosition = new Vector3 (aktuelnaPozicijaXZvezdicaPoenSrce [2 * i * 100],aktuelnaPozicijaYZvezdicaPoenSrce [2 * i * 100], 1f);
 		
-		prikazZvezdicaPoenSrce [2 * i * 100 + 1].transform.localPosition = new Vector3 (aktuelnaPozicijaXZvezdicaPoenSrce [(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce [(2 * i + 1) * 100], 1f);
+		prikazZvezdicaPoenSrce [(2 * i + 1) * 100].transform.localPosition = new Vector3 (aktuelnaPozicijaXZvezdicaPoenSrce [(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce [(2 * i + 1) * 100], 1f);
 		//prebacujem pocetno mesto
 		
 
 		prikazZvezdicaPoenSrce [2 * i * 100].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSrce [2 * i * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [2 * i * 100], 1f);
 		
 		
-		prikazZvezdicaPoenSrce [2 * i * 100 + 1].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSrce [(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [(2 * i + 1) * 100], 1f);
+		prikazZvezdicaPoenSrce [(2 * i + 1) * 100].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSrce [(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce [(2 * i + 1) * 100], 1f);
 	}
 
 	

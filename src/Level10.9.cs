@@ -113,15 +113,14 @@ public partial class Level10 : MonoBehaviour
 		ZVEZDICA_POEN_SRCE_ALPHA[(2 * i) * 100] = 1.0f;
 		ZVEZDICA_POEN_SRCE_ALPHA[(2 * i + 1) * 100] = 1.0f;
 		
-		// The second trail's state lives at slot (2*i+1)*100, but the displayed object here is
-		// (2*i)*100+1, so for the second trail the state slot and the object slot differ.
+		// Each trail's first star is shown at its own state slot, (2*i)*100 and (2*i+1)*100.
 		prikazZvezdicaPoenSrce[(2 * i) * 100].SetActive(true);
-		prikazZvezdicaPoenSrce[(2 * i) * 100 + 1].SetActive(true);
+		prikazZvezdicaPoenSrce[(2 * i + 1) * 100].SetActive(true);
 		prikazZvezdicaPoenSrce[(2 * i) * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i) * 100], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i) * 100], 1f);
-		prikazZvezdicaPoenSrce[(2 * i) * 100 + 1].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100], 1f);
+		prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100], 1f);
 		
 		prikazZvezdicaPoenSrce[(2 * i) * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i) * 100], 1f);
-		prikazZvezdicaPoenSrce[(2 * i) * 100 + 1].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], 1f);
+		prikazZvezdicaPoenSrce[(2 * i + 1) * 100].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], vrednostZumiranja * scaleZvezdicaPoenSrce[(2 * i + 1) * 100], 1f);
 	}
 
 	/// <summary>

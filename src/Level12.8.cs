@@ -104,7 +104,7 @@ public partial class Level12 : MonoBehaviour
 		animacijaUTokuZvezdicaPoenSrce[(2*i + 1)*100] = true;
 
 		timeOfAnimationZvezdicaPoenSrce[2*i*100] = 0.0f;
-		timeOfAnimationZvezdicaPoenSrce[(2*i + 1)*100 + 1] = 0.0f;
+		timeOfAnimationZvezdicaPoenSrce[(2*i + 1)*100] = 0.0f;
 
 		timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2*i] = UnityEngine.Random.Range(0.0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 		timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2*i+1] = UnityEngine.Random.Range(0.0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
@@ -126,15 +126,15 @@ public partial class Level12 : MonoBehaviour
 		ZVEZDICA_POEN_SRCE_ALPHA[(2*i+1)*100] = 1.0f;
 
 		prikazZvezdicaPoenSrce[2*i*100].SetActive(true);
-		prikazZvezdicaPoenSrce[2*i*100+1].SetActive(true);
+		prikazZvezdicaPoenSrce[(2*i+1)*100].SetActive(true);
 
 		prikazZvezdicaPoenSrce[2*i*100].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2*i*100], 
 																				aktuelnaPozicijaYZvezdicaPoenSrce[2*i*100], 1);
-		prikazZvezdicaPoenSrce[2*i*100+1].transform.localPosition= new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2*i+1)*100], 
+		prikazZvezdicaPoenSrce[(2*i+1)*100].transform.localPosition= new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2*i+1)*100], 
 																				 aktuelnaPozicijaYZvezdicaPoenSrce[(2*i+1)*100], 1);	
 		prikazZvezdicaPoenSrce[2*i*100].transform.localScale = new Vector3(vrednostZumiranja*scaleZvezdicaPoenSrce[2*i*100], 
 		 																 vrednostZumiranja*scaleZvezdicaPoenSrce[2*i*100], 1.0f);	
-		prikazZvezdicaPoenSrce[2*i*100+1].transform.localScale = new Vector3(vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i+1)*100], 
+		prikazZvezdicaPoenSrce[(2*i+1)*100].transform.localScale = new Vector3(vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i+1)*100], 
 		 																 						vrednostZumiranja*scaleZvezdicaPoenSrce[(2*i+1)*100], 1.0f);	
     }
 
