@@ -265,7 +265,7 @@ public partial class Level08 : MonoBehaviour
 		prikazZvezdicaPoenSidro [(2*i+1) * 100].transform.localPosition = new Vector3 (aktuelnaPozicijaXZvezdicaPoenSidro [(2*i+1) * 100], aktuelnaPozicijaYZvezdicaPoenSidro [(2*i+1) * 100], 1f);
 
 		prikazZvezdicaPoenSidro [2*i * 100].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSidro [2*i * 100], vrednostZumiranja * scaleZvezdicaPoenSidro [2*i * 100], 1f);
-		prikazZvezdicaPoenSidro [(2*i+1) * 100 + 1].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSidro [(2*i+1) * 100], vrednostZumiranja * scaleZvezdicaPoenSidro [(2*i+1) * 100], 1f);
+		prikazZvezdicaPoenSidro [(2*i+1) * 100].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoenSidro [(2*i+1) * 100], vrednostZumiranja * scaleZvezdicaPoenSidro [(2*i+1) * 100], 1f);
 	}
 
 	/// <summary>
