@@ -541,9 +541,9 @@ public partial class Level01 : MonoBehaviour
 
 
                     // The fade subtracts (t - 5) / 2 from the base alpha. With a base alpha of 1,
-                    // it reaches 0 at t = 7, when the star is turned off. The clock is taken from
-                    // star 0, so all stars fade together.
-                    float alphaNestajanje = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    // it reaches 0 at t = 7, when the star is turned off. Each star fades on its own
+                    // clock.
+                    float alphaNestajanje = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f) / 2.0f;
                     if (alphaNestajanje <= 0.0f)
                     {
                         alphaNestajanje = 0.0f;

@@ -321,7 +321,7 @@ public partial class Level02 : MonoBehaviour {
 						- vrednostZumiranja * 50f * Mathf.Cos (2f * timeOfAnimationHint3 [i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					// Alpha falls linearly from the star's own alpha to zero over 2 seconds,
 					// between 5 and 7 on the phase-3 clock.
-					float alphaZvezdice = alphaZvezdiceZaHint [i] - (timeOfAnimationHint3 [0] - 5f) / 2f;
+					float alphaZvezdice = alphaZvezdiceZaHint [i] - (timeOfAnimationHint3 [i] - 5f) / 2f;
 					if (alphaZvezdice <= 0f) {
 						alphaZvezdice = 0f;
 					}

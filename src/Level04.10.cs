@@ -334,10 +334,10 @@ public partial class Level04 : MonoBehaviour {
 					trenutnaPozicijaXZvezdiceZaHint [i] = krajnjaPozicijaXHint - vrednostZumiranja*50f * Mathf.Sin (2 * timeOfAnimationHint3 [i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint [i] = krajnjaPozicijaYHint - vrednostZumiranja*50f * Mathf.Cos (2 * timeOfAnimationHint3 [i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-					// The fade reads the timer of star 0 for every star, so all eight stars fade
-					// together on star 0's clock. Alpha drops by 0.5 per second after the 5 s mark
+					// Each of the eight stars fades on its own timer.
+					// Alpha drops by 0.5 per second after the 5 s mark
 					// and is clamped at 0.
-					float alpha = (alphaZvezdiceZaHint [i] - (timeOfAnimationHint3 [0] - 5f) / 2);
+					float alpha = (alphaZvezdiceZaHint [i] - (timeOfAnimationHint3 [i] - 5f) / 2);
 					if (alpha <= 0) {
 						alpha = 0;
 					}

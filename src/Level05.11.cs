@@ -406,7 +406,7 @@ public partial class Level05 : MonoBehaviour
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-                    float alphaZvezdice = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2;
+                    float alphaZvezdice = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2;
                     // Clamped so the colour alpha never goes negative during the fade.
                     if (alphaZvezdice <= 0) alphaZvezdice = 0;
 

@@ -379,10 +379,10 @@ public partial class Level07 : MonoBehaviour {
                 {
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * (timeOfAnimationHint3[i]) / (1.0f * VREME_OKRETANJA_ZVEZDICE_HINT2));
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * (timeOfAnimationHint3[i]) / (1.0f * VREME_OKRETANJA_ZVEZDICE_HINT2));
-                    // The fade uses star 0's clock for every star, not star i's own. Alpha drops
+                    // The fade uses star i's own clock. Alpha drops
                     // from alphaZvezdiceZaHint[i] to 0 over the 2 seconds between t=5 and t=7, and
                     // it is clamped at 0 below.
-                    float novaAlpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    float novaAlpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f) / 2.0f;
 
                     if (novaAlpha <= 0.0f)
                     {

@@ -364,11 +364,11 @@ public partial class Level08 : MonoBehaviour
                     float koeficijentKojiMnozimSaVrednostZumiranjaKod50 = 50.0f;
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * koeficijentKojiMnozimSaVrednostZumiranjaKod50 * (Mathf.Sin(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2));
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * koeficijentKojiMnozimSaVrednostZumiranjaKod50 * (Mathf.Cos(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2));
-                    // The fade uses the timer of star 0 for every star. Phase 3 starts with the
+                    // The fade uses each star's own timer. Phase 3 starts with the
                     // leftover from phase 2, a little over 5 s, so alpha falls by 0.5 per second
                     // and reaches zero about 2 s later. For example, with alpha 1.0 at a timer of
                     // 6.0, alpha is 1.0 - 0.5 = 0.5.
-                    float trenutnaVrednostAlpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    float trenutnaVrednostAlpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f) / 2.0f;
                     if (trenutnaVrednostAlpha <= 0.0f)
                     {
                         trenutnaVrednostAlpha = 0.0f;

@@ -412,7 +412,7 @@ public partial class Level09 : MonoBehaviour {
 					trenutnaPozicijaYZvezdiceZaHint[i] =  krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					
 					// The alpha drops by 0.5 per second after 5 s and is clamped at 0.
-					float alphaPomocna = alphaZvezdiceZaHint[i]-  ( timeOfAnimationHint3[0] -5)/2; 
+					float alphaPomocna = alphaZvezdiceZaHint[i]-  ( timeOfAnimationHint3[i] -5)/2; 
 					if(alphaPomocna <= 0)
 					{
 						alphaPomocna = 0;

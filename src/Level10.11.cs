@@ -424,7 +424,7 @@ public partial class Level10 : MonoBehaviour
                     this.trenutnaPozicijaYZvezdiceZaHint[i] = this.krajnjaPozicijaYHint - this.vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
                     // Alpha falls by 0.5 per second after the 5 s mark and is clamped at 0.
-                    float alphaZvezdica = this.alphaZvezdiceZaHint[i] - (this.timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    float alphaZvezdica = this.alphaZvezdiceZaHint[i] - (this.timeOfAnimationHint3[i] - 5.0f) / 2.0f;
                     if (alphaZvezdica <= 0.0f)
                     {
                         alphaZvezdica = 0.0f;

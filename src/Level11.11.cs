@@ -385,9 +385,9 @@ public partial class Level11 : MonoBehaviour
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-                    // The fade is driven by star 0's timer for all stars, going from full alpha to
+                    // The fade is driven by each star's own timer, going from full alpha to
                     // 0 over 2 s (times 5 to 7). Alpha is held at 0 or above.
-                    float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+                    float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
                     if (alpha <= 0f)
                     {
                         alpha = 0f;

@@ -346,9 +346,9 @@ public partial class Level13 : MonoBehaviour
 
 					trenutnaPozicijaXZvezdiceZaHint [i] = krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin (2f * timeOfAnimationHint3 [i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint [i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos (2f * timeOfAnimationHint3 [i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					// The fade is read from star 0's clock for every star, so all stars fade
-					// together. Alpha drops by 1 every 2 s after t = 5 and is clamped at 0.
-					var alphaZvezdica = alphaZvezdiceZaHint [i] - (timeOfAnimationHint3 [0] - 5f) / 2f;
+					// The fade is read from each star's own clock.
+					// Alpha drops by 1 every 2 s after t = 5 and is clamped at 0.
+					var alphaZvezdica = alphaZvezdiceZaHint [i] - (timeOfAnimationHint3 [i] - 5f) / 2f;
 					if (alphaZvezdica <= 0f) {
 						alphaZvezdica = 0f;
 					}

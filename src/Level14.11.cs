@@ -329,11 +329,11 @@ public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePosta
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint-vrednostZumiranja*50f*Mathf.Sin(2f*(timeOfAnimationHint3[i])/VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint-vrednostZumiranja*50f*Mathf.Cos(2f*(timeOfAnimationHint3[i])/VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-					// Every star fades on the clock of star 0, not its own index. The fade is
+					// Every star fades on its own clock. The fade is
 					// alpha minus (t - 5) / 2, so it reaches zero about 2 seconds after phase 3
 					// begins. For example, an alpha of 1 at t = 6 gives 0.5. Negative results are
 					// clamped to 0 below.
-					float trenutnaVrednostAlphaKanala = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[0] - 5f)/2f);
+					float trenutnaVrednostAlphaKanala = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[i] - 5f)/2f);
 					if(trenutnaVrednostAlphaKanala <= 0f)
 					{
 						trenutnaVrednostAlphaKanala = 0f;

@@ -398,9 +398,9 @@ public partial class Level16 : MonoBehaviour
 
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    // The fade reads star 0's timer for every star. Alpha falls by 0.5 per second
+                    // The fade reads each star's own timer. Alpha falls by 0.5 per second
                     // after the 5 s mark and is clamped at 0 below.
-                    float alphaIzracunato = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+                    float alphaIzracunato = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
 
                     if (alphaIzracunato <= 0) alphaIzracunato = 0;
 

@@ -394,10 +394,10 @@ public partial class Level17 : MonoBehaviour
                 {
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    // The fade is worked out from star 0's phase-3 timer for every star, and it
+                    // The fade is worked out from each star's own phase-3 timer, and it
                     // drops by 0.5 alpha per second. For example, after 1 s in phase 3 an alpha of
                     // 1 becomes 0.5.
-                    float alphaIzracunata3 = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5) / 2;
+                    float alphaIzracunata3 = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) / 2;
                     if (alphaIzracunata3 <= 0)
                     {
                         alphaIzracunata3 = 0;

@@ -609,7 +609,7 @@ public partial class Level18 : MonoBehaviour
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     // From 5 s to 7 s, 2 is subtracted from the time in phase 3 as it fades, and
                     // the result is clamped at 0 so alpha never goes negative.
-                    float alpha = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[0] - 5f) / (2f));
+                    float alpha = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[i] - 5f) / (2f));
                     if(alpha <= 0)
                         alpha = 0;
 

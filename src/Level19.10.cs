@@ -363,9 +363,9 @@ public partial class Level19 : MonoBehaviour {
                 {
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    // The fade goes by star 0's timer, so all stars fade together and reach zero 2
-                    // s after star 0 passes 5 s.
-                    float alphaZaZvezdicuHint = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+                    // The fade goes by each star's own timer, so each star reaches zero 2
+                    // s after its timer passes 5 s.
+                    float alphaZaZvezdicuHint = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
                     if (alphaZaZvezdicuHint <= 0f)
                     {
                         alphaZaZvezdicuHint = 0f;
