@@ -181,7 +181,7 @@ public partial class Level08 : MonoBehaviour
 				}
 				// Switch k marks the block k*15 .. k*15+14; for k = 1 that is items 15..29.
 				// UKUPAN_BROJ_PREDMETA must be at least (k+1)*15.
-				if (CHEAT_ON_SWITCH <= 2)
+				if (CHEAT_ON_SWITCH < 2)
 				{
 					for (int i = CHEAT_ON_SWITCH * 15; i < ((CHEAT_ON_SWITCH + 1) * 15); i++)
 					{
