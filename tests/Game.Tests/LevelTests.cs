@@ -254,6 +254,9 @@ public class LevelTests
         Assert.True(pointed == 100 ? run.PlateOf(true) >= 0 : run.Plates6.Contains(pointed), $"hint at {pointed}");
         Assert.Equal(target.transform.localPosition.x, run.Get<float>("krajnjaPozicijaXHint"));
         Assert.Equal(target.transform.localPosition.y, run.Get<float>("krajnjaPozicijaYHint"));
+        // Each star fades on its own clock: the last one, as its fade begins, is still seen.
+        run.Game.WaitFor(() => run.Get<bool[]>("animacija3HintUToku")[7] && run.Get<float[]>("timeOfAnimationHint3")[7] > 5.05f, 10, "the last hint star's fade");
+        Assert.True(run.Obj("zvezdicaZaHint", 7).GetComponent<Renderer>().material.color.a > 0.3f);
         run.Game.WaitFor(() => !run.Get<bool>("hintUToku"), 15, "the hint's end");
         run.Click("hintHint");
         Assert.False(run.Get<bool>("hintUToku"));
@@ -319,6 +322,9 @@ public class LevelTests
             run.Game.Wait(0.1f);
             Assert.StartsWith($"{k + 1} / 3", run.Count(0));
         }
+        // A heart's points fly with two star trails; the second shows its first star, at slot (2k + 1) * 100.
+        run.Game.WaitFor(() => run.Get<bool[]>("animacijaUTokuPoeniSrce")[2], 5, "the last heart's points");
+        Assert.True(run.Obj("prikazZvezdicaPoenSrce", 500).activeSelf);
         run.Game.WaitFor(() => Enumerable.Range(0, 3).All(k => run.Obj("zivotinje", k).activeSelf), 5, "each heart's animal");
         run.PointsLanded();
         int score = run.Score;
@@ -512,10 +518,10 @@ public class LevelTests
 
     // The rules the jobs rest on, each run once: in the level whose code for it was mended or written.
 
-    [Fact]
-    public void Level01_time_up_retry_with_the_cheat_switch_at_2_lists_its_items()
+    [Theory, InlineData(2, 1), InlineData(15, 15), InlineData(28, 39)]
+    public void Time_up_retry_with_the_cheat_switch_at_2_lists_its_items(int scene, int stage)
     {
-        using var run = new LevelRun(2, 1, before: game => GameManager.cheatOn = true);
+        using var run = new LevelRun(scene, stage, before: game => GameManager.cheatOn = true);
         // The right mouse button cycles the cheat page 0, 1, 2 (the stand-in has only the left button).
         run.SetManager("cheatOnSwitch", 2);
         run.Set("watchOutJeAktiviran", true);
