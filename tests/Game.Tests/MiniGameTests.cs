@@ -503,6 +503,26 @@ public class MiniGameTests
 
     // ---------- rules of single minigames ----------
 
+    /// <summary>A road through all fifty tiles fills every star place, and its finished-round star trail stays within them.</summary>
+    [Fact]
+    public void MiniGame01_a_road_through_every_tile_finishes_the_round()
+    {
+        using var play = new Play("MiniGame01").Enter();
+        int[] element = play.Get<int[]>("element"), type = play.Get<int[]>("tipElemenata");
+        // A snake over the five rows of ten, turning at the ends of the rows; every tile starts turned off the road.
+        var corners = new[] { 12, 13, 22, 23, 32, 33, 42, 43 };
+        for (int cell = 3; cell < 53; cell++)
+        {
+            type[cell] = corners.Contains(cell) ? 2 : 1;
+            element[cell] = corners.Contains(cell) ? 3 : 1;
+        }
+        ((MiniGame01)play.Level).PostaviVeze();
+        BuildRoad(play);
+        play.WaitState(610, 30);
+        Assert.True(play.Run.Shows("Поздравляем!"));
+        Assert.Equal(168, play.Get<int>("ukupanBrojZvezdicaKojeTrebaPostaviti"));
+    }
+
     [Fact]
     public void MiniGame02_skip_never_lowers_the_highest_stage_reached()
     {
