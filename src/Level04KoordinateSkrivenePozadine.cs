@@ -1,6 +1,6 @@
 /// <summary>
 /// Per-level coordinates of the hidden location that Level04.cs reads: the hidden background's centre in its own
-/// 1024x768 picture, the portal's coordinates (as Level04.12.cs sets them) and the hidden background's end X
+/// 1024x768 picture, the portal's coordinates (as Level04.PocetnePozicijePredmeta.cs sets them) and the hidden background's end X
 /// (as Level04ManagerScript has it).
 /// </summary>
 public static class KoordinateSkrivenePozadine
