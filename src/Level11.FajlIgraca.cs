@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// activePlayerIndex + 1. Every field sits at a fixed character offset, and each digit is stored as
 /// one ASCII character. A digit's value is the character minus 48, the code for '0'.
 /// Level11's code calls these methods, but its files lacked them; they are written here as
-/// Level12.11.cs writes Level12's, with Level11's fields.
+/// Level12.FajlIgraca.cs writes Level12's, with Level11's fields.
 /// </summary>
 public partial class Level11 : MonoBehaviour {
 

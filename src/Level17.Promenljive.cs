@@ -463,7 +463,7 @@ public partial class Level17 : MonoBehaviour {
 
 	public GameObject slikaZaIspisImenaBrodova;
 
-	// Level17.16.cs (times up, level finished) names its numbers; the values are those the other
+	// Level17.TimesUpLevelFinished.cs (times up, level finished) names its numbers; the values are those the other
 	// levels write there.
 	const float ANIMATION_DURATION_POPUPS = 0.25f;
 	const int TIMES_UP_MAX_BROJ_TEXT_U_MENIJU = 10;

@@ -243,7 +243,7 @@ public partial class Level18 : MonoBehaviour
     const int UKUPAN_BROJ_BRODOVA = 3;
 
     /// <summary>
-    /// The names under which Level18.4.cs and Level18.7.cs read the counts above (the values their
+    /// The names under which Level18.Aktivacija.cs and Level18.Mis.cs read the counts above (the values their
     /// comments give): 40 items, 30 of them in the main picture, 6 name plates, 4 remaining-count
     /// texts, 30 port stars, 10 PP stars, 600 point stars per heart or anchor trail set.
     /// </summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Level19's points methods, which the first commit lacks, written as Level18's are (Level18.8.cs)
+// Level19's points methods, which the first commit lacks, written as Level18's are (Level18.Poeni.cs)
 // with Level19's own fields.
 public partial class Level19 : MonoBehaviour
 {

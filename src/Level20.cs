@@ -106,7 +106,7 @@ public partial class Level20 : MonoBehaviour
     const int UKUPAN_BROJ_NIVOA = 120;
     // Ukupan broj predmeta:
     const int UKUPAN_BROJ_PREDMETA = 40;    
-    // The names under which Level20.4.cs reads these values: the item count, the found/sought
+    // The names under which Level20.Aktivacija.cs reads these values: the item count, the found/sought
     // flags of the player file (1 yes, 0 no), the base background centre and the timers' start.
     const int UKUPAN_BROJ_PREDMETA_U_LEVELU = UKUPAN_BROJ_PREDMETA;
     const int DA = 1;
