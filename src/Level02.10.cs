@@ -60,14 +60,14 @@ public partial class Level02 : MonoBehaviour
 					// Linear interpolation from the item's start position toward the score counter
 					// at (-647, 534). For example, halfway through a flight that starts at (0, 0),
 					// the item is at (-323.5, 267).
-					float num = -647f;
-					float num2 = aktuelnaPozicijaXPoenSrce[i];
-					float num3 = 534f;
-					float num4 = aktuelnaPozicijaYPoenSrce[i];
-					float num5 = num2 + (num - num2) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
-					float num6 = num4 + (num3 - num4) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
+					float endPointX = -647f;
+					float startPointX = aktuelnaPozicijaXPoenSrce[i];
+					float endPointY = 534f;
+					float startPointY = aktuelnaPozicijaYPoenSrce[i];
+					float returningPointX = startPointX + (endPointX - startPointX) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
+					float returningPointY = startPointY + (endPointY - startPointY) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
 					prikazPoenaSrce[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-					prikazPoenaSrce[i].transform.localPosition = new Vector3(num5, num6, 1f);
+					prikazPoenaSrce[i].transform.localPosition = new Vector3(returningPointX, returningPointY, 1f);
 					// The first trail drops a star at the item's current position after a random
 					// pause of MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN plus up to
 					// DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN.
@@ -86,8 +86,8 @@ public partial class Level02 : MonoBehaviour
 							// at.
 							scaleZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
 							animacijaUTokuZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]] = true;
-							aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]] = num5 + UnityEngine.Random.Range(-20f, 20f);
-							aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]] = num6 + UnityEngine.Random.Range(-20f, 0f);
+							aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]] = returningPointX + UnityEngine.Random.Range(-20f, 20f);
+							aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]] = returningPointY + UnityEngine.Random.Range(-20f, 0f);
 							ZVEZDICA_POEN_SRCE_ALPHA[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]] = 1f;
 							prikazZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]].SetActive(true);
 							prikazZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]], aktuelnaPozicijaYZvezdicaPoenSrce[2 * i * 100 + indexRednogBrojaZvezdiceSrce[2 * i]], 1f);
@@ -99,12 +99,12 @@ public partial class Level02 : MonoBehaviour
 					// top of it.
 					if (timeOfAnimationZvezdicaPoenSrceProtekloVremeOdIspustanjaPrethodneZvezdice[2 * i + 1] >= timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2 * i + 1])
 					{
-						num = -735f;
-						num2 = aktuelnaPozicijaXPoenSrce[i];
-						num3 = -500f;
-						num4 = aktuelnaPozicijaYPoenSrce[i];
-						num5 = num2 + (num - num2) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
-						num6 = num4 + (num3 - num4) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
+						endPointX = -735f;
+						startPointX = aktuelnaPozicijaXPoenSrce[i];
+						endPointY = -500f;
+						startPointY = aktuelnaPozicijaYPoenSrce[i];
+						returningPointX = startPointX + (endPointX - startPointX) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
+						returningPointY = startPointY + (endPointY - startPointY) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
 						timeOfAnimationZvezdicaPoenSrceProtekloVremeOdIspustanjaPrethodneZvezdice[2 * i + 1] = 0f;
 						timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[2 * i + 1] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 						indexRednogBrojaZvezdiceSrce[2 * i + 1]++;
@@ -116,8 +116,8 @@ public partial class Level02 : MonoBehaviour
 						}
 						scaleZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
 						animacijaUTokuZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]] = true;
-						aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]] = num5 + UnityEngine.Random.Range(-20f, 20f);
-						aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]] = num6 + UnityEngine.Random.Range(-20f, 0f);
+						aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]] = returningPointX + UnityEngine.Random.Range(-20f, 20f);
+						aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]] = returningPointY + UnityEngine.Random.Range(-20f, 0f);
 						ZVEZDICA_POEN_SRCE_ALPHA[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]] = 1f;
 						prikazZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]].SetActive(true);
 						prikazZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]], aktuelnaPozicijaYZvezdicaPoenSrce[(2 * i + 1) * 100 + indexRednogBrojaZvezdiceSrce[2 * i + 1]], 1f);
@@ -157,29 +157,29 @@ public partial class Level02 : MonoBehaviour
 		// The number of anchors already resting at the ships equals the anchors found, minus those
 		// still in an anchor animation, minus those still flying. For example, with 3 found, 1
 		// still animating and 1 flying, only the first ship anchor is shown.
-		int num = 0;
-		int num2 = 0;
+		int brojTrenutnoAnimiranih = 0;
+		int brojZvezdiceKojeSmoPrenele = 0;
 		for (int i = 0; i < 3; i++)
 		{
 			if (animacija0SidraUToku[i] || animacija1SidraUToku[i] || animacija2SidraUToku[i])
 			{
-				num2++;
+				brojZvezdiceKojeSmoPrenele++;
 			}
 		}
-		int num3 = 0;
+		int brojTrenutnoAnimiranihPoen = 0;
 		for (int j = 0; j < 3; j++)
 		{
 			if (animacijaUTokuPoeniSidro[j])
 			{
-				num3++;
+				brojTrenutnoAnimiranihPoen++;
 			}
 		}
-		num = brojNadjenihSidraUOvomLevelu - num2 - num3;
+		brojTrenutnoAnimiranih = brojNadjenihSidraUOvomLevelu - brojZvezdiceKojeSmoPrenele - brojTrenutnoAnimiranihPoen;
 		// Anchors are only ever activated here, never hidden, so once shown an anchor stays
 		// visible.
 		for (int k = 0; k < 3; k++)
 		{
-			if (num > k)
+			if (brojTrenutnoAnimiranih > k)
 			{
 				prikazSidraZaBrodove[k].SetActive(true);
 			}
@@ -204,14 +204,14 @@ public partial class Level02 : MonoBehaviour
 				// code below.
 				if (!(timeOfAnimationPoeniSidro[l] > vremeAnimiranjaPoenaSidro[l]))
 				{
-					float num4 = -647f;
-					float num5 = aktuelnaPozicijaXPoenSidro[l];
-					float num6 = 534f;
-					float num7 = aktuelnaPozicijaYPoenSidro[l];
-					float num8 = num5 + (num4 - num5) * (timeOfAnimationPoeniSidro[l] / vremeAnimiranjaPoenaSidro[l]);
-					float num9 = num7 + (num6 - num7) * (timeOfAnimationPoeniSidro[l] / vremeAnimiranjaPoenaSidro[l]);
+					float endPointX = -647f;
+					float startPointX = aktuelnaPozicijaXPoenSidro[l];
+					float endPointY = 534f;
+					float startPointY = aktuelnaPozicijaYPoenSidro[l];
+					float returningPointX = startPointX + (endPointX - startPointX) * (timeOfAnimationPoeniSidro[l] / vremeAnimiranjaPoenaSidro[l]);
+					float returningPointY = startPointY + (endPointY - startPointY) * (timeOfAnimationPoeniSidro[l] / vremeAnimiranjaPoenaSidro[l]);
 					prikazPoenaSidro[l].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-					prikazPoenaSidro[l].transform.localPosition = new Vector3(num8, num9, 1f);
+					prikazPoenaSidro[l].transform.localPosition = new Vector3(returningPointX, returningPointY, 1f);
 					if (timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[2 * l] >= timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice[2 * l])
 					{
 						timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[2 * l] = 0f;
@@ -221,8 +221,8 @@ public partial class Level02 : MonoBehaviour
 						{
 							scaleZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
 							animacijaUTokuZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]] = true;
-							aktuelnaPozicijaXZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]] = num8 + UnityEngine.Random.Range(-20f, 20f);
-							aktuelnaPozicijaYZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]] = num9 + UnityEngine.Random.Range(-20f, 0f);
+							aktuelnaPozicijaXZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]] = returningPointX + UnityEngine.Random.Range(-20f, 20f);
+							aktuelnaPozicijaYZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]] = returningPointY + UnityEngine.Random.Range(-20f, 0f);
 							ZVEZDICA_POEN_SIDRO_ALPHA[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]] = 1f;
 							prikazZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]].SetActive(true);
 							prikazZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]], aktuelnaPozicijaYZvezdicaPoenSidro[2 * l * 100 + indexRednogBrojaZvezdiceSidro[2 * l]], 1f);
@@ -232,12 +232,12 @@ public partial class Level02 : MonoBehaviour
 					// The second anchor trail heads toward BROD_KOORDINATA_X at y = -500.
 					if (timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[2 * l + 1] >= timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice[2 * l + 1])
 					{
-						num4 = BROD_KOORDINATA_X;
-						num5 = aktuelnaPozicijaXPoenSidro[l];
-						num6 = -500f;
-						num7 = aktuelnaPozicijaYPoenSidro[l];
-						num8 = num5 + (num4 - num5) * (timeOfAnimationPoeniSidro[l] / vremeAnimiranjaPoenaSidro[l]);
-						num9 = num7 + (num6 - num7) * (timeOfAnimationPoeniSidro[l] / vremeAnimiranjaPoenaSidro[l]);
+						endPointX = BROD_KOORDINATA_X;
+						startPointX = aktuelnaPozicijaXPoenSidro[l];
+						endPointY = -500f;
+						startPointY = aktuelnaPozicijaYPoenSidro[l];
+						returningPointX = startPointX + (endPointX - startPointX) * (timeOfAnimationPoeniSidro[l] / vremeAnimiranjaPoenaSidro[l]);
+						returningPointY = startPointY + (endPointY - startPointY) * (timeOfAnimationPoeniSidro[l] / vremeAnimiranjaPoenaSidro[l]);
 						timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[2 * l + 1] = 0f;
 						timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice[2 * l + 1] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 						indexRednogBrojaZvezdiceSidro[2 * l + 1]++;
@@ -245,8 +245,8 @@ public partial class Level02 : MonoBehaviour
 						{
 							scaleZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
 							animacijaUTokuZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]] = true;
-							aktuelnaPozicijaXZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]] = num8 + UnityEngine.Random.Range(-20f, 20f);
-							aktuelnaPozicijaYZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]] = num9 + UnityEngine.Random.Range(-20f, 0f);
+							aktuelnaPozicijaXZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]] = returningPointX + UnityEngine.Random.Range(-20f, 20f);
+							aktuelnaPozicijaYZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]] = returningPointY + UnityEngine.Random.Range(-20f, 0f);
 							ZVEZDICA_POEN_SIDRO_ALPHA[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]] = 1f;
 							prikazZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]].SetActive(true);
 							prikazZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]], aktuelnaPozicijaYZvezdicaPoenSidro[(2 * l + 1) * 100 + indexRednogBrojaZvezdiceSidro[2 * l + 1]], 1f);
@@ -257,29 +257,29 @@ public partial class Level02 : MonoBehaviour
 				}
 				// The ship animation waits until this is the only anchor still flying and no
 				// anchor animation of any kind is running, so it starts once, on the last arrival.
-				bool flag = true;
+				bool ima = true;
 				for (int m = 0; m < 3; m++)
 				{
 					if (l != m && animacijaUTokuPoeniSidro[m])
 					{
-						flag = false;
+						ima = false;
 					}
 					if (animacija0SidraUToku[m])
 					{
-						flag = false;
+						ima = false;
 					}
 					if (animacija1SidraUToku[m])
 					{
-						flag = false;
+						ima = false;
 					}
 					if (animacija2SidraUToku[m])
 					{
-						flag = false;
+						ima = false;
 					}
 				}
 				// otpoceloAnimiranjeBroda makes sure the ship animation is started only once. It
 				// is started with the zero-based appearance of this level.
-				if (flag && brojNadjenihSidraUOvomLevelu == 3 && !otpoceloAnimiranjeBroda)
+				if (ima && brojNadjenihSidraUOvomLevelu == 3 && !otpoceloAnimiranjeBroda)
 				{
 					otpoceloAnimiranjeBroda = true;
 					PostaviParametreZaPocetakAnimacijeBrodova(tekucePojavljivanjeNivoa - 1);
@@ -306,16 +306,16 @@ public partial class Level02 : MonoBehaviour
 				animiranjePoena = true;
 			}
 		}
-		for (int num10 = 0; num10 < 3; num10++)
+		for (int i = 0; i < 3; i++)
 		{
-			if (animacijaUTokuPoeniSrce[num10])
+			if (animacijaUTokuPoeniSrce[i])
 			{
 				animiranjePoena = true;
 			}
 		}
-		for (int num11 = 0; num11 < 3; num11++)
+		for (int i = 0; i < 3; i++)
 		{
-			if (animacijaUTokuPoeniSidro[num11])
+			if (animacijaUTokuPoeniSidro[i])
 			{
 				animiranjePoena = true;
 			}

@@ -303,13 +303,13 @@ public partial class Level02 : MonoBehaviour
         }
         else
         {
-            float param1;
+            float procenat;
             // Reveal count = elapsed / duration * length. For example, a 10-char string at 0.35 s
             // gives index 3, so 4 chars are shown. Because the test is br <= index, the first char
             // already shows at t = 0; an empty string shows nothing.
-            param1 = 1.0f * timeOfAnimationPrikazBrojaNadjenihSrcaTextToZero / (1.0f); // ovde razlomak mora da bude decimalni
-            param1 = param1 * duzinaString;
-            xxxx = (int)param1;
+            procenat = 1.0f * timeOfAnimationPrikazBrojaNadjenihSrcaTextToZero / (1.0f); // ovde razlomak mora da bude decimalni
+            procenat = procenat * duzinaString;
+            xxxx = (int)procenat;
 
             int br = 0;
             foreach (char c in double1)
@@ -371,10 +371,10 @@ public partial class Level02 : MonoBehaviour
         }
         else
         {
-            float param1;
-            param1 = 1.0f * timeOfAnimationPrikazBrojaNadjenihSrcaBrojToZero / (0.5f); // ovde razlomak mora da bude decimalni
-            param1 = param1 * duzinaString;
-            xxxx = (int)param1;
+            float procenat;
+            procenat = 1.0f * timeOfAnimationPrikazBrojaNadjenihSrcaBrojToZero / (0.5f); // ovde razlomak mora da bude decimalni
+            procenat = procenat * duzinaString;
+            xxxx = (int)procenat;
 
             int br = 0;
             foreach (char c in dve)
@@ -424,10 +424,10 @@ public partial class Level02 : MonoBehaviour
         }
         else
         {
-            float param1;
-            param1 = 1.0f * timeOfAnimationPrikazBrojaNadjenihSidraTextToZero / (1.0f); // ovde razlomak mora da bude decimalni
-            param1 = param1 * duzinaString;
-            xxxx = (int)param1;
+            float procenat;
+            procenat = 1.0f * timeOfAnimationPrikazBrojaNadjenihSidraTextToZero / (1.0f); // ovde razlomak mora da bude decimalni
+            procenat = procenat * duzinaString;
+            xxxx = (int)procenat;
 
             int br = 0;
             foreach (char c in double1)
@@ -488,10 +488,10 @@ public partial class Level02 : MonoBehaviour
         }
         else
         {
-            float param1;
-            param1 = 1.0f * timeOfAnimationPrikazBrojaNadjenihSidraBrojToZero / (0.5f); // ovde razlomak mora da bude decimalni
-            param1 = param1 * duzinaString;
-            xxxx = (int)param1;
+            float procenat;
+            procenat = 1.0f * timeOfAnimationPrikazBrojaNadjenihSidraBrojToZero / (0.5f); // ovde razlomak mora da bude decimalni
+            procenat = procenat * duzinaString;
+            xxxx = (int)procenat;
 
             int br = 0;
             foreach (char c in dve)
@@ -560,7 +560,7 @@ public partial class Level02 : MonoBehaviour
     {
         bool done = false;
 
-        float param1 = 0.0f;
+        float skaliranje = 0.0f;
         timeOfAnimationPrikazBrojaOsvojenihZvezdicaToZero += Time.deltaTime;
 
 
@@ -570,19 +570,19 @@ public partial class Level02 : MonoBehaviour
         {
             timeOfAnimationPrikazBrojaOsvojenihZvezdicaToZero = 0.5f;
             done = true;
-            param1 = 1.0f;
+            skaliranje = 1.0f;
         }
         else
         {
-            param1 = timeOfAnimationPrikazBrojaOsvojenihZvezdicaToZero / (0.5f); // ovde razlomak mora da bude decimalni
+            skaliranje = timeOfAnimationPrikazBrojaOsvojenihZvezdicaToZero / (0.5f); // ovde razlomak mora da bude decimalni
 
         }
 
         // The scale is applied to all three stars, including inactive ones. This is harmless for
         // the ones not shown.
-        levelFinishedZvezdicaPredmeti.transform.localScale = new Vector3(param1, param1, 1.0f);
-        levelFinishedZvezdicaSrce.transform.localScale  = new Vector3(param1, param1, 1.0f);
-        levelFinishedZvezdicaSidro.transform.localScale = new Vector3(param1, param1, 1.0f);
+        levelFinishedZvezdicaPredmeti.transform.localScale = new Vector3(skaliranje, skaliranje, 1.0f);
+        levelFinishedZvezdicaSrce.transform.localScale  = new Vector3(skaliranje, skaliranje, 1.0f);
+        levelFinishedZvezdicaSidro.transform.localScale = new Vector3(skaliranje, skaliranje, 1.0f);
 
         return done;
     }
@@ -635,14 +635,14 @@ public partial class Level02 : MonoBehaviour
         timeOfAnimationLevelFinishedDobijenaSlika += Time.deltaTime;
 
 
-        float param1 = timeOfAnimationLevelFinishedDobijenaSlika / (0.3f); // ovde razlomak mora da bude decimalni
-        if (param1 > 1.0f)
+        float alpha = timeOfAnimationLevelFinishedDobijenaSlika / (0.3f); // ovde razlomak mora da bude decimalni
+        if (alpha > 1.0f)
         {
-            param1 = 1.0f;
+            alpha = 1.0f;
         }
 
-        float param2 = param1;
-        float param3 = 0.5f * param1;
+        float alphaTime = alpha;
+        float alphaPola = 0.5f * alpha;
 
 
         if (timeOfAnimationLevelFinishedDobijenaSlika > 0.3f)
@@ -650,9 +650,9 @@ public partial class Level02 : MonoBehaviour
             done = true;
         }
 
-        levelFinishedDobijenaSlikaPozadina.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        levelFinishedDobijenaSlikaOK.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        levelFinishedIspisTextaYouGotAPicture.GetComponent<Text>().color = new Color(param3, param3, param3, param2);
+        levelFinishedDobijenaSlikaPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        levelFinishedDobijenaSlikaOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        levelFinishedIspisTextaYouGotAPicture.GetComponent<Text>().color = new Color(alphaPola, alphaPola, alphaPola, alphaTime);
 
         return done;
     }
@@ -668,14 +668,14 @@ public partial class Level02 : MonoBehaviour
         timeOfAnimationLevelFinishedDobijenaSlika += Time.deltaTime;
 
 
-        float param1 = 1.0f - timeOfAnimationLevelFinishedDobijenaSlika / (0.3f); // ovde razlomak mora da bude decimalni
-        if (param1 < 0.0f)
+        float alpha = 1.0f - timeOfAnimationLevelFinishedDobijenaSlika / (0.3f); // ovde razlomak mora da bude decimalni
+        if (alpha < 0.0f)
         {
-            param1 = 0.0f;
+            alpha = 0.0f;
         }
 
-        float param2 = param1;
-        float param3 = 0.5f * param1;
+        float alphaTime = alpha;
+        float alphaPola = 0.5f * alpha;
 
 
         if (timeOfAnimationLevelFinishedDobijenaSlika > 0.3f)
@@ -683,9 +683,9 @@ public partial class Level02 : MonoBehaviour
             done = true;
         }
 
-        levelFinishedDobijenaSlikaPozadina.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        levelFinishedDobijenaSlikaOK.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        levelFinishedIspisTextaYouGotAPicture.GetComponent<Text>().color = new Color(param3, param3, param3, param2);
+        levelFinishedDobijenaSlikaPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        levelFinishedDobijenaSlikaOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        levelFinishedIspisTextaYouGotAPicture.GetComponent<Text>().color = new Color(alphaPola, alphaPola, alphaPola, alphaTime);
 
         return done;
     }
@@ -781,27 +781,27 @@ public partial class Level02 : MonoBehaviour
         // the bob phase running without a jump.
         timeOfAnimationStrelica += Time.deltaTime;
 
-        float param1 = timeOfAnimationWatchOut / (0.25f); // ovde razlomak mora da bude decimalni
-        if (param1 > 1.0f)
+        float alpha = timeOfAnimationWatchOut / (0.25f); // ovde razlomak mora da bude decimalni
+        if (alpha > 1.0f)
         {
-            param1 = 1.0f;
+            alpha = 1.0f;
         }
 
-        float param2 = param1;
+        float alphaTime = alpha;
 
         if (timeOfAnimationWatchOut > 0.25f)
         {
             done = true;
         }
 
-        watchOutPozadina.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        watchOutPozadinaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
+        watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        watchOutPozadinaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
 
-        watchOutOK.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        watchOutOKSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
+        watchOutOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        watchOutOKSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
 
-        watchOutStrelica.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        watchOutStrelicaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
+        watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        watchOutStrelicaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
 
         trenutnaPozicijaXWatchOutStrelica = 697.0f;
         trenutnaPozicijaYWatchOutStrelica = 420.0f + 20.0f * Mathf.Sin(10.0f * timeOfAnimationStrelica);
@@ -814,19 +814,19 @@ public partial class Level02 : MonoBehaviour
 
         // The target colours are scaled by the fade factor. Index 0 takes the title colour and
         // indices 1 to 9 take the body colour, so both text arrays need at least 10 entries.
-        float red = zavrsniColorNaslov.r * param1;
-        float green = zavrsniColorNaslov.g * param1;
-        float blue = zavrsniColorNaslov.b * param1;
-        float alfa = zavrsniColorNaslov.a * param2;
+        float red = zavrsniColorNaslov.r * alpha;
+        float green = zavrsniColorNaslov.g * alpha;
+        float blue = zavrsniColorNaslov.b * alpha;
+        float alfa = zavrsniColorNaslov.a * alphaTime;
         textUMeniju[0].GetComponent<Text>().color = new Color(red, green, blue, alfa);
         textUMenijuSkrivenaLokacija[0].GetComponent<Text>().color = new Color(red, green, blue, alfa);
 
         for (xxx = 1; xxx < 10; xxx++)
         {
-            red = zavrsniKolorText.r * param1;
-            green = zavrsniKolorText.g * param1;
-            blue = zavrsniKolorText.b * param1;
-            alfa = zavrsniKolorText.a * param2;
+            red = zavrsniKolorText.r * alpha;
+            green = zavrsniKolorText.g * alpha;
+            blue = zavrsniKolorText.b * alpha;
+            alfa = zavrsniKolorText.a * alphaTime;
 
             textUMeniju[xxx].GetComponent<Text>().color = new Color(red, green, blue, alfa);
             textUMenijuSkrivenaLokacija[xxx].GetComponent<Text>().color = new Color(red, green, blue, alfa);
@@ -847,27 +847,27 @@ public partial class Level02 : MonoBehaviour
         timeOfAnimationWatchOut += Time.deltaTime;
         timeOfAnimationStrelica += Time.deltaTime;
 
-        float param1 = 1.0f - timeOfAnimationWatchOut / (0.25f); // ovde razlomak mora da bude decimalni
-        if (param1 < 0.0f)
+        float alpha = 1.0f - timeOfAnimationWatchOut / (0.25f); // ovde razlomak mora da bude decimalni
+        if (alpha < 0.0f)
         {
-            param1 = 0.0f;
+            alpha = 0.0f;
         }
 
-        float param2 = param1;
+        float alphaTime = alpha;
 
         if (timeOfAnimationWatchOut > 0.25f)
         {
             done = true;
         }
 
-        watchOutPozadina.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        watchOutPozadinaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
+        watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        watchOutPozadinaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
 
-        watchOutOK.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        watchOutOKSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
+        watchOutOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        watchOutOKSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
 
-        watchOutStrelica.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
-        watchOutStrelicaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(param1, param1, param1, param2);
+        watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
+        watchOutStrelicaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaTime);
 
         trenutnaPozicijaXWatchOutStrelica = 697.0f;
         trenutnaPozicijaYWatchOutStrelica = 420.0f + 20.0f * Mathf.Sin(10.0f * timeOfAnimationStrelica);
@@ -875,19 +875,19 @@ public partial class Level02 : MonoBehaviour
         watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1.0f);
         watchOutStrelicaSkrivenaLokacija.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, trenutnaPozicijaYWatchOutStrelica - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1.0f);
 
-        float red = zavrsniColorNaslov.r * param1;
-        float green = zavrsniColorNaslov.g * param1;
-        float blue = zavrsniColorNaslov.b * param1;
-        float alfa = zavrsniColorNaslov.a * param2;
+        float red = zavrsniColorNaslov.r * alpha;
+        float green = zavrsniColorNaslov.g * alpha;
+        float blue = zavrsniColorNaslov.b * alpha;
+        float alfa = zavrsniColorNaslov.a * alphaTime;
         textUMeniju[0].GetComponent<Text>().color = new Color(red, green, blue, alfa);
         textUMenijuSkrivenaLokacija[0].GetComponent<Text>().color = new Color(red, green, blue, alfa);
 
         for (xxx = 1; xxx < 10; xxx++)
         {
-            red = zavrsniKolorText.r * param1;
-            green = zavrsniKolorText.g * param1;
-            blue = zavrsniKolorText.b * param1;
-            alfa = zavrsniKolorText.a * param2;
+            red = zavrsniKolorText.r * alpha;
+            green = zavrsniKolorText.g * alpha;
+            blue = zavrsniKolorText.b * alpha;
+            alfa = zavrsniKolorText.a * alphaTime;
 
             textUMeniju[xxx].GetComponent<Text>().color = new Color(red, green, blue, alfa);
             textUMenijuSkrivenaLokacija[xxx].GetComponent<Text>().color = new Color(red, green, blue, alfa);

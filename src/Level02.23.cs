@@ -596,21 +596,21 @@ public partial class Level02 : MonoBehaviour
 	public int PrikazBrodovaPritisnutoDugme(GameObject xxx){
 		
 		// -10 means the object was none of the buttons; 1 is previous, 2 is next and 3 is back.
-		int num1 = -10;
+		int result = -10;
 		
 		if (brodoviStrelicaPrevious == xxx) {
 			
-			num1 = 1;					
+			result = 1;					
 		}
 		if (brodoviStrelicaNext == xxx) {
 
-			num1 = 2;
+			result = 2;
 		}
 		if (brodoviBack == xxx) {
 			
-			num1 = 3;
+			result = 3;
 		}	
-		return num1;
+		return result;
 	}
 
 
