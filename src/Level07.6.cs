@@ -56,7 +56,7 @@ public partial class Level07 : MonoBehaviour
 				currentPlayerBrojPoena = 0;
 				currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 				currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
-				int l = 0;
+				int brojPredmetaKojiSuOdabrani = 0;
 				for (int m = 0; m < 15; m++)
 				{
 					// -100 marks an empty slot and can never equal a drawn index in 0..39, so the
@@ -66,107 +66,107 @@ public partial class Level07 : MonoBehaviour
 				// Draws 15 distinct indices: at most 12 below 30 and at most 3 from 30..39. Since
 				// 12 + 3 = 15, the loop ends with exactly 12 and 3. There are 30 and 10
 				// candidates, so the quotas can always be met and the loop terminates.
-				while (l < 15)
+				while (brojPredmetaKojiSuOdabrani < 15)
 				{
-					int num2 = UnityEngine.Random.Range(0, 40);
-					bool flag2 = true;
+					int randomIndexPredmeta = UnityEngine.Random.Range(0, 40);
+					bool randomIndexNePostojiPrethodno = true;
 					for (int n = 0; n < 15; n++)
 					{
-						if (nizKojiPamtiIndexe[n] == num2)
+						if (nizKojiPamtiIndexe[n] == randomIndexPredmeta)
 						{
-							flag2 = false;
+							randomIndexNePostojiPrethodno = false;
 						}
 					}
-					// A duplicate draw is discarded without advancing l, and another number is
-					// drawn.
-					if (!flag2)
+					// A duplicate draw is discarded without advancing brojPredmetaKojiSuOdabrani, and
+					// another number is drawn.
+					if (!randomIndexNePostojiPrethodno)
 					{
 						continue;
 					}
-					if (num2 < 30)
+					if (randomIndexPredmeta < 30)
 					{
-						int num3 = 0;
-						for (int num4 = 0; num4 < l; num4++)
+						int brojPredmetaKojiSuOdabraniOriginalnogTipa = 0;
+						for (int i = 0; i < brojPredmetaKojiSuOdabrani; i++)
 						{
-							if (nizKojiPamtiIndexe[num4] < 30)
+							if (nizKojiPamtiIndexe[i] < 30)
 							{
-								num3++;
+								brojPredmetaKojiSuOdabraniOriginalnogTipa++;
 							}
 						}
-						if (num3 < 12)
+						if (brojPredmetaKojiSuOdabraniOriginalnogTipa < 12)
 						{
-							nizKojiPamtiIndexe[l] = num2;
-							l++;
+							nizKojiPamtiIndexe[brojPredmetaKojiSuOdabrani] = randomIndexPredmeta;
+							brojPredmetaKojiSuOdabrani++;
 						}
 						// A draw whose group quota is already full is also discarded and redrawn.
 						continue;
 					}
-					int num5 = 0;
-					for (int num6 = 0; num6 < l; num6++)
+					int brojPredmetaKojiSuOdabraniSkrivenoLociranjeTipa = 0;
+					for (int i = 0; i < brojPredmetaKojiSuOdabrani; i++)
 					{
-						if (nizKojiPamtiIndexe[num6] >= 30)
+						if (nizKojiPamtiIndexe[i] >= 30)
 						{
-							num5++;
+							brojPredmetaKojiSuOdabraniSkrivenoLociranjeTipa++;
 						}
 					}
-					if (num5 < 3)
+					if (brojPredmetaKojiSuOdabraniSkrivenoLociranjeTipa < 3)
 					{
-						nizKojiPamtiIndexe[l] = num2;
-						l++;
+						nizKojiPamtiIndexe[brojPredmetaKojiSuOdabrani] = randomIndexPredmeta;
+						brojPredmetaKojiSuOdabrani++;
 					}
 				}
-				for (int num7 = 0; num7 < 40; num7++)
+				for (int i = 0; i < 40; i++)
 				{
-					currentPlayerDaLiSeTraziDatiPredmet[num7] = 0;
-					currentPlayerDaLiJeNadjenDatiPredmet[num7] = 0;
+					currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
+					currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
 				}
 				// Marks each chosen index as sought. Every other entry stays 0 from the clear just
 				// above.
-				for (int num8 = 0; num8 < 15; num8++)
+				for (int i = 0; i < 15; i++)
 				{
-					for (int num9 = 0; num9 < 40; num9++)
+					for (int j = 0; j < 40; j++)
 					{
-						if (num9 == nizKojiPamtiIndexe[num8])
+						if (j == nizKojiPamtiIndexe[i])
 						{
-							currentPlayerDaLiSeTraziDatiPredmet[num9] = 1;
+							currentPlayerDaLiSeTraziDatiPredmet[j] = 1;
 						}
 					}
 				}
 				// Moves every index from 30 and up that sits in slots 6..14 into the first six, so
 				// all three items from that range appear in the visible list at once. The partner
 				// is a random visible slot holding an index below 30.
-				for (int num10 = 6; num10 < 15; num10++)
+				for (int i = 6; i < 15; i++)
 				{
-					if (nizKojiPamtiIndexe[num10] < 30)
+					if (nizKojiPamtiIndexe[i] < 30)
 					{
 						continue;
 					}
-					bool flag3 = false;
+					bool booleanDaLiSmoZameniliSlucajnimBrojem = false;
 					// Terminates because there are only three indices of 30 or more, so at least
 					// three of the first six slots always hold one below 30.
-					while (!flag3)
+					while (!booleanDaLiSmoZameniliSlucajnimBrojem)
 					{
-						int num11 = UnityEngine.Random.Range(0, 6);
-						if (nizKojiPamtiIndexe[num11] < 30)
+						int randomNumberTest = UnityEngine.Random.Range(0, 6);
+						if (nizKojiPamtiIndexe[randomNumberTest] < 30)
 						{
-							flag3 = true;
-							int num12 = nizKojiPamtiIndexe[num11];
-							nizKojiPamtiIndexe[num11] = nizKojiPamtiIndexe[num10];
-							nizKojiPamtiIndexe[num10] = num12;
+							booleanDaLiSmoZameniliSlucajnimBrojem = true;
+							int memorijaZaBrojTest = nizKojiPamtiIndexe[randomNumberTest];
+							nizKojiPamtiIndexe[randomNumberTest] = nizKojiPamtiIndexe[i];
+							nizKojiPamtiIndexe[i] = memorijaZaBrojTest;
 						}
 					}
 				}
 				// Only the first six indices are shown; the remaining nine wait their turn in
 				// nizKojiPamtiIndexe.
-				for (int num13 = 0; num13 < 6; num13++)
+				for (int i = 0; i < 6; i++)
 				{
-					ispisPredmeta[num13].text = imenaSvihPredmeta[nizKojiPamtiIndexe[num13]];
-					ispisPredmeta[num13].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[num13], TEXT_PREDMETA_KOORDINATA_Y[num13], 0f);
-					ispisPredmeta[num13].transform.localScale = new Vector3(scaleIspisaPredmeta[nizKojiPamtiIndexe[num13]], 1f, 1f);
+					ispisPredmeta[i].text = imenaSvihPredmeta[nizKojiPamtiIndexe[i]];
+					ispisPredmeta[i].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[i], TEXT_PREDMETA_KOORDINATA_Y[i], 0f);
+					ispisPredmeta[i].transform.localScale = new Vector3(scaleIspisaPredmeta[nizKojiPamtiIndexe[i]], 1f, 1f);
 				}
-				for (int num14 = 0; num14 < 15; num14++)
+				for (int i = 0; i < 15; i++)
 				{
-					nizIndexaDaLiSeTraziDatiPredmet[num14] = nizKojiPamtiIndexe[num14];
+					nizIndexaDaLiSeTraziDatiPredmet[i] = nizKojiPamtiIndexe[i];
 				}
 			}
 			else
@@ -174,78 +174,78 @@ public partial class Level07 : MonoBehaviour
 				currentPlayerBrojPoena = 0;
 				currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 				currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
-				for (int num15 = 0; num15 < 40; num15++)
+				for (int i = 0; i < 40; i++)
 				{
-					currentPlayerDaLiSeTraziDatiPredmet[num15] = 0;
-					currentPlayerDaLiJeNadjenDatiPredmet[num15] = 0;
+					currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
+					currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
 				}
-				int num16;
+				int indexPredmeta;
 				// Practice sets: switch 0 gives 0..14, switch 1 gives 15..29, and any value of 2
 				// or more gives 25..39. The last set covers all of 30..39 plus five lower items.
 				// Each set has exactly 15 entries, which fills both 15-long index arrays.
 				if (num < 2)
 				{
-					for (num16 = num * 15; num16 < (num + 1) * 15; num16++)
+					for (indexPredmeta = num * 15; indexPredmeta < (num + 1) * 15; indexPredmeta++)
 					{
-						currentPlayerDaLiSeTraziDatiPredmet[num16] = 1;
+						currentPlayerDaLiSeTraziDatiPredmet[indexPredmeta] = 1;
 					}
 				}
 				else
 				{
-					for (num16 = 25; num16 < 40; num16++)
+					for (indexPredmeta = 25; indexPredmeta < 40; indexPredmeta++)
 					{
-						currentPlayerDaLiSeTraziDatiPredmet[num16] = 1;
+						currentPlayerDaLiSeTraziDatiPredmet[indexPredmeta] = 1;
 					}
 				}
 				// Packs the sought flags into ascending index lists, so the practice order is
 				// always low to high.
-				int num17 = 0;
-				for (int num18 = 0; num18 < 40; num18++)
+				int brojPreostalogPredmeta = 0;
+				for (int i = 0; i < 40; i++)
 				{
-					if (currentPlayerDaLiSeTraziDatiPredmet[num18] == 1)
+					if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
 					{
-						nizIndexaDaLiSeTraziDatiPredmet[num17] = num18;
-						nizKojiPamtiIndexe[num17] = num18;
-						num17++;
+						nizIndexaDaLiSeTraziDatiPredmet[brojPreostalogPredmeta] = i;
+						nizKojiPamtiIndexe[brojPreostalogPredmeta] = i;
+						brojPreostalogPredmeta++;
 					}
 				}
-				num17 = 0;
-				for (int num19 = 0; num19 < 40; num19++)
+				brojPreostalogPredmeta = 0;
+				for (int i = 0; i < 40; i++)
 				{
-					// The num17 < 6 limit stops the labelling at the six visible slots.
-					if (currentPlayerDaLiSeTraziDatiPredmet[num19] == 1 && num17 < 6)
+					// The brojPreostalogPredmeta < 6 limit stops the labelling at the six visible slots.
+					if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && brojPreostalogPredmeta < 6)
 					{
-						ispisPredmeta[num17].text = imenaSvihPredmeta[num19];
-						ispisPredmeta[num17].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[num17], TEXT_PREDMETA_KOORDINATA_Y[num17], 0f);
-						ispisPredmeta[num17].transform.localScale = new Vector3(scaleIspisaPredmeta[nizIndexaDaLiSeTraziDatiPredmet[num17]], 1f, 1f);
-						num17++;
+						ispisPredmeta[brojPreostalogPredmeta].text = imenaSvihPredmeta[i];
+						ispisPredmeta[brojPreostalogPredmeta].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojPreostalogPredmeta], TEXT_PREDMETA_KOORDINATA_Y[brojPreostalogPredmeta], 0f);
+						ispisPredmeta[brojPreostalogPredmeta].transform.localScale = new Vector3(scaleIspisaPredmeta[nizIndexaDaLiSeTraziDatiPredmet[brojPreostalogPredmeta]], 1f, 1f);
+						brojPreostalogPredmeta++;
 					}
 				}
 			}
 		}
-		for (int num20 = 0; num20 < 6; num20++)
+		for (int i = 0; i < 6; i++)
 		{
-			podlogaZaPrikazPredmeta[num20].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[num20], TEXT_PREDMETA_KOORDINATA_Y[num20], 0f);
-			podlogaZaPrikazPredmeta[num20].transform.localScale = new Vector3(1f, 1f, 1f);
-			podlogaZaPrikazPredmeta[num20].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			podlogaZaPrikazPredmeta[i].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[i], TEXT_PREDMETA_KOORDINATA_Y[i], 0f);
+			podlogaZaPrikazPredmeta[i].transform.localScale = new Vector3(1f, 1f, 1f);
+			podlogaZaPrikazPredmeta[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
 			// Slot frames follow the per-slot flag, so a slot already cleared from saved progress
 			// stays hidden.
-			if (currentPlayerTableKojePostojeZaIspisPredmeta[num20] == 1)
+			if (currentPlayerTableKojePostojeZaIspisPredmeta[i] == 1)
 			{
-				podlogaZaPrikazPredmeta[num20].SetActive(true);
+				podlogaZaPrikazPredmeta[i].SetActive(true);
 			}
 			else
 			{
-				podlogaZaPrikazPredmeta[num20].SetActive(false);
+				podlogaZaPrikazPredmeta[i].SetActive(false);
 			}
 		}
 		ispisPreostalogBrojaPredmeta[1].text = stringITEMS;
-		int num21;
-		int num22;
-		int num23;
-		int num24;
-		int num25;
-		int num26;
+		int minuti;
+		int sekunde;
+		int sekundeJedinice;
+		int sekundeDesetice;
+		int minutiJedinice;
+		int minutiDesetice;
 		if (currentPlayerTimedRelaxedMode == 1)
 		{
 			textTime.text = stringRELAXED;
@@ -253,40 +253,40 @@ public partial class Level07 : MonoBehaviour
 		else
 		{
 			// Splits the remaining seconds into mm:ss digits, e.g. 125 -> minutes 2 and seconds 5
-			// -> "02:05". From 100 minutes up, num26 has two digits and the minutes print three
-			// characters.
-			num21 = currentPlayerPreostaloVreme / 60;
-			num22 = currentPlayerPreostaloVreme % 60;
-			num23 = num22 % 10;
-			num24 = num22 / 10;
-			num25 = num21 % 10;
-			num26 = num21 / 10;
-			textTime.text = stringTimeDveTacke + Convert.ToString(num26) + Convert.ToString(num25) + ":" + Convert.ToString(num24) + Convert.ToString(num23);
+			// -> "02:05". From 100 minutes up, minutiDesetice has two digits and the minutes print
+			// three characters.
+			minuti = currentPlayerPreostaloVreme / 60;
+			sekunde = currentPlayerPreostaloVreme % 60;
+			sekundeJedinice = sekunde % 10;
+			sekundeDesetice = sekunde / 10;
+			minutiJedinice = minuti % 10;
+			minutiDesetice = minuti / 10;
+			textTime.text = stringTimeDveTacke + Convert.ToString(minutiDesetice) + Convert.ToString(minutiJedinice) + ":" + Convert.ToString(sekundeDesetice) + Convert.ToString(sekundeJedinice);
 		}
 		textScore.text = Convert.ToString(currentPlayerBrojPoena);
 		LokalizujPrikazTextScore(currentPlayerBrojPoena);
-		for (int num27 = 0; num27 < 40; num27++)
+		for (int i = 0; i < 40; i++)
 		{
 			// Every item is reset to the current zoom and zero rotation whether it is sought or
 			// not.
-			predmeti[num27].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			predmeti[num27].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			predmetiCeli[num27].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			predmetiCeli[num27].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			predmeti[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			predmeti[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			predmetiCeli[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			predmetiCeli[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
 		}
-		for (int num28 = 0; num28 < 3; num28++)
+		for (int i = 0; i < 3; i++)
 		{
-			srce[num28].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			srce[num28].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			srceCelo[num28].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			srceCelo[num28].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			srce[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			srce[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			srceCelo[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			srceCelo[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
 		}
-		for (int num29 = 0; num29 < 3; num29++)
+		for (int i = 0; i < 3; i++)
 		{
-			sidro[num29].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			sidro[num29].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			sidroCelo[num29].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			sidroCelo[num29].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			sidro[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			sidro[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			sidroCelo[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			sidroCelo[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
 		}
 	}
 
@@ -344,44 +344,44 @@ public partial class Level07 : MonoBehaviour
 			prikazPoenaSrce[n].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 			prikazPoenaSrce[n].SetActive(false);
 		}
-		for (int num2 = 0; num2 < 3; num2++)
+		for (int i = 0; i < 3; i++)
 		{
-			prikazPoenaSidro[num2].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			prikazPoenaSidro[num2].SetActive(false);
+			prikazPoenaSidro[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			prikazPoenaSidro[i].SetActive(false);
 		}
-		for (int num3 = 0; num3 < 600; num3++)
+		for (int i = 0; i < 600; i++)
 		{
-			prikazZvezdicaPoenSrce[num3].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			prikazZvezdicaPoenSrce[num3].SetActive(false);
+			prikazZvezdicaPoenSrce[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			prikazZvezdicaPoenSrce[i].SetActive(false);
 		}
-		for (int num4 = 0; num4 < 600; num4++)
+		for (int i = 0; i < 600; i++)
 		{
-			prikazZvezdicaPoenSidro[num4].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			prikazZvezdicaPoenSidro[num4].SetActive(false);
+			prikazZvezdicaPoenSidro[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			prikazZvezdicaPoenSidro[i].SetActive(false);
 		}
 		currentPlayerBrojPoena = 0;
 		currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
-		for (int num5 = 0; num5 < 40; num5++)
+		for (int i = 0; i < 40; i++)
 		{
-			currentPlayerDaLiSeTraziDatiPredmet[num5] = 0;
-			currentPlayerDaLiJeNadjenDatiPredmet[num5] = 0;
+			currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
+			currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
 		}
-		int num6;
+		int indexPredmeta;
 		// Uses the same switch-to-range mapping as the practice branch above, so both entry points
 		// produce the same item set.
 		if (num < 2)
 		{
-			for (num6 = num * 15; num6 < (num + 1) * 15; num6++)
+			for (indexPredmeta = num * 15; indexPredmeta < (num + 1) * 15; indexPredmeta++)
 			{
-				currentPlayerDaLiSeTraziDatiPredmet[num6] = 1;
+				currentPlayerDaLiSeTraziDatiPredmet[indexPredmeta] = 1;
 			}
 		}
 		else
 		{
-			for (num6 = 25; num6 < 40; num6++)
+			for (indexPredmeta = 25; indexPredmeta < 40; indexPredmeta++)
 			{
-				currentPlayerDaLiSeTraziDatiPredmet[num6] = 1;
+				currentPlayerDaLiSeTraziDatiPredmet[indexPredmeta] = 1;
 			}
 		}
 		currentPlayerDaLiJeNadjenoDatoSidro[0] = 0;
@@ -390,167 +390,167 @@ public partial class Level07 : MonoBehaviour
 		currentPlayerDaLiJeNadjenoDatoSrce[0] = 0;
 		currentPlayerDaLiJeNadjenoDatoSrce[1] = 0;
 		currentPlayerDaLiJeNadjenoDatoSrce[2] = 0;
-		int num7 = 0;
-		for (int num8 = 0; num8 < 40; num8++)
+		int brojPredmetaKojiSeTrazi = 0;
+		for (int i = 0; i < 40; i++)
 		{
-			if (currentPlayerDaLiSeTraziDatiPredmet[num8] == 1)
+			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
 			{
-				nizIndexaDaLiSeTraziDatiPredmet[num7] = num8;
-				nizKojiPamtiIndexe[num7] = num8;
-				num7++;
+				nizIndexaDaLiSeTraziDatiPredmet[brojPredmetaKojiSeTrazi] = i;
+				nizKojiPamtiIndexe[brojPredmetaKojiSeTrazi] = i;
+				brojPredmetaKojiSeTrazi++;
 			}
 		}
-		num7 = 0;
-		for (int num9 = 0; num9 < 40; num9++)
+		brojPredmetaKojiSeTrazi = 0;
+		for (int i = 0; i < 40; i++)
 		{
-			if (currentPlayerDaLiSeTraziDatiPredmet[num9] == 1 && num7 < 6)
+			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && brojPredmetaKojiSeTrazi < 6)
 			{
-				ispisPredmeta[num7].text = imenaSvihPredmeta[num9];
-				ispisPredmeta[num7].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[num7], TEXT_PREDMETA_KOORDINATA_Y[num7], 0f);
-				ispisPredmeta[num7].transform.localScale = new Vector3(scaleIspisaPredmeta[nizIndexaDaLiSeTraziDatiPredmet[num7]], 1f, 1f);
-				ispisPredmeta[num7].color = new Color(1f, 1f, 1f, 1f);
-				num7++;
+				ispisPredmeta[brojPredmetaKojiSeTrazi].text = imenaSvihPredmeta[i];
+				ispisPredmeta[brojPredmetaKojiSeTrazi].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojPredmetaKojiSeTrazi], TEXT_PREDMETA_KOORDINATA_Y[brojPredmetaKojiSeTrazi], 0f);
+				ispisPredmeta[brojPredmetaKojiSeTrazi].transform.localScale = new Vector3(scaleIspisaPredmeta[nizIndexaDaLiSeTraziDatiPredmet[brojPredmetaKojiSeTrazi]], 1f, 1f);
+				ispisPredmeta[brojPredmetaKojiSeTrazi].color = new Color(1f, 1f, 1f, 1f);
+				brojPredmetaKojiSeTrazi++;
 			}
 		}
-		int num10;
-		int num11;
-		int num12;
-		int num13;
-		int num14;
-		int num15;
+		int minuti;
+		int sekunde;
+		int sekundeJedinice;
+		int sekundeDesetice;
+		int minutiJedinice;
+		int minutiDesetice;
 		if (currentPlayerTimedRelaxedMode == 1)
 		{
 			textTime.text = stringRELAXED;
 		}
 		else
 		{
-			num10 = currentPlayerPreostaloVreme / 60;
-			num11 = currentPlayerPreostaloVreme % 60;
-			num12 = num11 % 10;
-			num13 = num11 / 10;
-			num14 = num10 % 10;
-			num15 = num10 / 10;
-			textTime.text = stringTimeDveTacke + Convert.ToString(num15) + Convert.ToString(num14) + ":" + Convert.ToString(num13) + Convert.ToString(num12);
+			minuti = currentPlayerPreostaloVreme / 60;
+			sekunde = currentPlayerPreostaloVreme % 60;
+			sekundeJedinice = sekunde % 10;
+			sekundeDesetice = sekunde / 10;
+			minutiJedinice = minuti % 10;
+			minutiDesetice = minuti / 10;
+			textTime.text = stringTimeDveTacke + Convert.ToString(minutiDesetice) + Convert.ToString(minutiJedinice) + ":" + Convert.ToString(sekundeDesetice) + Convert.ToString(sekundeJedinice);
 		}
 		textScore.text = Convert.ToString(currentPlayerBrojPoena);
 		LokalizujPrikazTextScore(currentPlayerBrojPoena);
 		// Items below 30 are shown whenever they are unfound. Items 30..39 are also gated by
 		// daLiSmoUOsnovnojSlici.
-		for (int num16 = 0; num16 < 30; num16++)
+		for (int i = 0; i < 30; i++)
 		{
-			predmeti[num16].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			predmeti[num16].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			predmetiCeli[num16].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			predmetiCeli[num16].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			if (currentPlayerDaLiJeNadjenDatiPredmet[num16] == 0)
+			predmeti[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			predmeti[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			predmetiCeli[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			predmetiCeli[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			if (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
-				predmeti[num16].SetActive(true);
-				predmetiCeli[num16].SetActive(false);
+				predmeti[i].SetActive(true);
+				predmetiCeli[i].SetActive(false);
 			}
 			else
 			{
-				predmeti[num16].SetActive(false);
-				predmetiCeli[num16].SetActive(false);
+				predmeti[i].SetActive(false);
+				predmetiCeli[i].SetActive(false);
 			}
 		}
-		for (int num17 = 30; num17 < 40; num17++)
+		for (int i = 30; i < 40; i++)
 		{
-			predmeti[num17].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			predmeti[num17].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			predmetiCeli[num17].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			predmetiCeli[num17].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			predmeti[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			predmeti[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			predmetiCeli[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			predmetiCeli[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
 			if (!flag)
 			{
-				if (currentPlayerDaLiJeNadjenDatiPredmet[num17] == 0)
+				if (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 				{
-					predmeti[num17].SetActive(true);
-					predmetiCeli[num17].SetActive(false);
+					predmeti[i].SetActive(true);
+					predmetiCeli[i].SetActive(false);
 				}
 				else
 				{
-					predmeti[num17].SetActive(false);
-					predmetiCeli[num17].SetActive(false);
+					predmeti[i].SetActive(false);
+					predmetiCeli[i].SetActive(false);
 				}
 			}
 			else
 			{
-				predmeti[num17].SetActive(false);
-				predmetiCeli[num17].SetActive(false);
+				predmeti[i].SetActive(false);
+				predmetiCeli[i].SetActive(false);
 			}
 		}
 		// A hint circle appears only for an item that is sought, unfound and currently listed in
 		// one of the six visible slots.
-		for (int num18 = 0; num18 < 30; num18++)
+		for (int i = 0; i < 30; i++)
 		{
-			krugZaVaranje[num18].SetActive(false);
-			if (currentPlayerDaLiSeTraziDatiPredmet[num18] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[num18] == 0)
+			krugZaVaranje[i].SetActive(false);
+			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
-				for (int num19 = 0; num19 < 6; num19++)
+				for (int j = 0; j < 6; j++)
 				{
-					if (nizIndexaDaLiSeTraziDatiPredmet[num19] == num18)
+					if (nizIndexaDaLiSeTraziDatiPredmet[j] == i)
 					{
-						krugZaVaranje[num18].SetActive(true);
+						krugZaVaranje[i].SetActive(true);
 					}
 				}
 			}
 		}
-		for (int num20 = 30; num20 < 40; num20++)
+		for (int i = 30; i < 40; i++)
 		{
-			krugZaVaranje[num20].SetActive(false);
+			krugZaVaranje[i].SetActive(false);
 			// While daLiSmoUOsnovnojSlici is true, no circle is lit for items 30..39.
-			if (flag || currentPlayerDaLiSeTraziDatiPredmet[num20] != 1 || currentPlayerDaLiJeNadjenDatiPredmet[num20] != 0)
+			if (flag || currentPlayerDaLiSeTraziDatiPredmet[i] != 1 || currentPlayerDaLiJeNadjenDatiPredmet[i] != 0)
 			{
 				continue;
 			}
-			for (int num21 = 0; num21 < 6; num21++)
+			for (int j = 0; j < 6; j++)
 			{
-				if (nizIndexaDaLiSeTraziDatiPredmet[num21] == num20)
+				if (nizIndexaDaLiSeTraziDatiPredmet[j] == i)
 				{
-					krugZaVaranje[num20].SetActive(true);
+					krugZaVaranje[i].SetActive(true);
 				}
 			}
 		}
-		for (int num22 = 0; num22 < 6; num22++)
+		for (int i = 0; i < 6; i++)
 		{
-			podlogaZaPrikazPredmeta[num22].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[num22], TEXT_PREDMETA_KOORDINATA_Y[num22], 0f);
-			podlogaZaPrikazPredmeta[num22].transform.localScale = new Vector3(1f, 1f, 1f);
-			podlogaZaPrikazPredmeta[num22].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			podlogaZaPrikazPredmeta[num22].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, 1f);
-			if (currentPlayerTableKojePostojeZaIspisPredmeta[num22] == 1)
+			podlogaZaPrikazPredmeta[i].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[i], TEXT_PREDMETA_KOORDINATA_Y[i], 0f);
+			podlogaZaPrikazPredmeta[i].transform.localScale = new Vector3(1f, 1f, 1f);
+			podlogaZaPrikazPredmeta[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			podlogaZaPrikazPredmeta[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, 1f);
+			if (currentPlayerTableKojePostojeZaIspisPredmeta[i] == 1)
 			{
-				podlogaZaPrikazPredmeta[num22].SetActive(true);
+				podlogaZaPrikazPredmeta[i].SetActive(true);
 			}
 			else
 			{
-				podlogaZaPrikazPredmeta[num22].SetActive(false);
+				podlogaZaPrikazPredmeta[i].SetActive(false);
 			}
 		}
-		for (int num23 = 0; num23 < 3; num23++)
+		for (int i = 0; i < 3; i++)
 		{
-			srce[num23].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			srce[num23].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			srce[num23].SetActive(true);
-			srceCelo[num23].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			srceCelo[num23].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			srceCelo[num23].SetActive(false);
-			krugZaVaranjeSrce[num23].SetActive(false);
-			if (currentPlayerDaLiJeNadjenoDatoSrce[num23] == 0)
+			srce[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			srce[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			srce[i].SetActive(true);
+			srceCelo[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			srceCelo[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			srceCelo[i].SetActive(false);
+			krugZaVaranjeSrce[i].SetActive(false);
+			if (currentPlayerDaLiJeNadjenoDatoSrce[i] == 0)
 			{
-				krugZaVaranjeSrce[num23].SetActive(true);
+				krugZaVaranjeSrce[i].SetActive(true);
 			}
 		}
-		for (int num24 = 0; num24 < 3; num24++)
+		for (int i = 0; i < 3; i++)
 		{
-			sidro[num24].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			sidro[num24].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			sidro[num24].SetActive(true);
-			sidroCelo[num24].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			sidroCelo[num24].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			sidroCelo[num24].SetActive(false);
-			krugZaVaranjeSidro[num24].SetActive(false);
-			if (currentPlayerDaLiJeNadjenoDatoSrce[num24] == 0)
+			sidro[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			sidro[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			sidro[i].SetActive(true);
+			sidroCelo[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			sidroCelo[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			sidroCelo[i].SetActive(false);
+			krugZaVaranjeSidro[i].SetActive(false);
+			if (currentPlayerDaLiJeNadjenoDatoSrce[i] == 0)
 			{
-				krugZaVaranjeSidro[num24].SetActive(true);
+				krugZaVaranjeSidro[i].SetActive(true);
 			}
 		}
 		// The entrance and its circle are shown only for switch values of 2 or more, the only sets
@@ -567,11 +567,11 @@ public partial class Level07 : MonoBehaviour
 		}
 		// Each appearance owns three animals and one ship, and tekucePojavljivanjeNivoa counts
 		// from 1. For example, appearance 2 resets animals 3..5 and ship 1.
-		for (int num25 = 3 * (tekucePojavljivanjeNivoa - 1); num25 < 3 * tekucePojavljivanjeNivoa; num25++)
+		for (int i = 3 * (tekucePojavljivanjeNivoa - 1); i < 3 * tekucePojavljivanjeNivoa; i++)
 		{
-			zivotinje[num25].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-			zivotinje[num25].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			zivotinje[num25].SetActive(false);
+			zivotinje[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
+			zivotinje[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+			zivotinje[i].SetActive(false);
 		}
 		brodovi[tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 		brodovi[tekucePojavljivanjeNivoa - 1].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
@@ -585,25 +585,25 @@ public partial class Level07 : MonoBehaviour
 	public void IskljuciKrugZaVaranjeSkrivenePozadineAkoSuNadjeniSviPredmetiUNjoj(bool cheatOn)
 	{
 		bool flag = cheatOn;
-		bool flag2 = false;
-		// flag2 stays true while any sought item in 30..39 is still unfound. Items that are not
-		// sought are never counted.
+		bool imaLiJosUSkrivenojPozadiniPredmeta = false;
+		// imaLiJosUSkrivenojPozadiniPredmeta stays true while any sought item in 30..39 is still
+		// unfound. Items that are not sought are never counted.
 		for (int i = 30; i < 40; i++)
 		{
 			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
-				flag2 = true;
+				imaLiJosUSkrivenojPozadiniPredmeta = true;
 			}
 		}
 		if (flag)
 		{
-			if (!flag2)
+			if (!imaLiJosUSkrivenojPozadiniPredmeta)
 			{
 				krugZaVaranjePortaSkrivenePozadine.SetActive(false);
 				portDoSkrivenePozadine.SetActive(false);
 			}
 		}
-		else if (!flag2)
+		else if (!imaLiJosUSkrivenojPozadiniPredmeta)
 		{
 			portDoSkrivenePozadine.SetActive(false);
 		}
