@@ -13,8 +13,6 @@ public partial class Level07 : MonoBehaviour
 	{
 		// A true cheatOn selects the fixed practice set chosen by cheatOnSwitch instead of a
 		// random draw.
-		bool flag = cheatOn;
-		int num = cheatOnSwitch;
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 		if (uzetiSnimljenePodatke)
 		{
@@ -51,7 +49,7 @@ public partial class Level07 : MonoBehaviour
 			{
 				currentPlayerTableKojePostojeZaIspisPredmeta[k] = 1;
 			}
-			if (!flag)
+			if (!cheatOn)
 			{
 				currentPlayerBrojPoena = 0;
 				currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
@@ -183,9 +181,9 @@ public partial class Level07 : MonoBehaviour
 				// Practice sets: switch 0 gives 0..14, switch 1 gives 15..29, and any value of 2
 				// or more gives 25..39. The last set covers all of 30..39 plus five lower items.
 				// Each set has exactly 15 entries, which fills both 15-long index arrays.
-				if (num < 2)
+				if (cheatOnSwitch < 2)
 				{
-					for (indexPredmeta = num * 15; indexPredmeta < (num + 1) * 15; indexPredmeta++)
+					for (indexPredmeta = cheatOnSwitch * 15; indexPredmeta < (cheatOnSwitch + 1) * 15; indexPredmeta++)
 					{
 						currentPlayerDaLiSeTraziDatiPredmet[indexPredmeta] = 1;
 					}
@@ -297,8 +295,6 @@ public partial class Level07 : MonoBehaviour
 	/// </summary>
 	public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch, bool daLiSmoUOsnovnojSlici)
 	{
-		int num = cheatOnSwitch;
-		bool flag = daLiSmoUOsnovnojSlici;
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 		for (int i = 0; i < 6; i++)
 		{
@@ -370,9 +366,9 @@ public partial class Level07 : MonoBehaviour
 		int indexPredmeta;
 		// Uses the same switch-to-range mapping as the practice branch above, so both entry points
 		// produce the same item set.
-		if (num < 2)
+		if (cheatOnSwitch < 2)
 		{
-			for (indexPredmeta = num * 15; indexPredmeta < (num + 1) * 15; indexPredmeta++)
+			for (indexPredmeta = cheatOnSwitch * 15; indexPredmeta < (cheatOnSwitch + 1) * 15; indexPredmeta++)
 			{
 				currentPlayerDaLiSeTraziDatiPredmet[indexPredmeta] = 1;
 			}
@@ -459,7 +455,7 @@ public partial class Level07 : MonoBehaviour
 			predmeti[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
 			predmetiCeli[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 			predmetiCeli[i].transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-			if (!flag)
+			if (!daLiSmoUOsnovnojSlici)
 			{
 				if (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 				{
@@ -498,7 +494,7 @@ public partial class Level07 : MonoBehaviour
 		{
 			krugZaVaranje[i].SetActive(false);
 			// While daLiSmoUOsnovnojSlici is true, no circle is lit for items 30..39.
-			if (flag || currentPlayerDaLiSeTraziDatiPredmet[i] != 1 || currentPlayerDaLiJeNadjenDatiPredmet[i] != 0)
+			if (daLiSmoUOsnovnojSlici || currentPlayerDaLiSeTraziDatiPredmet[i] != 1 || currentPlayerDaLiJeNadjenDatiPredmet[i] != 0)
 			{
 				continue;
 			}
@@ -555,7 +551,7 @@ public partial class Level07 : MonoBehaviour
 		}
 		// The entrance and its circle are shown only for switch values of 2 or more, the only sets
 		// that include items 30..39.
-		if (num >= 2)
+		if (cheatOnSwitch >= 2)
 		{
 			krugZaVaranjePortaSkrivenePozadine.SetActive(true);
 			portDoSkrivenePozadine.SetActive(true);
@@ -584,7 +580,6 @@ public partial class Level07 : MonoBehaviour
 	/// </summary>
 	public void IskljuciKrugZaVaranjeSkrivenePozadineAkoSuNadjeniSviPredmetiUNjoj(bool cheatOn)
 	{
-		bool flag = cheatOn;
 		bool imaLiJosUSkrivenojPozadiniPredmeta = false;
 		// imaLiJosUSkrivenojPozadiniPredmeta stays true while any sought item in 30..39 is still
 		// unfound. Items that are not sought are never counted.
@@ -595,7 +590,7 @@ public partial class Level07 : MonoBehaviour
 				imaLiJosUSkrivenojPozadiniPredmeta = true;
 			}
 		}
-		if (flag)
+		if (cheatOn)
 		{
 			if (!imaLiJosUSkrivenojPozadiniPredmeta)
 			{
