@@ -23,14 +23,14 @@ public partial class Level08 : MonoBehaviour
 				animacija1BrodovaUToku = false;
 				animacija2BrodovaUToku = true;
 				timeOfAnimation2Brodova = 0;
-				float tmp1 = 1f;
+				float trenutnaVelicinaPoterajaAnimacije = 1f;
 				// The ship is chosen by tekucePojavljivanjeNivoa - 1, so this counter must be at
 				// least 1 while any ship phase is running.
-				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (tmp1, tmp1, 1f);
+				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (trenutnaVelicinaPoterajaAnimacije, trenutnaVelicinaPoterajaAnimacije, 1f);
 			} else
 			{
-				float tmp1 = timeOfAnimation1Brodova / 0.3f;
-				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (tmp1, tmp1, 1f);
+				float trenutnaVelicinaPoterajaAnimacije = timeOfAnimation1Brodova / 0.3f;
+				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (trenutnaVelicinaPoterajaAnimacije, trenutnaVelicinaPoterajaAnimacije, 1f);
 			}
 		}
 		if (animacija2BrodovaUToku)
@@ -43,8 +43,8 @@ public partial class Level08 : MonoBehaviour
 				animacija2BrodovaUToku = false;
 				animacija3BrodovaUToku = true;
 				timeOfAnimation3Brodova = 0;
-				float tmp1 = 1f;
-				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (tmp1, tmp1, 1f);
+				float trenutnaVelicinaPoterajaAnimacije = 1f;
+				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (trenutnaVelicinaPoterajaAnimacije, trenutnaVelicinaPoterajaAnimacije, 1f);
 			}
 		}
 		if (animacija3BrodovaUToku)
@@ -58,13 +58,13 @@ public partial class Level08 : MonoBehaviour
 				timeOfAnimation2Brodova = 0;
 				timeOfAnimation3Brodova = 0;
 				animacija3BrodovaUToku = false;
-				float tmp1 = 0f;
+				float trenutnaVelicinaPoterajaAnimacije = 0f;
 				brodovi [tekucePojavljivanjeNivoa - 1].SetActive (false);
-				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (tmp1, tmp1, 1f);
+				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (trenutnaVelicinaPoterajaAnimacije, trenutnaVelicinaPoterajaAnimacije, 1f);
 			} else
 			{
-				float tmp1 = 1f - timeOfAnimation3Brodova / 0.3f;
-				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (tmp1, tmp1, 1f);
+				float trenutnaVelicinaPoterajaAnimacije = 1f - timeOfAnimation3Brodova / 0.3f;
+				brodovi [tekucePojavljivanjeNivoa - 1].transform.localScale = new Vector3 (trenutnaVelicinaPoterajaAnimacije, trenutnaVelicinaPoterajaAnimacije, 1f);
 			}
 		}
 
