@@ -507,9 +507,9 @@ public class Level09ManagerScript : MonoBehaviour
 			case PALJENJE_FADE_IN_SVE_ELEMENTE_OSIM_IMENA:
 				// Everything except the item names fades in first. The names get their own fade
 				// after that.
-				bool b1 = level09Script.LevelFadeInSveElementeOsimImenaPredmeta(cheatOn);
+				bool fadeInSveElementeOsimImena = level09Script.LevelFadeInSveElementeOsimImenaPredmeta(cheatOn);
 
-				if (b1)
+				if (fadeInSveElementeOsimImena)
 				{
 					level09Script.SetTimeOfAnimationFadeInToZero();
 					stanjeIgreGameManager = PALJENJE_FADE_IN_IMENA;
@@ -517,9 +517,9 @@ public class Level09ManagerScript : MonoBehaviour
 				break; 
 
             case PALJENJE_FADE_IN_IMENA:
-				bool b2 = level09Script.LevelFadeInImenaPredmeta(cheatOn);
+				bool fadeInImena = level09Script.LevelFadeInImenaPredmeta(cheatOn);
 				
-				if (b2)
+				if (fadeInImena)
                 {
     				level09Script.SetTimeOfAnimationFadeInToZero();
                     stanjeIgreGameManager = NORMAL;
@@ -535,9 +535,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case DOBIJENA_SLIKA_FADE_IN:
-			bool b3 = level09Script.FadeInLevelFinishedDobijenaSlika();
+			bool dobijenaSlikaFadeIn = level09Script.FadeInLevelFinishedDobijenaSlika();
 
-			if (b3)
+			if (dobijenaSlikaFadeIn)
 			{
 				stanjeIgreGameManager = DOBIJENA_SLIKA_CEKA_OSTVARI;
 			}
@@ -546,37 +546,37 @@ public class Level09ManagerScript : MonoBehaviour
 		case DOBIJENA_SLIKA_CEKA_OSTVARI:
 			hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-			bool b7 = false;
+			bool misIznadDobijenaSlika = false;
 
 			for (int i = 0; i < hits.Length; i++)
 			{
-				if (!b7)
+				if (!misIznadDobijenaSlika)
 				{
 					if (hits[i].collider != null)
 					{
-						b7 = level09Script.MouseOverLevelFinishedDobijenaSlika(hits[i].collider.gameObject);
+						misIznadDobijenaSlika = level09Script.MouseOverLevelFinishedDobijenaSlika(hits[i].collider.gameObject);
 					}
 				}
 			}
 
-			if (!b7)
+			if (!misIznadDobijenaSlika)
 			{
 				level09Script.MouseNotOverLevelFinishedDobijenaSlika();
 			}
 
-			int b8 = 0;
-			int b9 = 0;
-			int b10 = 0;
+			int dugmeDoleDobijenaSlika = 0;
+			int dugmeGoreDobijenaSlika = 0;
+			int potvrdaDobijenaSlika = 0;
 
 			if (Input.GetMouseButtonDown(0))
 			{
 				hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 				for (int i = 0; i < hits.Length; i++)
 				{
-					if (b8 == 0)
+					if (dugmeDoleDobijenaSlika == 0)
 					{
-						b8 = level09Script.PritisnutoDugmeLevelFinishedDobijenaSlika(hits[i].collider.gameObject);
-						levelFinishedPressedButtonDownDobijenaSlika = b8;
+						dugmeDoleDobijenaSlika = level09Script.PritisnutoDugmeLevelFinishedDobijenaSlika(hits[i].collider.gameObject);
+						levelFinishedPressedButtonDownDobijenaSlika = dugmeDoleDobijenaSlika;
 					}
 				}
 			}
@@ -586,22 +586,22 @@ public class Level09ManagerScript : MonoBehaviour
 				hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 				for (int i = 0; i < hits.Length; i++)
 				{
-					if (b9 == 0)
+					if (dugmeGoreDobijenaSlika == 0)
 					{
-						b9 = level09Script.PritisnutoDugmeLevelFinishedDobijenaSlika(hits[i].collider.gameObject);
-						levelFinishedPressedButtonUpDobijenaSlika = b9;
+						dugmeGoreDobijenaSlika = level09Script.PritisnutoDugmeLevelFinishedDobijenaSlika(hits[i].collider.gameObject);
+						levelFinishedPressedButtonUpDobijenaSlika = dugmeGoreDobijenaSlika;
 
 						// A press and release on the same button confirm it. A mismatch leaves the
 						// stored press so the next release can still be compared against it.
 						if (levelFinishedPressedButtonDownDobijenaSlika == levelFinishedPressedButtonUpDobijenaSlika)
 						{
-							b10 = levelFinishedPressedButtonUpDobijenaSlika;
+							potvrdaDobijenaSlika = levelFinishedPressedButtonUpDobijenaSlika;
 						}
 					}
 				}
 
 				// Releasing over nothing cancels the pending press.
-				if (b9 == 0)
+				if (dugmeGoreDobijenaSlika == 0)
 				{
 					levelFinishedPressedButtonUpDobijenaSlika = 0;
 					levelFinishedPressedButtonDownDobijenaSlika = 0;
@@ -609,7 +609,7 @@ public class Level09ManagerScript : MonoBehaviour
 			}
 			
 			// Only button 1 closes the picture reward. Other ids are ignored.
-			if (b10 == 1)
+			if (potvrdaDobijenaSlika == 1)
 			{
 				SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 				
@@ -621,9 +621,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case DOBIJENA_SLIKA_FADE_OUT:
-			bool b4 = level09Script.FadeOutLevelFinishedDobijenaSlika();
+			bool dobijenaSlikaFadeOut = level09Script.FadeOutLevelFinishedDobijenaSlika();
 
-			if (b4)
+			if (dobijenaSlikaFadeOut)
 			{
 				level09Script.DeaktivirajLevelFinishedDobijenaSlika();
 				stanjeIgreGameManager = LEVEL_FINISHED_AKTIVIRAJ;
@@ -641,9 +641,9 @@ public class Level09ManagerScript : MonoBehaviour
             break;
 
         case LEVEL_FINISHED_FADE_IN:
-			bool b16 = level09Script.LevelFadeInLevelFinished(COLOR_MENI_NASLOV, COLOR_MENI_TEXT);
+			bool levelFinishedFadeIn = level09Script.LevelFadeInLevelFinished(COLOR_MENI_NASLOV, COLOR_MENI_TEXT);
 
-			if (b16)
+			if (levelFinishedFadeIn)
 			{
 				level09Script.PostaviPocetneVrednostiPromenljivihZaAnimiranjeLevelFinished();
 				stanjeIgreGameManager = LEVEL_FINISHED_PREBACIVANJE_POENA;
@@ -651,9 +651,9 @@ public class Level09ManagerScript : MonoBehaviour
             break;
 
 		case LEVEL_FINISHED_PREBACIVANJE_POENA:
-			bool b17 = level09Script.LevelFinishedAnimirajPrebacivanjePoena();
+			bool levelFinishedPrebacivanjePoena = level09Script.LevelFinishedAnimirajPrebacivanjePoena();
 
-			if (b17)
+			if (levelFinishedPrebacivanjePoena)
 			{
                 level09Script.SetTimeOfAnimationPrikazBrojaNadjenihSrcaTextToZero();
 				stanjeIgreGameManager = LEVEL_FINISHED_SRCA_TEXT;
@@ -661,9 +661,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case LEVEL_FINISHED_SRCA_TEXT:
-			bool b18 = level09Script.LevelFinishedAnimirajPrikazBrojaNadjenihSrcaText(stringoviZaRoundFinished);
+			bool levelFinishedSrcaText = level09Script.LevelFinishedAnimirajPrikazBrojaNadjenihSrcaText(stringoviZaRoundFinished);
 
-			if (b18)
+			if (levelFinishedSrcaText)
 			{
                 level09Script.SetTimeOfAnimationPrikazBrojaNadjenihSrcaBrojToZero();
 				stanjeIgreGameManager = LEVEL_FINISHED_SRCA_BROJ;
@@ -671,9 +671,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case LEVEL_FINISHED_SRCA_BROJ:
-			bool b19 = level09Script.LevelFinishedAnimirajPrikazBrojaNadjenihSrcaBroj();
+			bool levelFinishedSrcaBroj = level09Script.LevelFinishedAnimirajPrikazBrojaNadjenihSrcaBroj();
 
-			if (b19)
+			if (levelFinishedSrcaBroj)
 			{
                 level09Script.SetTimeOfAnimationPrikazBrojaNadjenihSidraTextToZero();
 				stanjeIgreGameManager = LEVEL_FINISHED_SIDRA_TEXT;
@@ -681,9 +681,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case LEVEL_FINISHED_SIDRA_TEXT:
-			bool b20 = level09Script.LevelFinishedAnimirajPrikazBrojaNadjenihSidraText(stringoviZaRoundFinished);
+			bool levelFinishedSidraText = level09Script.LevelFinishedAnimirajPrikazBrojaNadjenihSidraText(stringoviZaRoundFinished);
 
-			if (b20)
+			if (levelFinishedSidraText)
 			{
 				level09Script.SetTimeOfAnimationPrikazBrojaNadjenihSidraBrojToZero();
 				stanjeIgreGameManager = LEVEL_FINISHED_SIDRA_BROJ;
@@ -691,9 +691,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case LEVEL_FINISHED_SIDRA_BROJ:
-			bool b21 = level09Script.LevelFinishedAnimirajPrikazBrojaNadjenihSidraBroj();
+			bool levelFinishedSidraBroj = level09Script.LevelFinishedAnimirajPrikazBrojaNadjenihSidraBroj();
 
-			if (b21)
+			if (levelFinishedSidraBroj)
 			{
                 level09Script.SetTimeOfAnimationPrikazOsvojenihZvezdicaToZero();
 				level09Script.LevelFinishedAktivirajZvezdiceKojeSeVide();
@@ -702,9 +702,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case LEVEL_FINISHED_ZVEZDICE:
-			bool b22 = level09Script.LevelFinishedAnimirajPrikazOsvojenihZvezdica();
+			bool levelFinishedZvezdice = level09Script.LevelFinishedAnimirajPrikazOsvojenihZvezdica();
 
-			if (b22)
+			if (levelFinishedZvezdice)
 			{
                 level09Script.SetTimeOfAnimationLevelFinishedToZero();
                 stanjeIgreGameManager = LEVEL_FINISHED_CONTINUE_BUTTON;
@@ -712,9 +712,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
         case LEVEL_FINISHED_CONTINUE_BUTTON:
-            bool b5 = level09Script.LevelFadeInLevelFinishedContinueButton();
+            bool levelFinishedContinueButton = level09Script.LevelFadeInLevelFinishedContinueButton();
 
-            if (b5)
+            if (levelFinishedContinueButton)
             {
 				stanjeIgreGameManager = LEVEL_FINISHED_CEKA_OSTVARI;
             }
@@ -723,27 +723,27 @@ public class Level09ManagerScript : MonoBehaviour
 		case LEVEL_FINISHED_CEKA_OSTVARI:
             hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-            bool promenio4 = false;
+            bool misIznadLevelFinished = false;
 
             for (int i = 0; i < hits.Length; i++)
             {
-                if (!promenio4)
+                if (!misIznadLevelFinished)
                 {
                     if (hits[i].collider != null)
                     {
-                        promenio4 = level09Script.MouseOverLevelFinished(hits[i].collider.gameObject);
+                        misIznadLevelFinished = level09Script.MouseOverLevelFinished(hits[i].collider.gameObject);
                     }
                 }
             }
 
-            if (!promenio4)
+            if (!misIznadLevelFinished)
             {
                 level09Script.MouseNotOverLevelFinished();
             }
 
-            int ii8 = 0;
-            int ii9 = 0;
-            int ii10 = 0;
+            int dugmeDoleLevelFinished = 0;
+            int dugmeGoreLevelFinished = 0;
+            int potvrdaLevelFinished = 0;
 
             if (Input.GetMouseButtonDown(0))
             {
@@ -751,10 +751,10 @@ public class Level09ManagerScript : MonoBehaviour
 
                 for (int i = 0; i < hits.Length; i++)
                 {
-                    if (ii8 == 0)
+                    if (dugmeDoleLevelFinished == 0)
                     {
-                        ii8 = level09Script.PritisnutoDugmeLevelFinished(hits[i].collider.gameObject);
-                        levelFinishedPressedButtonDown = ii8;
+                        dugmeDoleLevelFinished = level09Script.PritisnutoDugmeLevelFinished(hits[i].collider.gameObject);
+                        levelFinishedPressedButtonDown = dugmeDoleLevelFinished;
                     }
                 }
             }
@@ -765,19 +765,19 @@ public class Level09ManagerScript : MonoBehaviour
 
                 for (int i = 0; i < hits.Length; i++)
                 {
-                    if (ii9 == 0)
+                    if (dugmeGoreLevelFinished == 0)
                     {
-                        ii9 = level09Script.PritisnutoDugmeLevelFinished(hits[i].collider.gameObject);
-                        levelFinishedPressedButtonUp = ii9;
+                        dugmeGoreLevelFinished = level09Script.PritisnutoDugmeLevelFinished(hits[i].collider.gameObject);
+                        levelFinishedPressedButtonUp = dugmeGoreLevelFinished;
 
                         if (levelFinishedPressedButtonDown == levelFinishedPressedButtonUp)
                         {
-                            ii10 = levelFinishedPressedButtonUp;
+                            potvrdaLevelFinished = levelFinishedPressedButtonUp;
                         }
                     }
                 }
 
-                if (ii9 == 0)
+                if (dugmeGoreLevelFinished == 0)
                 {
                     levelFinishedPressedButtonUp = 0;
                     levelFinishedPressedButtonDown = 0;
@@ -785,7 +785,7 @@ public class Level09ManagerScript : MonoBehaviour
             }
 
             // The continue button is id 1. The click sound plays before the fade-out starts.
-            if (ii10 == 1)
+            if (potvrdaLevelFinished == 1)
             {
 				SoundManager.instance.PlaySingle (fxMenuPressedButton); 
                 
@@ -796,9 +796,9 @@ public class Level09ManagerScript : MonoBehaviour
             break;
 
 		case LEVEL_FINISHED_FADE_OUT:
-			bool b6 = level09Script.LevelFadeOutLevelFinished(COLOR_MENI_NASLOV, COLOR_MENI_TEXT);
+			bool levelFinishedFadeOut = level09Script.LevelFadeOutLevelFinished(COLOR_MENI_NASLOV, COLOR_MENI_TEXT);
 
-			if (b6)
+			if (levelFinishedFadeOut)
 			{
 				level09Script.SetTimeOfAnimationFadeInToZero();
 				level09Script.DeaktivirajLevelFinished();
@@ -807,9 +807,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
         case LEVEL_FINISHED_ZATAMNI_NIVO:
-            bool b23 = level09Script.LevelFadeOut(cheatOn, MAX_OSVETLJENJE, TOTALNO_ZATAMNJENJE);
+            bool nivoZatamnjenLevelFinished = level09Script.LevelFadeOut(cheatOn, MAX_OSVETLJENJE, TOTALNO_ZATAMNJENJE);
 
-            if (b23)
+            if (nivoZatamnjenLevelFinished)
             {
                 level09Script.NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePostaviPocetneVrednosti(cheatOn);
                 level09Script.MouseNotOverLevelFinished();
@@ -837,9 +837,9 @@ public class Level09ManagerScript : MonoBehaviour
         case ZATAMNI_NIVO_TIMES_UP:
 			// The time-out first dims the level from 1 down to 0.2 so the scene stays faintly
 			// visible behind the dialog.
-			bool b26 = level09Script.LevelFadeOut(cheatOn, MAX_OSVETLJENJE, VREDNOST_ZATAMNJENJA_DA_SE_VIDI_NESTO);
+			bool nivoZatamnjenTimesUp = level09Script.LevelFadeOut(cheatOn, MAX_OSVETLJENJE, VREDNOST_ZATAMNJENJA_DA_SE_VIDI_NESTO);
 
-            if (b26)
+            if (nivoZatamnjenTimesUp)
             {
 				level09Script.SetTimeOfAnimationTimesUpToZero();
 				level09Script.ZatamniTimesUp();
@@ -849,9 +849,9 @@ public class Level09ManagerScript : MonoBehaviour
             break;
 
 		case TIMES_UP:
-			bool b27 = level09Script.LevelFadeInTimesUp(COLOR_MENI_NASLOV, COLOR_MENI_TEXT);
+			bool timesUpFadeIn = level09Script.LevelFadeInTimesUp(COLOR_MENI_NASLOV, COLOR_MENI_TEXT);
 
-			if (b27)
+			if (timesUpFadeIn)
 			{
 				stanjeIgreGameManager = TIMES_UP_CEKA_OSTVARI;
 			}
@@ -860,24 +860,24 @@ public class Level09ManagerScript : MonoBehaviour
 		case TIMES_UP_CEKA_OSTVARI:
 			hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint (Input.mousePosition), Vector2.zero);
 
-			bool b28 = false;
+			bool misIznadTimesUp = false;
 
 			for (int i = 0; i < hits.Length; i++) 
 			{
-				if ((b28 == false) && (hits [i].collider != null)) 
+				if ((misIznadTimesUp == false) && (hits [i].collider != null)) 
 				{
-					b28 = level09Script.MouseOverTimesUp (hits [i].collider.gameObject);
+					misIznadTimesUp = level09Script.MouseOverTimesUp (hits [i].collider.gameObject);
 				}
 			}
 
-			if (b28 == false) 
+			if (misIznadTimesUp == false) 
 			{
 				level09Script.MouseNotOverTimesUp();
 			}
 
-			int b29 = 0;
-			int b30 = 0;
-			int b31 = 0;
+			int dugmeDoleTimesUp = 0;
+			int dugmeGoreTimesUp = 0;
+			int potvrdaTimesUp = 0;
 
 			if (Input.GetMouseButtonDown(0))
 			{
@@ -885,10 +885,10 @@ public class Level09ManagerScript : MonoBehaviour
 
 				for (int i = 0; i < hits.Length; i++) 
 				{
-					if (b29 == 0) 
+					if (dugmeDoleTimesUp == 0) 
 					{
-						b29 = level09Script.PritisnutoDugmeTimesUp (hits [i].collider.gameObject);
-						timesUpPressedButtonDown = b29;
+						dugmeDoleTimesUp = level09Script.PritisnutoDugmeTimesUp (hits [i].collider.gameObject);
+						timesUpPressedButtonDown = dugmeDoleTimesUp;
 					}
 				}
 			}
@@ -899,19 +899,19 @@ public class Level09ManagerScript : MonoBehaviour
 
 				for (int i = 0; i < hits.Length; i++) 
 				{
-					if (b30 == 0) 
+					if (dugmeGoreTimesUp == 0) 
 					{
-						b30 = level09Script.PritisnutoDugmeTimesUp (hits [i].collider.gameObject);
-						timesUpPressedButtonUp = b30;
+						dugmeGoreTimesUp = level09Script.PritisnutoDugmeTimesUp (hits [i].collider.gameObject);
+						timesUpPressedButtonUp = dugmeGoreTimesUp;
 
 						if (timesUpPressedButtonDown == timesUpPressedButtonUp) 
 						{
-							b31 = timesUpPressedButtonUp;
+							potvrdaTimesUp = timesUpPressedButtonUp;
 						}
 					}
 				}
 
-				if (b30 == 0) 
+				if (dugmeGoreTimesUp == 0) 
 				{
 					timesUpPressedButtonUp = 0;
 					timesUpPressedButtonDown = 0;
@@ -919,7 +919,7 @@ public class Level09ManagerScript : MonoBehaviour
 			}
 			
 			// Only button 1 dismisses the time-out dialog.
-			if (b31 == 1)
+			if (potvrdaTimesUp == 1)
 			{
 				SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 
@@ -930,9 +930,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case ZATAMNJENJE_TIMES_UP:
-			bool b32 = level09Script.LevelFadeOutTimesUp(COLOR_MENI_NASLOV, COLOR_MENI_TEXT);
+			bool timesUpFadeOut = level09Script.LevelFadeOutTimesUp(COLOR_MENI_NASLOV, COLOR_MENI_TEXT);
 
-			if (b32)
+			if (timesUpFadeOut)
 			{
 				level09Script.SetTimeOfAnimationFadeInToZero();
 				level09Script.DeaktivirajTimesUp();
@@ -942,9 +942,9 @@ public class Level09ManagerScript : MonoBehaviour
 
 		case TIMES_UP_ZATAMNI_NIVO:
 			// After the dialog the level goes from 0.2 to full dark (0) before it restarts.
-			bool b33 = level09Script.LevelFadeOut(cheatOn, VREDNOST_ZATAMNJENJA_DA_SE_VIDI_NESTO, TOTALNO_ZATAMNJENJE);
+			bool nivoZatamnjenPosleTimesUp = level09Script.LevelFadeOut(cheatOn, VREDNOST_ZATAMNJENJA_DA_SE_VIDI_NESTO, TOTALNO_ZATAMNJENJE);
 
-			if (b33)
+			if (nivoZatamnjenPosleTimesUp)
 			{
 				level09Script.NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePostaviPocetneVrednosti(cheatOn);
                 level09Script.MouseNotOverTimesUp();
@@ -1034,20 +1034,20 @@ public class Level09ManagerScript : MonoBehaviour
 				//mis nije na dugmetu ili predmetu
 				hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 		
-				bool promenio1 = false;
+				bool misIznadNivo = false;
 
 				for (int i = 0; i < hits.Length; i++)
 				{
-					if (!promenio1)
+					if (!misIznadNivo)
 					{
 						if (hits[i].collider != null)
 						{
-							promenio1 = level09Script.MouseOver(hits[i].collider.gameObject);
+							misIznadNivo = level09Script.MouseOver(hits[i].collider.gameObject);
 						}
 					}
 				}
 
-				if (!promenio1)
+				if (!misIznadNivo)
 				{
 					level09Script.MouseNotOver();					
 				}
@@ -1055,9 +1055,9 @@ public class Level09ManagerScript : MonoBehaviour
 				// The value -10 means the ray hit nothing this returns an id for. The value -100
 				// means "no confirmed click". Because -100 never equals -10, a press and release
 				// that both miss cannot turn into a confirmed click.
-				int ii = -10;
-				int ii2 = -10;
-				int ii1 = -100;
+				int dugmeDoleNivo = -10;
+				int dugmeGoreNivo = -10;
+				int potvrdaNivo = -100;
 		
 				if (Input.GetMouseButtonDown(0))
 				{
@@ -1067,14 +1067,14 @@ public class Level09ManagerScript : MonoBehaviour
 			
 					for (int i = 0; i < hits.Length; i++)
 					{
-						if (ii == -10)
+						if (dugmeDoleNivo == -10)
 						{
-							ii = level09Script.PritisnutoDugme(hits[i].collider.gameObject);
-                            levelPressedButtonDown = ii;
+							dugmeDoleNivo = level09Script.PritisnutoDugme(hits[i].collider.gameObject);
+                            levelPressedButtonDown = dugmeDoleNivo;
 						}							
 					}
 		
-                    if (ii == -10)
+                    if (dugmeDoleNivo == -10)
                     {
                         levelPressedButtonDownVanPredmeta = 1;
                         levelPressedButtonUpVanPredmeta = 0;
@@ -1116,29 +1116,29 @@ public class Level09ManagerScript : MonoBehaviour
 		
 					for (int i = 0; i < hits.Length; i++)
 					{
-						if (ii2 == -10)
+						if (dugmeGoreNivo == -10)
 						{
-							ii2 = level09Script.PritisnutoDugme(hits[i].collider.gameObject);
-                            levelPressedButtonUp = ii2;
+							dugmeGoreNivo = level09Script.PritisnutoDugme(hits[i].collider.gameObject);
+                            levelPressedButtonUp = dugmeGoreNivo;
 		
 							// A click is confirmed only when the press and the release land on the
 							// same element. Pressing on one item and releasing on another selects
 							// nothing.
 							if (levelPressedButtonDown == levelPressedButtonUp)
 							{
-								ii1 = levelPressedButtonUp;
+								potvrdaNivo = levelPressedButtonUp;
 							}
 						}
 					}
 
                     // A release over nothing marks the second half of an empty click. It also
                     // clears the stored press, so a stale press id cannot match a later release.
-                    if (ii2 == -10)
+                    if (dugmeGoreNivo == -10)
                     {
                         levelPressedButtonUpVanPredmeta = 1;
                     }
                    
-                    if (ii2 == -10)
+                    if (dugmeGoreNivo == -10)
                     {
                         levelPressedButtonUp = -10;
                         levelPressedButtonDown = -10;
@@ -1171,7 +1171,7 @@ public class Level09ManagerScript : MonoBehaviour
 					level09Script.LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(cheatOnSwitch, true);
 				}
 		
-				if (ii1 == KLIK_NA_HINT_BUTTON) //dugme hint
+				if (potvrdaNivo == KLIK_NA_HINT_BUTTON) //dugme hint
 				{
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					
@@ -1186,7 +1186,7 @@ public class Level09ManagerScript : MonoBehaviour
 					}
 				}
 		
-				if (ii1 == KLIK_NA_MAGNIFYING_GLASS_BUTTON) //dugme magnifying glass
+				if (potvrdaNivo == KLIK_NA_MAGNIFYING_GLASS_BUTTON) //dugme magnifying glass
 				{
 					SoundManager.instance.PlaySingle (fxZoomInZoomOut); 
 					
@@ -1208,7 +1208,7 @@ public class Level09ManagerScript : MonoBehaviour
 					}
 				}
 
-				if (ii1 == KLIK_NA_ANIMAL_LIST_BUTTON) //dugme animals
+				if (potvrdaNivo == KLIK_NA_ANIMAL_LIST_BUTTON) //dugme animals
 				{	
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					
@@ -1226,7 +1226,7 @@ public class Level09ManagerScript : MonoBehaviour
 					stanjeIgreGameManager = PRIKAZ_ZIVOTINJA_INIT;
 				}
 		
-				if (ii1 == KLIK_NA_ISLAND_LIST_BUTTON) //dugme ostrva
+				if (potvrdaNivo == KLIK_NA_ISLAND_LIST_BUTTON) //dugme ostrva
 				{	
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					
@@ -1242,7 +1242,7 @@ public class Level09ManagerScript : MonoBehaviour
 					stanjeIgreGameManager = PRIKAZ_BRODOVA_INIT;
 				}
 
-				if (ii1 == KLIK_NA_LEAVE_LEVEL_BUTTON) //dugme za napustanje nivoa
+				if (potvrdaNivo == KLIK_NA_LEAVE_LEVEL_BUTTON) //dugme za napustanje nivoa
 				{						
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					
@@ -1254,17 +1254,17 @@ public class Level09ManagerScript : MonoBehaviour
 
 				// Ids 0..29 are the items in the main picture. Ids from 30 up to 39 belong to the
 				// hidden picture and are only accepted in the hidden-picture state.
-				if ((ii1 >= 0) && (ii1 < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)) //nadjen predmet
+				if ((potvrdaNivo >= 0) && (potvrdaNivo < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)) //nadjen predmet
 				{
 					SoundManager.instance.PlaySingle (fxNadjenPredmet); 
 					
 		            levelPressedButtonUp = -10;
 					levelPressedButtonDown = -10;					
-    				level09Script.PostaviParametreZaPocetakAnimacije(ii1, cheatOn);
+    				level09Script.PostaviParametreZaPocetakAnimacije(potvrdaNivo, cheatOn);
 
 					// When the found item is the one the hint points at, the hint and the
 					// empty-click effect are ended so they do not keep marking a collected item.
-					if (ii1 == level09Script.redniBrojPredmetaNaKojiPokazujeHint)
+					if (potvrdaNivo == level09Script.redniBrojPredmetaNaKojiPokazujeHint)
 					{
 						level09Script.NasilnoOkoncajHint();
                         level09Script.NasilnoOkoncajKlikUPrazno();
@@ -1272,32 +1272,32 @@ public class Level09ManagerScript : MonoBehaviour
 				}
 
 				// Hearts use ids 70, 71 and 72, that is the first id plus up to 3.
-				if ((ii1 >= PRVI_ID_SRCA) && (ii1 < PRVI_ID_SRCA + UKUPAN_BROJ_SRCA)) //nadjeno srce
+				if ((potvrdaNivo >= PRVI_ID_SRCA) && (potvrdaNivo < PRVI_ID_SRCA + UKUPAN_BROJ_SRCA)) //nadjeno srce
 				{
                     SoundManager.instance.PlaySingle (fxNadjenPredmet); 
                     
 					levelPressedButtonUp = -10;
 					levelPressedButtonDown = -10;
 
-					level09Script.PostaviParametreZaPocetakAnimacijeSrca(ii1, cheatOn);
+					level09Script.PostaviParametreZaPocetakAnimacijeSrca(potvrdaNivo, cheatOn);
 				}
 
 				// Anchors use ids 80, 81 and 82. These ranges must not overlap the item ids or the
 				// heart ids.
-				if ((ii1 >= PRVI_ID_SIDRA) && (ii1 < PRVI_ID_SIDRA + UKUPAN_BROJ_SIDRA)) //nadjeno sidro
+				if ((potvrdaNivo >= PRVI_ID_SIDRA) && (potvrdaNivo < PRVI_ID_SIDRA + UKUPAN_BROJ_SIDRA)) //nadjeno sidro
 				{
                     SoundManager.instance.PlaySingle (fxNadjenPredmet); 
 
 					levelPressedButtonUp = -10;
 					levelPressedButtonDown = -10;
 
-					level09Script.PostaviParametreZaPocetakAnimacijeSidra(ii1, cheatOn);
+					level09Script.PostaviParametreZaPocetakAnimacijeSidra(potvrdaNivo, cheatOn);
 				}
 		
 				// The code 120 (equal to the level count) is the one the level returns for the
 				// spot that opens the hidden picture. It can never clash with item ids 0..39,
 				// hearts 70..72 or anchors 80..82.
-				if (ii1 == UKUPAN_BROJ_NIVOA) //ulazak u skrivenu pozadinu
+				if (potvrdaNivo == UKUPAN_BROJ_NIVOA) //ulazak u skrivenu pozadinu
 				{
 					if (level09Script.PostojiSkriveniPredmetUSkrivenojPozadini())
 					{
@@ -1351,9 +1351,9 @@ public class Level09ManagerScript : MonoBehaviour
 				level09Script.AnimirajZvezdiceSkrivenePozadine();
 				level09Script.AnimirajZvezdiceSkrivenePozadinePovremenoBezObziraGdeJeMis();
 
-				bool promenio5 = level09Script.SkrivenaPozadinaUvecavaj();
+				bool skrivenaPozadinaUvecana = level09Script.SkrivenaPozadinaUvecavaj();
 		
-				if (promenio5)
+				if (skrivenaPozadinaUvecana)
 				{
 					level09Script.SkrivenaPozadinaSetTimeOfAnimationFadeInToZero();
 					stanjeIgreGameManager = NORMAL_SKRIVENA_POZADINA;					
@@ -1424,9 +1424,9 @@ public class Level09ManagerScript : MonoBehaviour
 
 				bool obaslaFunkcija = false;
                 
-				int ii5 = -10;
-                int ii6 = -10;
-                int ii7 = -100;
+				int dugmeDolePredmetSkrivenaPozadina = -10;
+                int dugmeGorePredmetSkrivenaPozadina = -10;
+                int potvrdaPredmetSkrivenaPozadina = -100;
 
 				if (Input.GetMouseButtonDown(0))
                 {
@@ -1439,14 +1439,14 @@ public class Level09ManagerScript : MonoBehaviour
 
                     for (int i = 0; i < hits.Length; i++)
                     {
-                        if (ii5 == -10)
+                        if (dugmeDolePredmetSkrivenaPozadina == -10)
                         {
-							ii5 = level09Script.PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(hits[i].collider.gameObject);
-                            levelPressedButtonDownSkrivenaLokacija = ii5;
+							dugmeDolePredmetSkrivenaPozadina = level09Script.PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(hits[i].collider.gameObject);
+                            levelPressedButtonDownSkrivenaLokacija = dugmeDolePredmetSkrivenaPozadina;
                         }
                     }
 
-                    if (ii5 == -10)
+                    if (dugmeDolePredmetSkrivenaPozadina == -10)
                     {
                         levelPressedButtonDownVanPredmetaSkrivenaLokacija = 1;
                         levelPressedButtonUpVanPredmetaSkrivenaLokacija = 0;
@@ -1478,24 +1478,24 @@ public class Level09ManagerScript : MonoBehaviour
 
                     for (int i = 0; i < hits.Length; i++)
                     {
-                        if (ii6 == -10)
+                        if (dugmeGorePredmetSkrivenaPozadina == -10)
                         {
-							ii6 = level09Script.PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(hits[i].collider.gameObject);
-                            levelPressedButtonUpSkrivenaLokacija = ii6;
+							dugmeGorePredmetSkrivenaPozadina = level09Script.PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(hits[i].collider.gameObject);
+                            levelPressedButtonUpSkrivenaLokacija = dugmeGorePredmetSkrivenaPozadina;
 
                             if (levelPressedButtonDownSkrivenaLokacija == levelPressedButtonUpSkrivenaLokacija)
                             {
-                                ii7 = levelPressedButtonUpSkrivenaLokacija;
+                                potvrdaPredmetSkrivenaPozadina = levelPressedButtonUpSkrivenaLokacija;
                             }
                         }
                     }
 
-                    if (ii6 == -10)
+                    if (dugmeGorePredmetSkrivenaPozadina == -10)
                     {
                         levelPressedButtonUpVanPredmetaSkrivenaLokacija = 1;
                     }
 
-                    if (ii6 == -10)
+                    if (dugmeGorePredmetSkrivenaPozadina == -10)
                     {
                         levelPressedButtonUpSkrivenaLokacija = -10;
                         levelPressedButtonDownSkrivenaLokacija = -10;
@@ -1557,27 +1557,27 @@ public class Level09ManagerScript : MonoBehaviour
                 //mis nije na dugmetu ili predmetu
                 hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-                bool promenio3 = false;
+                bool misIznadSkrivenaPozadina = false;
 
                 for (int i = 0; i < hits.Length; i++)
                 {
-                    if (!promenio3)
+                    if (!misIznadSkrivenaPozadina)
                     {
                         if (hits[i].collider != null)
                         {
-                            promenio3 = level09Script.MouseOverSkrivenaPozadina(hits[i].collider.gameObject);
+                            misIznadSkrivenaPozadina = level09Script.MouseOverSkrivenaPozadina(hits[i].collider.gameObject);
                         }
                     }
                 }
 
-                if (!promenio3)
+                if (!misIznadSkrivenaPozadina)
                 {
                     level09Script.MouseNotOverSkrivenaPozadina();
                 }
 		
-				int ii2233 = -10;
-				int ii2244 = -10;
-				int ii3377 = -100;
+				int dugmeDoleSkrivenaPozadina = -10;
+				int dugmeGoreSkrivenaPozadina = -10;
+				int potvrdaSkrivenaPozadina = -100;
 		
 				if (Input.GetMouseButtonDown(0))
 				{
@@ -1589,14 +1589,14 @@ public class Level09ManagerScript : MonoBehaviour
 			
 					for (int i = 0; i < hits.Length; i++)
 					{
-						if (ii2233 == -10)
+						if (dugmeDoleSkrivenaPozadina == -10)
 						{
-							ii2233 = level09Script.PritisnutoDugmeSkrivenaPozadina(hits[i].collider.gameObject);
-                            levelPressedButtonDown = ii2233;
+							dugmeDoleSkrivenaPozadina = level09Script.PritisnutoDugmeSkrivenaPozadina(hits[i].collider.gameObject);
+                            levelPressedButtonDown = dugmeDoleSkrivenaPozadina;
 						}
 					}
 
-                    if (ii2233 == -10)
+                    if (dugmeDoleSkrivenaPozadina == -10)
                     {
                         levelPressedButtonDownVanPredmeta = 1;
                         levelPressedButtonUpVanPredmeta = 0;
@@ -1609,14 +1609,14 @@ public class Level09ManagerScript : MonoBehaviour
 
 					for (int i = 0; i < hits.Length; i++)
 					{
-						if (ii2244 == -10)
+						if (dugmeGoreSkrivenaPozadina == -10)
 						{
-							ii2244 = level09Script.PritisnutoDugmeSkrivenaPozadina(hits[i].collider.gameObject);
-                            levelPressedButtonUp = ii2244;
+							dugmeGoreSkrivenaPozadina = level09Script.PritisnutoDugmeSkrivenaPozadina(hits[i].collider.gameObject);
+                            levelPressedButtonUp = dugmeGoreSkrivenaPozadina;
 		
 							if (levelPressedButtonDown == levelPressedButtonUp)
 							{
-								ii3377 = levelPressedButtonUp;
+								potvrdaSkrivenaPozadina = levelPressedButtonUp;
 							}
 						}
 					}
@@ -1635,20 +1635,20 @@ public class Level09ManagerScript : MonoBehaviour
 						// on one of the five HUD buttons and the mouse did not drag. This keeps
 						// the HUD buttons working while the picture is open, and stops a drag that
 						// ends outside the picture from closing it.
-						if ((ii3377 != KLIK_NA_HINT_BUTTON) && (ii3377 != KLIK_NA_MAGNIFYING_GLASS_BUTTON) && (ii3377 != KLIK_NA_ANIMAL_LIST_BUTTON) && (ii3377 != KLIK_NA_ISLAND_LIST_BUTTON) && (ii3377 != KLIK_NA_LEAVE_LEVEL_BUTTON) && (misSePomerao == false))
+						if ((potvrdaSkrivenaPozadina != KLIK_NA_HINT_BUTTON) && (potvrdaSkrivenaPozadina != KLIK_NA_MAGNIFYING_GLASS_BUTTON) && (potvrdaSkrivenaPozadina != KLIK_NA_ANIMAL_LIST_BUTTON) && (potvrdaSkrivenaPozadina != KLIK_NA_ISLAND_LIST_BUTTON) && (potvrdaSkrivenaPozadina != KLIK_NA_LEAVE_LEVEL_BUTTON) && (misSePomerao == false))
                         {
                             //stavljam posebnu varijable 200 da se ne bavim vise ovim stvarima
                             //takodje da osiguram da nece nista drugo biti raditi ukoliko se izvrsi ovaj klik van slike dok je ona otvorena
-                            ii3377 = KLIK_VAN_SLIKE_SKRIVENE_POZADINE;
+                            potvrdaSkrivenaPozadina = KLIK_VAN_SLIKE_SKRIVENE_POZADINE;
                         }
                     }
 
-                    if (ii2244 == -10)
+                    if (dugmeGoreSkrivenaPozadina == -10)
                     {
                         levelPressedButtonUpVanPredmeta = 1;
                     }
 
-                    if (ii2244 == -10)
+                    if (dugmeGoreSkrivenaPozadina == -10)
                     {
                         levelPressedButtonUp = -10;
                         levelPressedButtonDown = -10;
@@ -1680,24 +1680,24 @@ public class Level09ManagerScript : MonoBehaviour
 
                 // Only ids 30..39 count here, which are the items placed in the hidden picture. A
                 // drag cancels the find, so panning across an item does not collect it.
-                if ((misSePomerao == false) && (ii7 >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI) && (ii7 < UKUPAN_BROJ_PREDMETA_NIVOA)) //nadjen predmet
+                if ((misSePomerao == false) && (potvrdaPredmetSkrivenaPozadina >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI) && (potvrdaPredmetSkrivenaPozadina < UKUPAN_BROJ_PREDMETA_NIVOA)) //nadjen predmet
                 {
                     SoundManager.instance.PlaySingle(fxNadjenPredmet);
 
                     levelPressedButtonUpSkrivenaLokacija = -10;
                     levelPressedButtonDownSkrivenaLokacija = -10;
-                    level09Script.PostaviParametreZaPocetakAnimacije(ii7, cheatOn);
+                    level09Script.PostaviParametreZaPocetakAnimacije(potvrdaPredmetSkrivenaPozadina, cheatOn);
 
                     // This is the same rule as in the main picture: finding the hinted item ends
                     // the hint.
-                    if (ii7 == level09Script.redniBrojPredmetaNaKojiPokazujeHint)
+                    if (potvrdaPredmetSkrivenaPozadina == level09Script.redniBrojPredmetaNaKojiPokazujeHint)
                     {
                         level09Script.NasilnoOkoncajHint();
                         level09Script.NasilnoOkoncajKlikUPrazno();
                     }
                 }
 		
-				if (ii3377 == KLIK_NA_HINT_BUTTON) //dugme hint
+				if (potvrdaSkrivenaPozadina == KLIK_NA_HINT_BUTTON) //dugme hint
 				{
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					levelPressedButtonUp = -10;
@@ -1711,7 +1711,7 @@ public class Level09ManagerScript : MonoBehaviour
 					}
 				}
 
-				if (ii3377 == KLIK_NA_MAGNIFYING_GLASS_BUTTON) //dugme magnifying glass
+				if (potvrdaSkrivenaPozadina == KLIK_NA_MAGNIFYING_GLASS_BUTTON) //dugme magnifying glass
 				{
 					SoundManager.instance.PlaySingle (fxZoomInZoomOut); 
 					
@@ -1731,7 +1731,7 @@ public class Level09ManagerScript : MonoBehaviour
 					}
 				}
 
-				if (ii3377 == KLIK_NA_ANIMAL_LIST_BUTTON) //dugme animals
+				if (potvrdaSkrivenaPozadina == KLIK_NA_ANIMAL_LIST_BUTTON) //dugme animals
 				{
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					zivotinjePressedButtonUp = -10;
@@ -1746,7 +1746,7 @@ public class Level09ManagerScript : MonoBehaviour
 					stanjeIgreGameManager = PRIKAZ_ZIVOTINJA_SKRIVENA_POZADINA_ZATVORI_POZADINU;
 				}
 		
-				if (ii3377 == KLIK_NA_ISLAND_LIST_BUTTON) //dugme ostrva
+				if (potvrdaSkrivenaPozadina == KLIK_NA_ISLAND_LIST_BUTTON) //dugme ostrva
 				{
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					ostrvaPressedButtonUp = -10;
@@ -1762,7 +1762,7 @@ public class Level09ManagerScript : MonoBehaviour
 					stanjeIgreGameManager = PRIKAZ_BRODOVA_SKRIVENA_POZADINA_ZATVORI_POZADINU;
 				}
 		
-				if (ii3377 == KLIK_NA_LEAVE_LEVEL_BUTTON) //dugme za napustanje nivoa
+				if (potvrdaSkrivenaPozadina == KLIK_NA_LEAVE_LEVEL_BUTTON) //dugme za napustanje nivoa
 				{
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					levelPressedButtonUp = -10;
@@ -1771,7 +1771,7 @@ public class Level09ManagerScript : MonoBehaviour
 					level09Script.SetTimeOfAnimationFadeInToZero();
 				}
 		
-				if (ii3377 == KLIK_VAN_SLIKE_SKRIVENE_POZADINE) //klika van slike pa se izlazi iz skrivene slike
+				if (potvrdaSkrivenaPozadina == KLIK_VAN_SLIKE_SKRIVENE_POZADINE) //klika van slike pa se izlazi iz skrivene slike
 				{
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
 					level09Script.skrivenaPozadinaAktivna = false;				
@@ -1812,9 +1812,9 @@ public class Level09ManagerScript : MonoBehaviour
 				level09Script.AnimirajZvezdiceSkrivenePozadine();
 				level09Script.AnimirajZvezdiceSkrivenePozadinePovremenoBezObziraGdeJeMis();
 
-                bool promenio13 = level09Script.SkrivenaPozadinaUmanjuj();
+                bool skrivenaPozadinaUmanjena = level09Script.SkrivenaPozadinaUmanjuj();
 		
-				if (promenio13)
+				if (skrivenaPozadinaUmanjena)
 				{
 					level09Script.SkrivenaPozadinaSetTimeOfAnimationFadeInToZero();
 					level09Script.SkrivenaPozadinaScaleToZero();
@@ -1836,20 +1836,20 @@ public class Level09ManagerScript : MonoBehaviour
 		case ZOOM_IN:
 			hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-			bool promenio14 = false;
+			bool misIznadZoomIn = false;
 
 			for (int i = 0; i < hits.Length; i++)
 			{
-				if (!promenio14)
+				if (!misIznadZoomIn)
 				{
 					if (hits[i].collider != null)
 					{
-						promenio14 = level09Script.MouseOverZoomIn(hits[i].collider.gameObject);
+						misIznadZoomIn = level09Script.MouseOverZoomIn(hits[i].collider.gameObject);
 					}
 				}
 			}
 
-			if (!promenio14)
+			if (!misIznadZoomIn)
 			{
 				level09Script.MouseNotOverZoomIn();
 			}
@@ -1859,9 +1859,9 @@ public class Level09ManagerScript : MonoBehaviour
 
             // The zoom animation reports when it is finished. Only then does control go back to
             // the normal state.
-            bool promenio15 = level09Script.AnimirajUvecavanjeElemenata();
+            bool zoomInZavrsen = level09Script.AnimirajUvecavanjeElemenata();
 
-			if (promenio15)
+			if (zoomInZavrsen)
 			{
 				stanjeIgreGameManager = NORMAL;
 			}
@@ -1887,21 +1887,21 @@ public class Level09ManagerScript : MonoBehaviour
 		case ZOOM_OUT:
 			hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-			bool promenio16 = false;
+			bool misIznadZoomOut = false;
 
 			for (int i = 0; i < hits.Length; i++)
 			{
-				if (!promenio16)
+				if (!misIznadZoomOut)
 				{
 					if (hits[i].collider != null)
 					{
 						// The zoom-out uses the same hover handlers as the zoom-in.
-						promenio16 = level09Script.MouseOverZoomIn(hits[i].collider.gameObject);
+						misIznadZoomOut = level09Script.MouseOverZoomIn(hits[i].collider.gameObject);
 					}
 				}
 			}
 
-			if (!promenio16)
+			if (!misIznadZoomOut)
 			{
 				level09Script.MouseNotOverZoomIn();
 			}
@@ -1909,9 +1909,9 @@ public class Level09ManagerScript : MonoBehaviour
             level09Script.AnimirajHint();
             level09Script.PuniHint();
 
-            bool promenio17 = level09Script.AnimirajUmanjenjeDoNormaleElemenata();
+            bool zoomOutZavrsen = level09Script.AnimirajUmanjenjeDoNormaleElemenata();
 
-			if (promenio17)
+			if (zoomOutZavrsen)
 			{
 				stanjeIgreGameManager = NORMAL;
 			}
@@ -1937,20 +1937,20 @@ public class Level09ManagerScript : MonoBehaviour
 		case ZOOM_IN_SKRIVENA_POZADINA:
 			hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-			bool promenio18 = false;
+			bool misIznadZoomInSkrivenaPozadina = false;
 
 			for (int i = 0; i < hits.Length; i++)
 			{
-				if (!promenio18)
+				if (!misIznadZoomInSkrivenaPozadina)
 				{
 					if (hits[i].collider != null)
 					{
-						promenio18 = level09Script.MouseOverZoomInSkrivenaLokacija(hits[i].collider.gameObject);
+						misIznadZoomInSkrivenaPozadina = level09Script.MouseOverZoomInSkrivenaLokacija(hits[i].collider.gameObject);
 					}
 				}
 			}
 
-			if (!promenio18)
+			if (!misIznadZoomInSkrivenaPozadina)
 			{
 				level09Script.MouseNotOverZoomInSkrivenaLokacija();
 			}
@@ -1958,9 +1958,9 @@ public class Level09ManagerScript : MonoBehaviour
             level09Script.AnimirajHint();
             level09Script.PuniHint();
             
-			bool promenio19 = level09Script.AnimirajUvecavanjeElemenataSkrivenaLokacija();
+			bool zoomInSkrivenaPozadinaZavrsen = level09Script.AnimirajUvecavanjeElemenataSkrivenaLokacija();
 
-			if (promenio19)
+			if (zoomInSkrivenaPozadinaZavrsen)
 			{
 				stanjeIgreGameManager = NORMAL_SKRIVENA_POZADINA;
 			}
@@ -1986,20 +1986,20 @@ public class Level09ManagerScript : MonoBehaviour
 		case ZOOM_OUT_SKRIVENA_POZADINA:
 			hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-			bool promenio20 = false;
+			bool misIznadZoomOutSkrivenaPozadina = false;
 
 			for (int i = 0; i < hits.Length; i++)
 			{
-				if (!promenio20)
+				if (!misIznadZoomOutSkrivenaPozadina)
 				{
 					if (hits[i].collider != null)
 					{
-						promenio20 = level09Script.MouseOverZoomInSkrivenaLokacija(hits[i].collider.gameObject);
+						misIznadZoomOutSkrivenaPozadina = level09Script.MouseOverZoomInSkrivenaLokacija(hits[i].collider.gameObject);
 					}
 				}
 			}
 
-			if (!promenio20)
+			if (!misIznadZoomOutSkrivenaPozadina)
 			{
 				level09Script.MouseNotOverZoomInSkrivenaLokacija();
 			}
@@ -2007,9 +2007,9 @@ public class Level09ManagerScript : MonoBehaviour
             level09Script.AnimirajHint();
             level09Script.PuniHint();
             
-			bool promenio21 = level09Script.AnimirajUmanjenjeDoNormaleElemenataSkrivenaLokacija();
+			bool zoomOutSkrivenaPozadinaZavrsen = level09Script.AnimirajUmanjenjeDoNormaleElemenataSkrivenaLokacija();
 
-			if (promenio21)
+			if (zoomOutSkrivenaPozadinaZavrsen)
 			{
 				stanjeIgreGameManager = NORMAL_SKRIVENA_POZADINA;
 			}
@@ -2036,9 +2036,9 @@ public class Level09ManagerScript : MonoBehaviour
 		#region ovi oblici imaju prikaz zivotinja
 		//animacija ulaska, nalaz predmeta u ovom prikazu, animacija izlaska i vracanja u normalno stanje
 		case PRIKAZ_ZIVOTINJA_INIT:
-			bool promenio8 = level09Script.PrikazZivotinjaAnimirajFadeInElemenata();
+			bool prikazZivotinjaFadeIn = level09Script.PrikazZivotinjaAnimirajFadeInElemenata();
 			
-			if (promenio8)
+			if (prikazZivotinjaFadeIn)
 			{                
 				stanjeIgreGameManager = PRIKAZ_ZIVOTINJA;
 			}
@@ -2047,27 +2047,27 @@ public class Level09ManagerScript : MonoBehaviour
 		case PRIKAZ_ZIVOTINJA:
 			hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-			bool promenio9 = false;
+			bool misIznadPrikazZivotinja = false;
 
 			for (int i = 0; i < hits.Length; i++)
 			{	
-				if (!promenio9)
+				if (!misIznadPrikazZivotinja)
 				{
 					if (hits[i].collider != null)
 					{
-						promenio9 = level09Script.PrikazZivotinjaMouseOver(hits[i].collider.gameObject);
+						misIznadPrikazZivotinja = level09Script.PrikazZivotinjaMouseOver(hits[i].collider.gameObject);
 					}
 				}
 			}
 
-			if (!promenio9)
+			if (!misIznadPrikazZivotinja)
 			{
 				level09Script.PrikazZivotinjaMouseNotOver();
 			}
 
-			int ii55 = 0;
-			int ii66 = 0;
-			int ii77 = 0;
+			int dugmeDolePrikazZivotinja = 0;
+			int dugmeGorePrikazZivotinja = 0;
+			int potvrdaPrikazZivotinja = 0;
 
 			if (Input.GetMouseButtonDown(0))
 			{
@@ -2078,10 +2078,10 @@ public class Level09ManagerScript : MonoBehaviour
 					// This loop keeps searching while the result is zero or negative, so a hit
 					// that returns a negative id does not stop it from finding a real button
 					// further down the hit list.
-					if (ii55 <= 0)
+					if (dugmeDolePrikazZivotinja <= 0)
 					{
-						ii55 = level09Script.PrikazZivotinjaPritisnutoDugme(hits[i].collider.gameObject);
-						zivotinjePressedButtonDown = ii55;
+						dugmeDolePrikazZivotinja = level09Script.PrikazZivotinjaPritisnutoDugme(hits[i].collider.gameObject);
+						zivotinjePressedButtonDown = dugmeDolePrikazZivotinja;
 					}
 				}
 			}
@@ -2092,21 +2092,21 @@ public class Level09ManagerScript : MonoBehaviour
 
 				for (int i = 0; i < hits.Length; i++)
 				{
-					if (ii66 <= 0)
+					if (dugmeGorePrikazZivotinja <= 0)
 					{
-						ii66 = level09Script.PrikazZivotinjaPritisnutoDugme(hits[i].collider.gameObject);
-						zivotinjePressedButtonUp = ii66;
+						dugmeGorePrikazZivotinja = level09Script.PrikazZivotinjaPritisnutoDugme(hits[i].collider.gameObject);
+						zivotinjePressedButtonUp = dugmeGorePrikazZivotinja;
 
 						if (zivotinjePressedButtonDown == zivotinjePressedButtonUp)
 						{
-							ii77 = zivotinjePressedButtonUp;
+							potvrdaPrikazZivotinja = zivotinjePressedButtonUp;
 						}
 					}
 				}
 
 				// A release over nothing clears the stored press, so a later release over a button
 				// cannot pair with an old press.
-				if (ii66 == 0)
+				if (dugmeGorePrikazZivotinja == 0)
 				{
 					zivotinjePressedButtonUp = 0;
 					zivotinjePressedButtonDown = 0;
@@ -2114,7 +2114,7 @@ public class Level09ManagerScript : MonoBehaviour
 			}
 			
 			// List buttons: 1 is previous, 2 is next and 3 closes. The other values are ignored.
-			switch (ii77)
+			switch (potvrdaPrikazZivotinja)
 			{
 				case 1:
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
@@ -2137,9 +2137,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case PRIKAZ_ZIVOTINJA_DEINIT:
-			bool promenio10 = level09Script.PrikazZivotinjaAnimirajFadeOutElemenata();
+			bool prikazZivotinjaFadeOut = level09Script.PrikazZivotinjaAnimirajFadeOutElemenata();
 			
-			if (promenio10)
+			if (prikazZivotinjaFadeOut)
 			{
 				level09Script.MapaDeaktivirajPrikazZivotinja();
 				stanjeIgreGameManager = NORMAL;
@@ -2181,9 +2181,9 @@ public class Level09ManagerScript : MonoBehaviour
 			level09Script.AnimirajZvezdiceSkrivenePozadine();
 			level09Script.AnimirajZvezdiceSkrivenePozadinePovremenoBezObziraGdeJeMis();
 
-                bool promenio57 = level09Script.SkrivenaPozadinaUmanjuj();
+                bool skrivenaPozadinaUmanjenaPrikazZivotinja = level09Script.SkrivenaPozadinaUmanjuj();
 		
-				if (promenio57)
+				if (skrivenaPozadinaUmanjenaPrikazZivotinja)
 				{
 					level09Script.SkrivenaPozadinaSetTimeOfAnimationFadeInToZero();
 					level09Script.SkrivenaPozadinaScaleToZero();
@@ -2197,9 +2197,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;            
 
 		case PRIKAZ_ZIVOTINJA_SKRIVENA_POZADINA_INIT:
-			bool promenio35 = level09Script.PrikazZivotinjaAnimirajFadeInElemenata();
+			bool prikazZivotinjaSkrivenaPozadinaFadeIn = level09Script.PrikazZivotinjaAnimirajFadeInElemenata();
 			
-			if (promenio35)
+			if (prikazZivotinjaSkrivenaPozadinaFadeIn)
 			{                
 				stanjeIgreGameManager = PRIKAZ_ZIVOTINJA_SKRIVENA_POZADINA;
 			}
@@ -2208,27 +2208,27 @@ public class Level09ManagerScript : MonoBehaviour
 		case PRIKAZ_ZIVOTINJA_SKRIVENA_POZADINA:
 			hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-			bool promenio36 = false;
+			bool misIznadPrikazZivotinjaSkrivenaPozadina = false;
 
 			for (int i = 0; i < hits.Length; i++)
 			{
-				if (!promenio36)
+				if (!misIznadPrikazZivotinjaSkrivenaPozadina)
 				{
 					if (hits[i].collider != null)
 					{
-						promenio36 = level09Script.PrikazZivotinjaMouseOver(hits[i].collider.gameObject);
+						misIznadPrikazZivotinjaSkrivenaPozadina = level09Script.PrikazZivotinjaMouseOver(hits[i].collider.gameObject);
 					}
 				}
 			}
 
-			if (!promenio36)
+			if (!misIznadPrikazZivotinjaSkrivenaPozadina)
 			{
 				level09Script.PrikazZivotinjaMouseNotOver();
 			}
 
-			int ii357 = 0;
-			int ii366 = 0;
-			int ii377 = 0;
+			int dugmeDolePrikazZivotinjaSkrivenaPozadina = 0;
+			int dugmeGorePrikazZivotinjaSkrivenaPozadina = 0;
+			int potvrdaPrikazZivotinjaSkrivenaPozadina = 0;
 
 			if (Input.GetMouseButtonDown(0))
 			{
@@ -2236,10 +2236,10 @@ public class Level09ManagerScript : MonoBehaviour
 
 				for (int i = 0; i < hits.Length; i++)
 				{
-					if (ii357 <= 0)
+					if (dugmeDolePrikazZivotinjaSkrivenaPozadina <= 0)
 					{
-						ii357 = level09Script.PrikazZivotinjaPritisnutoDugme(hits[i].collider.gameObject);
-						zivotinjePressedButtonDown = ii357;
+						dugmeDolePrikazZivotinjaSkrivenaPozadina = level09Script.PrikazZivotinjaPritisnutoDugme(hits[i].collider.gameObject);
+						zivotinjePressedButtonDown = dugmeDolePrikazZivotinjaSkrivenaPozadina;
 					}
 				}
 			}
@@ -2250,26 +2250,26 @@ public class Level09ManagerScript : MonoBehaviour
 
 				for (int i = 0; i < hits.Length; i++)
 				{
-					if (ii366 <= 0)
+					if (dugmeGorePrikazZivotinjaSkrivenaPozadina <= 0)
 					{
-						ii366 = level09Script.PrikazZivotinjaPritisnutoDugme(hits[i].collider.gameObject);
-						zivotinjePressedButtonUp = ii366;
+						dugmeGorePrikazZivotinjaSkrivenaPozadina = level09Script.PrikazZivotinjaPritisnutoDugme(hits[i].collider.gameObject);
+						zivotinjePressedButtonUp = dugmeGorePrikazZivotinjaSkrivenaPozadina;
 
 						if (zivotinjePressedButtonDown == zivotinjePressedButtonUp)
 						{
-							ii377 = zivotinjePressedButtonUp;
+							potvrdaPrikazZivotinjaSkrivenaPozadina = zivotinjePressedButtonUp;
 						}
 					}
 				}
 
-				if (ii366 == 0)
+				if (dugmeGorePrikazZivotinjaSkrivenaPozadina == 0)
 				{
 					zivotinjePressedButtonUp = 0;
 					zivotinjePressedButtonDown = 0;
 				}
 			}
 			
-			switch (ii377)
+			switch (potvrdaPrikazZivotinjaSkrivenaPozadina)
 			{
 				case 1:
 					SoundManager.instance.PlaySingle (fxMenuPressedButton); 
@@ -2292,9 +2292,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 		case PRIKAZ_ZIVOTINJA_SKRIVENA_POZADINA_DEINIT:
-			bool promenio38 = level09Script.PrikazZivotinjaAnimirajFadeOutElemenata();
+			bool prikazZivotinjaSkrivenaPozadinaFadeOut = level09Script.PrikazZivotinjaAnimirajFadeOutElemenata();
 			
-			if (promenio38)
+			if (prikazZivotinjaSkrivenaPozadinaFadeOut)
 			{
 				level09Script.MapaDeaktivirajPrikazZivotinja();
                 stanjeIgreGameManager = PRIKAZ_ZIVOTINJA_SKRIVENA_POZADINA_OTVORI_POZADINU;
@@ -2336,9 +2336,9 @@ public class Level09ManagerScript : MonoBehaviour
 					  level09Script.AnimirajZvezdiceSkrivenePozadine();
 					  level09Script.AnimirajZvezdiceSkrivenePozadinePovremenoBezObziraGdeJeMis();
                       
-					  bool promenio239 = level09Script.SkrivenaPozadinaUvecavaj();
+					  bool skrivenaPozadinaUvecanaPrikazZivotinja = level09Script.SkrivenaPozadinaUvecavaj();
 			
-					  if (promenio239)
+					  if (skrivenaPozadinaUvecanaPrikazZivotinja)
 					  {
 					    level09Script.SkrivenaPozadinaSetTimeOfAnimationFadeInToZero();
 					    stanjeIgreGameManager = NORMAL_SKRIVENA_POZADINA;					
@@ -2349,9 +2349,9 @@ public class Level09ManagerScript : MonoBehaviour
         #region ovi oblici imaju prikaz brodova
         	//animacija ulaska, nalaz predmeta u ovom prikazu, animacija izlaska i vracanja u normalno stanje
 			case PRIKAZ_BRODOVA_INIT:
-				bool promenio11 = level09Script.PrikazBrodovaAnimirajFadeInElemenata();
+				bool prikazBrodovaFadeIn = level09Script.PrikazBrodovaAnimirajFadeInElemenata();
 				
-				if (promenio11)
+				if (prikazBrodovaFadeIn)
 				{                
 					stanjeIgreGameManager = PRIKAZ_BRODOVA;
 				}
@@ -2360,27 +2360,27 @@ public class Level09ManagerScript : MonoBehaviour
 			case PRIKAZ_BRODOVA:
 				hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-				bool promenio12 = false;
+				bool misIznadPrikazBrodova = false;
 
 				for (int i = 0; i < hits.Length; i++)
 				{	
-					if (!promenio12)
+					if (!misIznadPrikazBrodova)
 					{
 						if (hits[i].collider != null)
 						{
-							promenio12 = level09Script.PrikazBrodovaMouseOver(hits[i].collider.gameObject);
+							misIznadPrikazBrodova = level09Script.PrikazBrodovaMouseOver(hits[i].collider.gameObject);
 						}
 					}
 				}
 
-				if (!promenio12)
+				if (!misIznadPrikazBrodova)
 				{
 					level09Script.PrikazBrodovaMouseNotOver();
 				}
 
-				int ii88 = 0;
-				int ii99 = 0;
-				int ii1010 = 0;
+				int dugmeDolePrikazBrodova = 0;
+				int dugmeGorePrikazBrodova = 0;
+				int potvrdaPrikazBrodova = 0;
 
 				if (Input.GetMouseButtonDown(0))
 				{
@@ -2388,10 +2388,10 @@ public class Level09ManagerScript : MonoBehaviour
 
 					for (int i = 0; i < hits.Length; i++)
 					{
-						if (ii88 <= 0)
+						if (dugmeDolePrikazBrodova <= 0)
 						{
-							ii88 = level09Script.PrikazBrodovaPritisnutoDugme(hits[i].collider.gameObject);
-							ostrvaPressedButtonDown = ii88;
+							dugmeDolePrikazBrodova = level09Script.PrikazBrodovaPritisnutoDugme(hits[i].collider.gameObject);
+							ostrvaPressedButtonDown = dugmeDolePrikazBrodova;
 						}
 					}
 				}
@@ -2402,26 +2402,26 @@ public class Level09ManagerScript : MonoBehaviour
 
 					for (int i = 0; i < hits.Length; i++)
 					{
-						if (ii99 <= 0)
+						if (dugmeGorePrikazBrodova <= 0)
 						{
-							ii99 = level09Script.PrikazBrodovaPritisnutoDugme(hits[i].collider.gameObject);
-							ostrvaPressedButtonUp = ii99;
+							dugmeGorePrikazBrodova = level09Script.PrikazBrodovaPritisnutoDugme(hits[i].collider.gameObject);
+							ostrvaPressedButtonUp = dugmeGorePrikazBrodova;
 
 							if (ostrvaPressedButtonDown == ostrvaPressedButtonUp)
 							{
-								ii1010 = ostrvaPressedButtonUp;
+								potvrdaPrikazBrodova = ostrvaPressedButtonUp;
 							}
 						}
 					}
 
-					if (ii99 == 0)
+					if (dugmeGorePrikazBrodova == 0)
 					{
 						ostrvaPressedButtonUp = 0;
 						ostrvaPressedButtonDown = 0;
 					}
 				}
 				
-				switch (ii1010)
+				switch (potvrdaPrikazBrodova)
 				{
 					case 1:
 						SoundManager.instance.PlaySingle (fxMenuPressedButton); 
@@ -2444,9 +2444,9 @@ public class Level09ManagerScript : MonoBehaviour
 			break;
 
 			case PRIKAZ_BRODOVA_DEINIT:
-				bool promenio24 = level09Script.PrikazBrodovaAnimirajFadeOutElemenata();
+				bool prikazBrodovaFadeOut = level09Script.PrikazBrodovaAnimirajFadeOutElemenata();
 				
-				if (promenio24)
+				if (prikazBrodovaFadeOut)
 				{    
                     level09Script.MapaDeaktivirajPrikazBrodova();
 					stanjeIgreGameManager = NORMAL;
@@ -2486,9 +2486,9 @@ public class Level09ManagerScript : MonoBehaviour
              level09Script.AnimirajZvezdiceSkrivenePozadine();
              level09Script.AnimirajZvezdiceSkrivenePozadinePovremenoBezObziraGdeJeMis();
 
-            bool promenio361 = level09Script.SkrivenaPozadinaUmanjuj();
+            bool skrivenaPozadinaUmanjenaPrikazBrodova = level09Script.SkrivenaPozadinaUmanjuj();
 
-            if (promenio361)
+            if (skrivenaPozadinaUmanjenaPrikazBrodova)
             {
                 level09Script.SkrivenaPozadinaSetTimeOfAnimationFadeInToZero();
                 level09Script.SkrivenaPozadinaScaleToZero();
@@ -2502,9 +2502,9 @@ public class Level09ManagerScript : MonoBehaviour
             break;
 
         case PRIKAZ_BRODOVA_SKRIVENA_POZADINA_INIT:
-            bool promenio37 = level09Script.PrikazBrodovaAnimirajFadeInElemenata();
+            bool prikazBrodovaSkrivenaPozadinaFadeIn = level09Script.PrikazBrodovaAnimirajFadeInElemenata();
 
-            if (promenio37)
+            if (prikazBrodovaSkrivenaPozadinaFadeIn)
             {
                 stanjeIgreGameManager = PRIKAZ_BRODOVA_SKRIVENA_POZADINA;
             }
@@ -2513,27 +2513,27 @@ public class Level09ManagerScript : MonoBehaviour
         case PRIKAZ_BRODOVA_SKRIVENA_POZADINA:
             hits = Physics2D.RaycastAll(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-            bool promenio39 = false;
+            bool misIznadPrikazBrodovaSkrivenaPozadina = false;
 
             for (int i = 0; i < hits.Length; i++)
             {
-                if (!promenio39)
+                if (!misIznadPrikazBrodovaSkrivenaPozadina)
                 {
                     if (hits[i].collider != null)
                     {
-                        promenio39 = level09Script.PrikazBrodovaMouseOver(hits[i].collider.gameObject);
+                        misIznadPrikazBrodovaSkrivenaPozadina = level09Script.PrikazBrodovaMouseOver(hits[i].collider.gameObject);
                     }
                 }
             }
 
-            if (!promenio39)
+            if (!misIznadPrikazBrodovaSkrivenaPozadina)
             {
                 level09Script.PrikazBrodovaMouseNotOver();
             }
 
-            int ii3870 = 0;
-            int ii3890 = 0;
-            int ii3891 = 0;
+            int dugmeDolePrikazBrodovaSkrivenaPozadina = 0;
+            int dugmeGorePrikazBrodovaSkrivenaPozadina = 0;
+            int potvrdaPrikazBrodovaSkrivenaPozadina = 0;
 
             if (Input.GetMouseButtonDown(0))
             {
@@ -2541,10 +2541,10 @@ public class Level09ManagerScript : MonoBehaviour
 
                 for (int i = 0; i < hits.Length; i++)
                 {
-                    if (ii3870 <= 0)
+                    if (dugmeDolePrikazBrodovaSkrivenaPozadina <= 0)
                     {
-                        ii3870 = level09Script.PrikazBrodovaPritisnutoDugme(hits[i].collider.gameObject);
-                        ostrvaPressedButtonDown = ii3870;
+                        dugmeDolePrikazBrodovaSkrivenaPozadina = level09Script.PrikazBrodovaPritisnutoDugme(hits[i].collider.gameObject);
+                        ostrvaPressedButtonDown = dugmeDolePrikazBrodovaSkrivenaPozadina;
                     }
                 }
             }
@@ -2555,26 +2555,26 @@ public class Level09ManagerScript : MonoBehaviour
 
                 for (int i = 0; i < hits.Length; i++)
                 {
-                    if (ii3890 <= 0)
+                    if (dugmeGorePrikazBrodovaSkrivenaPozadina <= 0)
                     {
-                        ii3890 = level09Script.PrikazBrodovaPritisnutoDugme(hits[i].collider.gameObject);
-                        ostrvaPressedButtonUp = ii3890;
+                        dugmeGorePrikazBrodovaSkrivenaPozadina = level09Script.PrikazBrodovaPritisnutoDugme(hits[i].collider.gameObject);
+                        ostrvaPressedButtonUp = dugmeGorePrikazBrodovaSkrivenaPozadina;
 
                         if (ostrvaPressedButtonDown == ostrvaPressedButtonUp)
                         {
-                            ii3891 = ostrvaPressedButtonUp;
+                            potvrdaPrikazBrodovaSkrivenaPozadina = ostrvaPressedButtonUp;
                         }
                     }
                 }
 
-                if (ii3890 == 0)
+                if (dugmeGorePrikazBrodovaSkrivenaPozadina == 0)
                 {
                     ostrvaPressedButtonUp = 0;
                     ostrvaPressedButtonDown = 0;
                 }
             }
 
-            switch (ii3891)
+            switch (potvrdaPrikazBrodovaSkrivenaPozadina)
             {
                 case 1:
                     SoundManager.instance.PlaySingle (fxMenuPressedButton); 
@@ -2597,9 +2597,9 @@ public class Level09ManagerScript : MonoBehaviour
             break;
 
         case PRIKAZ_BRODOVA_SKRIVENA_POZADINA_DEINIT:
-            bool promenio360 = level09Script.PrikazBrodovaAnimirajFadeOutElemenata();
+            bool prikazBrodovaSkrivenaPozadinaFadeOut = level09Script.PrikazBrodovaAnimirajFadeOutElemenata();
 
-            if (promenio360)
+            if (prikazBrodovaSkrivenaPozadinaFadeOut)
             {
                 level09Script.MapaDeaktivirajPrikazBrodova();
                 stanjeIgreGameManager = PRIKAZ_BRODOVA_SKRIVENA_POZADINA_OTVORI_POZADINU;
@@ -2639,9 +2639,9 @@ public class Level09ManagerScript : MonoBehaviour
              level09Script.AnimirajZvezdiceSkrivenePozadine();
              level09Script.AnimirajZvezdiceSkrivenePozadinePovremenoBezObziraGdeJeMis();
 
-            bool promenio3601 = level09Script.SkrivenaPozadinaUvecavaj();
+            bool skrivenaPozadinaUvecanaPrikazBrodova = level09Script.SkrivenaPozadinaUvecavaj();
 
-            if (promenio3601)
+            if (skrivenaPozadinaUvecanaPrikazBrodova)
             {
                 level09Script.SkrivenaPozadinaSetTimeOfAnimationFadeInToZero();
                 stanjeIgreGameManager = NORMAL_SKRIVENA_POZADINA;
