@@ -11,36 +11,36 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     /// </summary>
     public bool MouseOver(GameObject xxx)
     {
-        int num2 = 0;
+        int zoomIzoomOut = 0;
         // mustraZoomIn holds two pairs of sprites, normal then highlighted. Indices 0 and 1 are
-        // used while zoom is off, and 2 and 3 while it is on, so num2 is the base of the active
-        // pair and num2 + 1 is its highlighted sprite.
+        // used while zoom is off, and 2 and 3 while it is on, so zoomIzoomOut is the base of the
+        // active pair and zoomIzoomOut + 1 is its highlighted sprite.
         if (zumiranjeUkljuceno)
         {
-            num2 = 2;
+            zoomIzoomOut = 2;
         }
-        bool flag = false;
+        bool result = false;
         // An item only counts while it is both searched for and not yet found, so items that were
         // already found stop reacting to the pointer.
         for (int i = 0; i < 30; i++)
         {
             if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
-                flag = true;
+                result = true;
             }
         }
         for (int j = 0; j < 3; j++)
         {
             if (srce[j] == xxx && currentPlayerDaLiJeNadjenoDatoSrce[j] == 0)
             {
-                flag = true;
+                result = true;
             }
         }
         for (int k = 0; k < 3; k++)
         {
             if (sidro[k] == xxx && currentPlayerDaLiJeNadjenoDatoSidro[k] == 0)
             {
-                flag = true;
+                result = true;
             }
         }
         // The port counts only while PostojiSkriveniPredmetUSkrivenojPozadini() is true. With
@@ -53,14 +53,14 @@ public partial class Level11 : UnityEngine.MonoBehaviour
             albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut].GetComponent<SpriteRenderer>().sprite;
             // Every branch puts the anchor displays back at their base coordinates. Only the
             // albumBrodova branch lifts them, so this undoes that lift.
             for (int l = 0; l < 3; l++)
             {
                 prikazSidraZaBrodove[l].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[l], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[l], 0f);
             }
-            flag = true;
+            result = true;
         }
         if (backToMainMenu == xxx)
         {
@@ -69,16 +69,16 @@ public partial class Level11 : UnityEngine.MonoBehaviour
             albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut].GetComponent<SpriteRenderer>().sprite;
             for (int m = 0; m < 3; m++)
             {
                 prikazSidraZaBrodove[m].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[m], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[m], 0f);
             }
-            flag = true;
+            result = true;
         }
         if (zoomIn == xxx)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2 + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut + 1].GetComponent<SpriteRenderer>().sprite;
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
@@ -88,58 +88,58 @@ public partial class Level11 : UnityEngine.MonoBehaviour
             {
                 prikazSidraZaBrodove[n].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[n], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[n], 0f);
             }
-            flag = true;
+            result = true;
         }
         if (hintHint == xxx && DaLiPostojiHintUProstoriji())
         {
             // The hint is highlighted and reported as hoverable only when its charge time is full.
-            // While it is still charging, the other buttons are reset but flag stays false.
+            // While it is still charging, the other buttons are reset but result stays false.
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
                 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
-                flag = true;
+                result = true;
             }
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2].GetComponent<SpriteRenderer>().sprite;
-            for (int num13 = 0; num13 < 3; num13++)
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut].GetComponent<SpriteRenderer>().sprite;
+            for (int i = 0; i < 3; i++)
             {
-                prikazSidraZaBrodove[num13].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[num13], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[num13], 0f);
+                prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
             }
         }
         if (albumZivotinja == xxx)
         {
             albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[1].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut].GetComponent<SpriteRenderer>().sprite;
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            for (int num14 = 0; num14 < 3; num14++)
+            for (int i = 0; i < 3; i++)
             {
-                prikazSidraZaBrodove[num14].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[num14], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[num14], 0f);
+                prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i], 0f);
             }
-            flag = true;
+            result = true;
         }
         if (albumBrodova == xxx)
         {
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[1].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut].GetComponent<SpriteRenderer>().sprite;
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            for (int num15 = 0; num15 < 3; num15++)
+            for (int i = 0; i < 3; i++)
             {
                 // While the pointer is over the ship album, the anchor displays are raised by 6
                 // units. Every other branch, and MouseNotOver, puts them back at their base Y.
-                prikazSidraZaBrodove[num15].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[num15], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[num15] + 6f, 0f);
+                prikazSidraZaBrodove[i].transform.localPosition = new Vector3(PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_X[i], PRIKAZ_SIDRA_ZA_BRODOVE_KOORDINATA_Y[i] + 6f, 0f);
             }
-            flag = true;
+            result = true;
         }
-        return flag;
+        return result;
     }
 
     /// <summary>
@@ -148,15 +148,15 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     /// </summary>
     public void MouseNotOver()
     {
-        int num2 = 0;
+        int zoomIzoomOut = 0;
         if (zumiranjeUkljuceno)
         {
-            num2 = 2;
+            zoomIzoomOut = 2;
         }
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
         albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
         albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
         portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
         for (int i = 0; i < 3; i++)
@@ -171,15 +171,15 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     /// </summary>
     public bool MouseOverZoomIn(GameObject xxx)
     {
-        int num = 0;
+        int zoomIzoomOut = 0;
         if (zumiranjeUkljuceno)
         {
-            num = 2;
+            zoomIzoomOut = 2;
         }
         bool result = false;
         if (zoomIn == xxx)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
@@ -195,15 +195,15 @@ public partial class Level11 : UnityEngine.MonoBehaviour
 
     public void MouseNotOverZoomIn()
     {
-        int num2 = 0;
+        int zoomIzoomOut = 0;
         if (zumiranjeUkljuceno)
         {
-            num2 = 2;
+            zoomIzoomOut = 2;
         }
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
         albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
         albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
         for (int i = 0; i < 3; i++)
         {
@@ -217,15 +217,15 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     /// </summary>
     public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx)
     {
-        int num = 0;
+        int zoomIzoomOut = 0;
         if (zumiranjeUkljucenoSkrivenaLokacija)
         {
-            num = 2;
+            zoomIzoomOut = 2;
         }
         bool result = false;
         if (zoomInSkrivenaLokacija == xxx)
         {
-            zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
             albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
@@ -241,15 +241,15 @@ public partial class Level11 : UnityEngine.MonoBehaviour
 
     public void MouseNotOverZoomInSkrivenaLokacija()
     {
-        int num2 = 0;
+        int zoomIzoomOut = 0;
         if (zumiranjeUkljucenoSkrivenaLokacija)
         {
-            num2 = 2;
+            zoomIzoomOut = 2;
         }
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
         albumZivotinja.GetComponent<SpriteRenderer>().sprite = mustraAlbumZivotinja[0].GetComponent<SpriteRenderer>().sprite;
         albumBrodova.GetComponent<SpriteRenderer>().sprite = mustraAlbumBrodova[0].GetComponent<SpriteRenderer>().sprite;
-        zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[num2].GetComponent<SpriteRenderer>().sprite;
+        zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomIzoomOut].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
         for (int i = 0; i < 3; i++)
         {
@@ -329,25 +329,25 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
     {
         bool flag = cheatOn;
-        int num = -1;
+        int brojac = -1;
         currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
         for (int j = 0; j < 6; j++)
         {
             if (nizIndexaDaLiSeTraziDatiPredmet[j] == i)
             {
-                num = j;
+                brojac = j;
             }
         }
-        // num stays at -1 when item i is not on a visible plate, and in that case no plate
+        // brojac stays at -1 when item i is not on a visible plate, and in that case no plate
         // animation starts.
-        if (num >= 0)
+        if (brojac >= 0)
         {
-            animiranjePadaTableSaNatpisom[num] = true;
-            timeOfAnimationPadaTableSaNatpisom[num] = 0f;
-            ugaoAnimiranjaPadaTableSaNatpisom[num] = 0f;
-            ispisPredmetaKadaPadaju[num].text = ispisPredmeta[num].text;
+            animiranjePadaTableSaNatpisom[brojac] = true;
+            timeOfAnimationPadaTableSaNatpisom[brojac] = 0f;
+            ugaoAnimiranjaPadaTableSaNatpisom[brojac] = 0f;
+            ispisPredmetaKadaPadaju[brojac].text = ispisPredmeta[brojac].text;
         }
-        int num2 = 0;
+        int pomocni = 0;
         // The found count covers all 40 entries, so items from the hidden location are included
         // too. The label always shows the total as 15, so for example 4 found items display as
         // "4", the localized slash, then "15".
@@ -355,10 +355,10 @@ public partial class Level11 : UnityEngine.MonoBehaviour
         {
             if (currentPlayerDaLiJeNadjenDatiPredmet[k] == 1)
             {
-                num2++;
+                pomocni++;
             }
         }
-        brojNadjenihPredmetaUOvomLevelu = num2;
+        brojNadjenihPredmetaUOvomLevelu = pomocni;
         ispisPreostalogBrojaPredmeta[2].text = Convert.ToString(brojNadjenihPredmetaUOvomLevelu) + stringZaLokalizacijuPrikazaKoseCrteZaBrojPredmeta + Convert.ToString(15);
         if (flag)
         {
@@ -394,15 +394,15 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     {
         bool flag = cheatOn;
         currentPlayerDaLiJeNadjenoDatoSrce[i - 70] = 1;
-        int num = 0;
+        int pomocni = 0;
         for (int j = 0; j < 3; j++)
         {
             if (currentPlayerDaLiJeNadjenoDatoSrce[j] == 1)
             {
-                num++;
+                pomocni++;
             }
         }
-        brojNadjenihSrcaUOvomLevelu = num;
+        brojNadjenihSrcaUOvomLevelu = pomocni;
         if (flag)
         {
             krugZaVaranjeSrce[i - 70].SetActive(false);
@@ -426,15 +426,15 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     {
         bool flag = cheatOn;
         currentPlayerDaLiJeNadjenoDatoSidro[i - 80] = 1;
-        int num = 0;
+        int pomocni = 0;
         for (int j = 0; j < 3; j++)
         {
             if (currentPlayerDaLiJeNadjenoDatoSidro[j] == 1)
             {
-                num++;
+                pomocni++;
             }
         }
-        brojNadjenihSidraUOvomLevelu = num;
+        brojNadjenihSidraUOvomLevelu = pomocni;
         if (flag)
         {
             krugZaVaranjeSidro[i - 80].SetActive(false);
@@ -485,34 +485,34 @@ public partial class Level11 : UnityEngine.MonoBehaviour
                 ispisPredmeta[i].text = string.Empty;
                 ispisPredmetaKadaPadaju[i].color = new Color(1f, 1f, 1f, 1f);
                 timeOfAnimationPadaTableSaNatpisom[i] += Time.deltaTime;
-                float num = TEXT_PREDMETA_KOORDINATA_Y[i] - MAX_POMERAJ_JURENJA_HINTA * timeOfAnimationPadaTableSaNatpisom[i] * timeOfAnimationPadaTableSaNatpisom[i];
+                float pomeranjeY = TEXT_PREDMETA_KOORDINATA_Y[i] - MAX_POMERAJ_JURENJA_HINTA * timeOfAnimationPadaTableSaNatpisom[i] * timeOfAnimationPadaTableSaNatpisom[i];
                 // The plate is raised to a higher sorting layer and order while it falls, so it is
                 // drawn above the rest of the scene.
                 podlogaZaPrikazPredmeta[i].GetComponent<Renderer>().sortingOrder = 100;
                 podlogaZaPrikazPredmeta[i].GetComponent<Renderer>().sortingLayerName = "New Layer 12";
-                podlogaZaPrikazPredmeta[i].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[i], num + POMERAJ_Y_TABLE_ZA_PRIKAZ_PREDMETA, 0f);
-                ispisPredmetaKadaPadaju[i].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[i], num, 0f);
+                podlogaZaPrikazPredmeta[i].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[i], pomeranjeY + POMERAJ_Y_TABLE_ZA_PRIKAZ_PREDMETA, 0f);
+                ispisPredmetaKadaPadaju[i].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[i], pomeranjeY, 0f);
                 // The scale is looked up by the item index stored in slot i. This has to happen
                 // before the slot is rewritten to 999 further down.
                 ispisPredmetaKadaPadaju[i].transform.localScale = new Vector3(scaleIspisaPredmeta[nizIndexaDaLiSeTraziDatiPredmet[i]], 1f, 1f);
-                float num2 = 150f * timeOfAnimationPadaTableSaNatpisom[i] - SIRINA_ZA_ISPIS_IMENA_BRODOVA * timeOfAnimationPadaTableSaNatpisom[i] * timeOfAnimationPadaTableSaNatpisom[i];
-                podlogaZaPrikazPredmeta[i].transform.localEulerAngles = new Vector3(0f, 0f, num2);
-                ispisPredmetaKadaPadaju[i].transform.localEulerAngles = new Vector3(0f, 0f, num2);
+                float rotacija = 150f * timeOfAnimationPadaTableSaNatpisom[i] - SIRINA_ZA_ISPIS_IMENA_BRODOVA * timeOfAnimationPadaTableSaNatpisom[i] * timeOfAnimationPadaTableSaNatpisom[i];
+                podlogaZaPrikazPredmeta[i].transform.localEulerAngles = new Vector3(0f, 0f, rotacija);
+                ispisPredmetaKadaPadaju[i].transform.localEulerAngles = new Vector3(0f, 0f, rotacija);
                 ispisPredmeta[i].text = string.Empty;
                 // Once the plate has fallen below -800, slot i is marked empty with 999. It is
                 // then swapped with the first entry in the waiting queue, slots 6 to 14, that is
                 // not 999. The next item moves up into the visible slot, and the 999 moves back
                 // into the queue.
-                if (num < -800f)
+                if (pomeranjeY < -800f)
                 {
                     nizIndexaDaLiSeTraziDatiPredmet[i] = 999;
                     for (int j = 6; j < 15; j++)
                     {
                         if (nizIndexaDaLiSeTraziDatiPredmet[j] != 999)
                         {
-                            int num3 = nizIndexaDaLiSeTraziDatiPredmet[j];
+                            int pomocni = nizIndexaDaLiSeTraziDatiPredmet[j];
                             nizIndexaDaLiSeTraziDatiPredmet[j] = nizIndexaDaLiSeTraziDatiPredmet[i];
-                            nizIndexaDaLiSeTraziDatiPredmet[i] = num3;
+                            nizIndexaDaLiSeTraziDatiPredmet[i] = pomocni;
                             break;
                         }
                     }
