@@ -328,7 +328,6 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     /// </summary>
     public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
     {
-        bool flag = cheatOn;
         int brojac = -1;
         currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
         for (int j = 0; j < 6; j++)
@@ -360,7 +359,7 @@ public partial class Level11 : UnityEngine.MonoBehaviour
         }
         brojNadjenihPredmetaUOvomLevelu = pomocni;
         ispisPreostalogBrojaPredmeta[2].text = Convert.ToString(brojNadjenihPredmetaUOvomLevelu) + stringZaLokalizacijuPrikazaKoseCrteZaBrojPredmeta + Convert.ToString(15);
-        if (flag)
+        if (cheatOn)
         {
             krugZaVaranje[i].SetActive(false);
         }
@@ -392,7 +391,6 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     /// </summary>
     public void PostaviParametreZaPocetakAnimacijeSrca(int i, bool cheatOn)
     {
-        bool flag = cheatOn;
         currentPlayerDaLiJeNadjenoDatoSrce[i - 70] = 1;
         int pomocni = 0;
         for (int j = 0; j < 3; j++)
@@ -403,7 +401,7 @@ public partial class Level11 : UnityEngine.MonoBehaviour
             }
         }
         brojNadjenihSrcaUOvomLevelu = pomocni;
-        if (flag)
+        if (cheatOn)
         {
             krugZaVaranjeSrce[i - 70].SetActive(false);
         }
@@ -424,7 +422,6 @@ public partial class Level11 : UnityEngine.MonoBehaviour
     /// </summary>
     public void PostaviParametreZaPocetakAnimacijeSidra(int i, bool cheatOn)
     {
-        bool flag = cheatOn;
         currentPlayerDaLiJeNadjenoDatoSidro[i - 80] = 1;
         int pomocni = 0;
         for (int j = 0; j < 3; j++)
@@ -435,7 +432,7 @@ public partial class Level11 : UnityEngine.MonoBehaviour
             }
         }
         brojNadjenihSidraUOvomLevelu = pomocni;
-        if (flag)
+        if (cheatOn)
         {
             krugZaVaranjeSidro[i - 80].SetActive(false);
         }
