@@ -64,114 +64,114 @@ public partial class Level12 : MonoBehaviour {
 				// Sprite size follows the current zoom value as well as the star's random scale.
 				ppZvezdiceZaPortDoSkrivenePozadine[0].transform.localScale = new Vector3(vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[0], vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[0], 1f);
 
-				for (int hp = 0; hp < 10; hp++) {
-					// Staggers the burst. Star hp may start only after hp * 10 *
+				for (int i = 0; i < 10; i++) {
+					// Staggers the burst. Star i may start only after i * 10 *
 					// PP_VREME_CEKANJA_DO_NAREDNE_ZVEZDICE seconds. Star 0 gets 0, so it passes
 					// the > 0 test on the next frame.
-					ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[hp] = -hp * 10f * PP_VREME_CEKANJA_DO_NAREDNE_ZVEZDICE;
+					ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[i] = -i * 10f * PP_VREME_CEKANJA_DO_NAREDNE_ZVEZDICE;
 				}
 		}
 
 		if (ppAnimacijaUTokuBarJedneZvezdiceSkrivenePozadine) {
-			for (int hp = 0; hp < 10; hp++) {
-				ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[hp] += PP_deltaTime;
-				if (ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[hp] > 0f) {
-					ppAnimiranjeUTokuZvezdiceSkrivenePozadine[hp] = true;
-					ppVremeAnimiranjaZvezdiceSkrivenePozadine[hp] = 0f;
+			for (int i = 0; i < 10; i++) {
+				ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[i] += PP_deltaTime;
+				if (ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[i] > 0f) {
+					ppAnimiranjeUTokuZvezdiceSkrivenePozadine[i] = true;
+					ppVremeAnimiranjaZvezdiceSkrivenePozadine[i] = 0f;
 
-					ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[hp] = aktuelnaPozicijaXPortaDoSkrivenePozadine + Random.Range(-5f, 5f);
-					ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[hp] = aktuelnaPozicijaYPortaDoSkrivenePozadine + Random.Range(-5f, 5f);
+					ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[i] = aktuelnaPozicijaXPortaDoSkrivenePozadine + Random.Range(-5f, 5f);
+					ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[i] = aktuelnaPozicijaYPortaDoSkrivenePozadine + Random.Range(-5f, 5f);
 					if (vrednostZumiranja == 1f) {
 										// zumiran
-								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[hp] = ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[hp];
-								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[hp] = ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[hp];
-								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[hp] = 1f * 2.0f * PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[hp];
-								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[hp] = 1f * 2.0f * PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[hp];
+								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i] = ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[i];
+								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i] = ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[i];
+								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i] = 1f * 2.0f * PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i];
+								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i] = 1f * 2.0f * PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i];
 					}
 					else {
 								// nezumiran
 								float x0 = pozadinaCentarXOsa;
 								float y0 = pozadinaCentarYOsa;
-								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[hp] = ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[hp];
-								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[hp] = ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[hp];
-								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[hp] = 0.5f * (ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[hp] - x0);
-								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[hp] = 0.5f * (ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[hp] - y0);
+								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i] = ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[i];
+								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i] = ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[i];
+								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i] = 0.5f * (ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[i] - x0);
+								PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i] = 0.5f * (ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[i] - y0);
 					}
-					ppPomerajXZvezdiceSkrivenePozadine[hp] = Random.Range(-2f, 2f);
-					ppPomerajYZvezdiceSkrivenePozadine[hp] = Random.Range(-2f, 2f);
-					ppAlphaZvezdiceSkrivenePozadine[hp] = 1f;
-					ppScaleZvezdiceSkrivenePozadine[hp] = Random.Range(MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE, MAX_SCALE_ZVEZDICE_SKRIVENE_POZADINE);
-					ppAnimiranjeUTokuZvezdiceSkrivenePozadine[hp] = true;
+					ppPomerajXZvezdiceSkrivenePozadine[i] = Random.Range(-2f, 2f);
+					ppPomerajYZvezdiceSkrivenePozadine[i] = Random.Range(-2f, 2f);
+					ppAlphaZvezdiceSkrivenePozadine[i] = 1f;
+					ppScaleZvezdiceSkrivenePozadine[i] = Random.Range(MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE, MAX_SCALE_ZVEZDICE_SKRIVENE_POZADINE);
+					ppAnimiranjeUTokuZvezdiceSkrivenePozadine[i] = true;
 
 					// PP_NOVI_KOD
-					ppZvezdiceZaPortDoSkrivenePozadine[hp].SetActive(true);
-					ppZvezdiceZaPortDoSkrivenePozadine[hp].transform.localPosition = new Vector3(ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[hp], ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[hp], 0f);
-					ppZvezdiceZaPortDoSkrivenePozadine[hp].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ppAlphaZvezdiceSkrivenePozadine[hp]);
-					ppZvezdiceZaPortDoSkrivenePozadine[hp].transform.localScale = new Vector3(vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[hp], vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[hp], 1f);
+					ppZvezdiceZaPortDoSkrivenePozadine[i].SetActive(true);
+					ppZvezdiceZaPortDoSkrivenePozadine[i].transform.localPosition = new Vector3(ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[i], ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[i], 0f);
+					ppZvezdiceZaPortDoSkrivenePozadine[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ppAlphaZvezdiceSkrivenePozadine[i]);
+					ppZvezdiceZaPortDoSkrivenePozadine[i].transform.localScale = new Vector3(vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[i], vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[i], 1f);
 
 					// Pushes the countdown far below zero so a star that has already started is
 					// not restarted later in the same burst. The next 20 s trigger resets every
 					// countdown.
-					ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[hp] = -1000f;
+					ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[i] = -1000f;
 				}
 			}
 
-			for (int hp = 0; hp < 10; hp++) {
-				if (ppAnimiranjeUTokuZvezdiceSkrivenePozadine[hp]) {
-					ppVremeAnimiranjaZvezdiceSkrivenePozadine[hp] += PP_deltaTime;
+			for (int i = 0; i < 10; i++) {
+				if (ppAnimiranjeUTokuZvezdiceSkrivenePozadine[i]) {
+					ppVremeAnimiranjaZvezdiceSkrivenePozadine[i] += PP_deltaTime;
 
 					// After 1.5 s the star's state is zeroed and its object deactivated, so it is
 					// ready for the next burst.
-					if (ppVremeAnimiranjaZvezdiceSkrivenePozadine[hp] > 1.5f) {
-						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[hp] = 0f;
-						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[hp] = 0f;
-						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[hp] = 0f;
-						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[hp] = 0f;
+					if (ppVremeAnimiranjaZvezdiceSkrivenePozadine[i] > 1.5f) {
+						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i] = 0f;
+						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i] = 0f;
+						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i] = 0f;
+						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i] = 0f;
 
-						ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[hp] = 0f;
-						ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[hp] = 0f;
-						ppPomerajXZvezdiceSkrivenePozadine[hp] = 0f;
-						ppPomerajYZvezdiceSkrivenePozadine[hp] = 0f;
-						ppVremeAnimiranjaZvezdiceSkrivenePozadine[hp] = 0f;
-						ppAlphaZvezdiceSkrivenePozadine[hp] = 0f;
-						ppScaleZvezdiceSkrivenePozadine[hp] = 0f;
-						ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[hp] = LEVEL_FINISHED_ZVEZDICA_PREDMETI_KOORDINATA_X;
-						ppAnimiranjeUTokuZvezdiceSkrivenePozadine[hp] = false;
+						ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[i] = 0f;
+						ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[i] = 0f;
+						ppPomerajXZvezdiceSkrivenePozadine[i] = 0f;
+						ppPomerajYZvezdiceSkrivenePozadine[i] = 0f;
+						ppVremeAnimiranjaZvezdiceSkrivenePozadine[i] = 0f;
+						ppAlphaZvezdiceSkrivenePozadine[i] = 0f;
+						ppScaleZvezdiceSkrivenePozadine[i] = 0f;
+						ppVremeDoPocetkaAnimiranjaZvezdiceSkrivenePozadine[i] = LEVEL_FINISHED_ZVEZDICA_PREDMETI_KOORDINATA_X;
+						ppAnimiranjeUTokuZvezdiceSkrivenePozadine[i] = false;
 
 						// PP_NOVI_KOD
-						ppZvezdiceZaPortDoSkrivenePozadine[hp].SetActive(false);
+						ppZvezdiceZaPortDoSkrivenePozadine[i].SetActive(false);
 					}
 					else {
 						// Drift speed is 30 units per second times a random step in [-2, 2], so at
 						// most 60 units per second per axis. The enlarged coordinates move at
 						// double this rate to stay consistent with their 2x relation.
 						float PP_konstanta_brzine = Time.deltaTime * 30f;
-						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[hp] += PP_konstanta_brzine * ppPomerajXZvezdiceSkrivenePozadine[hp];
-						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[hp] += PP_konstanta_brzine * ppPomerajYZvezdiceSkrivenePozadine[hp];
-						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[hp] += 2f * PP_konstanta_brzine * ppPomerajXZvezdiceSkrivenePozadine[hp];
-						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[hp] += 2f * PP_konstanta_brzine * ppPomerajYZvezdiceSkrivenePozadine[hp];
+						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i] += PP_konstanta_brzine * ppPomerajXZvezdiceSkrivenePozadine[i];
+						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i] += PP_konstanta_brzine * ppPomerajYZvezdiceSkrivenePozadine[i];
+						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i] += 2f * PP_konstanta_brzine * ppPomerajXZvezdiceSkrivenePozadine[i];
+						PP_ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i] += 2f * PP_konstanta_brzine * ppPomerajYZvezdiceSkrivenePozadine[i];
 
-						ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[hp] += PP_konstanta_brzine * ppPomerajXZvezdiceSkrivenePozadine[hp];
-						ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[hp] += PP_konstanta_brzine * ppPomerajYZvezdiceSkrivenePozadine[hp];
+						ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[i] += PP_konstanta_brzine * ppPomerajXZvezdiceSkrivenePozadine[i];
+						ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[i] += PP_konstanta_brzine * ppPomerajYZvezdiceSkrivenePozadine[i];
 
-						if (ppVremeAnimiranjaZvezdiceSkrivenePozadine[hp] <= 1f) {
+						if (ppVremeAnimiranjaZvezdiceSkrivenePozadine[i] <= 1f) {
 							// Fade in: alpha reaches 1 after 0.2 s (5 * 0.2) and then holds until
 							// 1 s.
-							ppAlphaZvezdiceSkrivenePozadine[hp] = 5f * ppVremeAnimiranjaZvezdiceSkrivenePozadine[hp];
-							if (ppAlphaZvezdiceSkrivenePozadine[hp] > 1f) {
-								ppAlphaZvezdiceSkrivenePozadine[hp] = 1f;
+							ppAlphaZvezdiceSkrivenePozadine[i] = 5f * ppVremeAnimiranjaZvezdiceSkrivenePozadine[i];
+							if (ppAlphaZvezdiceSkrivenePozadine[i] > 1f) {
+								ppAlphaZvezdiceSkrivenePozadine[i] = 1f;
 							}
 						}
 						else {
 								// Fade out runs linearly from 1 to 0 between 1.0 s and 1.5 s. For
 								// example, at 1.25 s alpha is 0.5.
-								ppAlphaZvezdiceSkrivenePozadine[hp] = 1f - (ppVremeAnimiranjaZvezdiceSkrivenePozadine[hp] - 1f) / 0.5f;
+								ppAlphaZvezdiceSkrivenePozadine[i] = 1f - (ppVremeAnimiranjaZvezdiceSkrivenePozadine[i] - 1f) / 0.5f;
 						}
 
 						// PP_NOVI_KOD
-						ppZvezdiceZaPortDoSkrivenePozadine[hp].transform.localPosition = new Vector3(ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[hp], ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[hp], 0f);
-						ppZvezdiceZaPortDoSkrivenePozadine[hp].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ppAlphaZvezdiceSkrivenePozadine[hp]);
-						ppZvezdiceZaPortDoSkrivenePozadine[hp].transform.localScale = new Vector3(vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[hp], vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[hp], 1f);
+						ppZvezdiceZaPortDoSkrivenePozadine[i].transform.localPosition = new Vector3(ppTrenutnaPozicijaXZvezdiceSkrivenePozadine[i], ppTrenutnaPozicijaYZvezdiceSkrivenePozadine[i], 0f);
+						ppZvezdiceZaPortDoSkrivenePozadine[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ppAlphaZvezdiceSkrivenePozadine[i]);
+						ppZvezdiceZaPortDoSkrivenePozadine[i].transform.localScale = new Vector3(vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[i], vrednostZumiranja * ppScaleZvezdiceSkrivenePozadine[i], 1f);
 					}
 				}
 			}
@@ -180,8 +180,8 @@ public partial class Level12 : MonoBehaviour {
 		// Recomputed each frame from the per-star flags, so per-star processing stops once every
 		// star has finished.
 		ppAnimacijaUTokuBarJedneZvezdiceSkrivenePozadine = false;
-		for (int hp = 0; hp < 10; hp++) {
-			if (ppAnimiranjeUTokuZvezdiceSkrivenePozadine[hp]) {
+		for (int i = 0; i < 10; i++) {
+			if (ppAnimiranjeUTokuZvezdiceSkrivenePozadine[i]) {
 				ppAnimacijaUTokuBarJedneZvezdiceSkrivenePozadine = true;
 			}
 		}
@@ -194,20 +194,20 @@ public partial class Level12 : MonoBehaviour {
 	public void LokalizujPrikazTextScore(int brojPoena) {
 			// Dodajemo tacke na svaka tri mesta od poziciju jedinica
 			if (brojPoena > 999) {
-					int hp_deoPoenaIznad999 = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+					int hiljadePoena = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
 					brojPoena %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
 
 					// After the modulo, the hundreds, tens and ones digits are split out one by
 					// one and concatenated.
-					int hp_deoPoenaHiljadaNaMesteStotine = brojPoena / 100;
+					int stotinePoena = brojPoena / 100;
 					brojPoena %= 100;
 
-					int hp_deoPoenaStoticaDesetica = brojPoena / 10;
+					int desetinePoena = brojPoena / 10;
 					brojPoena %= 10;
 
-					int hp_deoPoenaJedinica = brojPoena;
+					int jedinicePoena = brojPoena;
 
-					textScore.text = System.Convert.ToString(hp_deoPoenaIznad999) + stringZaLokalizacijuHiljada + System.Convert.ToString(hp_deoPoenaHiljadaNaMesteStotine) + System.Convert.ToString(hp_deoPoenaStoticaDesetica) + System.Convert.ToString(hp_deoPoenaJedinica);
+					textScore.text = System.Convert.ToString(hiljadePoena) + stringZaLokalizacijuHiljada + System.Convert.ToString(stotinePoena) + System.Convert.ToString(desetinePoena) + System.Convert.ToString(jedinicePoena);
 			}
 	}
 
@@ -218,18 +218,18 @@ public partial class Level12 : MonoBehaviour {
 	public void LokalizujPrikazTextLevelCompleted(int brojPoena) {
 			// Dodajemo tacke na svaka tri mesta od poziciju jedinica
 			if (brojPoena > 999) {
-					int hp_deoPoenaIznad999 = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+					int hiljadePoena = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
 					brojPoena %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
 
-					int hp_deoPoenaHiljadaNaMesteStotine = brojPoena / 100;
+					int stotinePoena = brojPoena / 100;
 					brojPoena %= 100;
 
-					int hp_deoPoenaStoticaDesetica = brojPoena / 10;
+					int desetinePoena = brojPoena / 10;
 					brojPoena %= 10;
 
-					int hp_deoPoenaJedinica = brojPoena;
+					int jedinicePoena = brojPoena;
 
-					textLevelCompletedPoints.text = System.Convert.ToString(hp_deoPoenaIznad999) + stringZaLokalizacijuHiljada + System.Convert.ToString(hp_deoPoenaHiljadaNaMesteStotine) + System.Convert.ToString(hp_deoPoenaStoticaDesetica) + System.Convert.ToString(hp_deoPoenaJedinica);
+					textLevelCompletedPoints.text = System.Convert.ToString(hiljadePoena) + stringZaLokalizacijuHiljada + System.Convert.ToString(stotinePoena) + System.Convert.ToString(desetinePoena) + System.Convert.ToString(jedinicePoena);
 			}
 	}
 
