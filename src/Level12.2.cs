@@ -682,18 +682,18 @@ public partial class Level12 : UnityEngine.MonoBehaviour
             alphaAnimation0Sidra[n] = 0.0f;
         }
 
-        for (int num = 0; num < 9; ++num)
+        for (int i = 0; i < 9; ++i)
         {
-            animacija1ZivotinjaUToku[num] = false;
-            animacija2ZivotinjaUToku[num] = false;
-            animacija3ZivotinjaUToku[num] = false;
+            animacija1ZivotinjaUToku[i] = false;
+            animacija2ZivotinjaUToku[i] = false;
+            animacija3ZivotinjaUToku[i] = false;
         }
 
-        for (int num2 = 0; num2 < 9; ++num2)
+        for (int i = 0; i < 9; ++i)
         {
-            timeOfAnimation1Zivotinja[num2] = 0.0f;
-            timeOfAnimation2Zivotinja[num2] = 0.0f;
-            timeOfAnimation3Zivotinja[num2] = 0.0f;
+            timeOfAnimation1Zivotinja[i] = 0.0f;
+            timeOfAnimation2Zivotinja[i] = 0.0f;
+            timeOfAnimation3Zivotinja[i] = 0.0f;
         }
 
         animacija1BrodovaUToku = false;
@@ -748,38 +748,38 @@ public partial class Level12 : UnityEngine.MonoBehaviour
             timeOfAnimationPoeniSrce[n] = 0.0f;
         }
 
-        for (int num = 0; num < 600; ++num)
+        for (int i = 0; i < 600; ++i)
         {
-            timeOfAnimationZvezdicaPoenSrce[num] = 0.0f;
+            timeOfAnimationZvezdicaPoenSrce[i] = 0.0f;
         }
 
         // The heart and anchor emitter timers have 6 entries even though there are only 3 hearts
         // and 3 anchors, so all 6 are cleared.
-        for (int num2 = 0; num2 < 6; ++num2)
+        for (int i = 0; i < 6; ++i)
         {
-            timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[num2] = 0.0f;
-            timeOfAnimationZvezdicaPoenSrceProtekloVremeOdIspustanjaPrethodneZvezdice[num2] = 0.0f;
+            timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[i] = 0.0f;
+            timeOfAnimationZvezdicaPoenSrceProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0.0f;
         }
 
-        for (int num3 = 0; num3 < 3; ++num3)
+        for (int i = 0; i < 3; ++i)
         {
-            animacijaUTokuPoeniSidro[num3] = false;
+            animacijaUTokuPoeniSidro[i] = false;
         }
 
-        for (int num4 = 0; num4 < 3; ++num4)
+        for (int i = 0; i < 3; ++i)
         {
-            timeOfAnimationPoeniSidro[num4] = 0.0f;
+            timeOfAnimationPoeniSidro[i] = 0.0f;
         }
 
-        for (int num5 = 0; num5 < 600; ++num5)
+        for (int i = 0; i < 600; ++i)
         {
-            timeOfAnimationZvezdicaPoenSidro[num5] = 0.0f;
+            timeOfAnimationZvezdicaPoenSidro[i] = 0.0f;
         }
 
-        for (int num6 = 0; num6 < 6; ++num6)
+        for (int i = 0; i < 6; ++i)
         {
-            timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice[num6] = 0.0f;
-            timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[num6] = 0.0f;
+            timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice[i] = 0.0f;
+            timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0.0f;
         }
     }
 }
