@@ -63,12 +63,12 @@ public partial class Level19 : MonoBehaviour
 			// With start x 0, duration 1 s and 0.5 s elapsed, x is 0 + (-647 - 0) * 0.5 = -323.5.
 			// The fraction stays at or below 1 here, because a larger value takes the landing
 			// branch above. A duration of zero would make the fraction infinite or NaN.
-			float num = -647f;
-			float num2 = aktuelnaPozicijaXPoenSrce[i];
-			float num3 = 534f;
-			float num4 = aktuelnaPozicijaYPoenSrce[i];
-			float x = num2 + (num - num2) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
-			float y = num4 + (num3 - num4) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
+			float endPointX = -647f;
+			float startPointX = aktuelnaPozicijaXPoenSrce[i];
+			float endPointY = 534f;
+			float startPointY = aktuelnaPozicijaYPoenSrce[i];
+			float x = startPointX + (endPointX - startPointX) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
+			float y = startPointY + (endPointY - startPointY) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
 			prikazPoenaSrce[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 			prikazPoenaSrce[i].transform.localPosition = new Vector3(x, y, 1f);
 			// Trail one starts a new star once the gap since its last star reaches a random wait
@@ -104,12 +104,12 @@ public partial class Level19 : MonoBehaviour
 			{
 				continue;
 			}
-			num = -735f;
-			num2 = aktuelnaPozicijaXPoenSrce[i];
-			num3 = -500f;
-			num4 = aktuelnaPozicijaYPoenSrce[i];
-			x = num2 + (num - num2) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
-			y = num4 + (num3 - num4) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
+			endPointX = -735f;
+			startPointX = aktuelnaPozicijaXPoenSrce[i];
+			endPointY = -500f;
+			startPointY = aktuelnaPozicijaYPoenSrce[i];
+			x = startPointX + (endPointX - startPointX) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
+			y = startPointY + (endPointY - startPointY) * (timeOfAnimationPoeniSrce[i] / vremeAnimiranjaPoenaSrce[i]);
 			timeOfAnimationZvezdicaPoenSrceProtekloVremeOdIspustanjaPrethodneZvezdice[i * 2 + 1] = 0f;
 			timeOfAnimationZvezdicaPoenSrceVremeDoSledeceZvezdice[i * 2 + 1] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 			indexRednogBrojaZvezdiceSrce[i * 2 + 1]++;
@@ -158,30 +158,30 @@ public partial class Level19 : MonoBehaviour
 	/// </summary>
 	public void AnimirajPoeneSidro()
 	{
-		int num = 0;
-		int num2 = 0;
-		for (num = 0; num < 3; num++)
+		int brojac = 0;
+		int brojZvezdiceKojeSmoPrenele = 0;
+		for (brojac = 0; brojac < 3; brojac++)
 		{
-			if (animacija0SidraUToku[num] || animacija1SidraUToku[num] || animacija2SidraUToku[num])
+			if (animacija0SidraUToku[brojac] || animacija1SidraUToku[brojac] || animacija2SidraUToku[brojac])
 			{
-				num2++;
+				brojZvezdiceKojeSmoPrenele++;
 			}
 		}
-		int num3 = 0;
+		int brojTrenutnoAnimiranihPoen = 0;
 		for (int i = 0; i < 3; i++)
 		{
 			if (animacijaUTokuPoeniSidro[i])
 			{
-				num3++;
+				brojTrenutnoAnimiranihPoen++;
 			}
 		}
 		// Anchors already counted as arrived are those found minus those still in any of the three
 		// anchor animations and minus those still flying. With 3 found, 1 animating and 1 flying,
 		// one icon is shown. Icons are only switched on here, never off.
-		num = brojNadjenihSidraUOvomLevelu - num2 - num3;
+		brojac = brojNadjenihSidraUOvomLevelu - brojZvezdiceKojeSmoPrenele - brojTrenutnoAnimiranihPoen;
 		for (int j = 0; j < 3; j++)
 		{
-			if (num > j)
+			if (brojac > j)
 			{
 				prikazSidraZaBrodove[j].SetActive(value: true);
 			}
@@ -209,27 +209,27 @@ public partial class Level19 : MonoBehaviour
 				// anchor flying and no anchor in any of its three animations. All three anchors
 				// must also be found, and the ship must not have started yet. The
 				// otpoceloAnimiranjeBroda flag keeps it from starting twice.
-				bool flag = true;
+				bool ima = true;
 				for (int l = 0; l < 3; l++)
 				{
 					if (k != l && animacijaUTokuPoeniSidro[l])
 					{
-						flag = false;
+						ima = false;
 					}
 					if (animacija0SidraUToku[l])
 					{
-						flag = false;
+						ima = false;
 					}
 					if (animacija1SidraUToku[l])
 					{
-						flag = false;
+						ima = false;
 					}
 					if (animacija2SidraUToku[l])
 					{
-						flag = false;
+						ima = false;
 					}
 				}
-				if (flag && brojNadjenihSidraUOvomLevelu == 3 && !otpoceloAnimiranjeBroda)
+				if (ima && brojNadjenihSidraUOvomLevelu == 3 && !otpoceloAnimiranjeBroda)
 				{
 					otpoceloAnimiranjeBroda = true;
 					// Ship index is the appearance number minus one, so the first appearance uses
@@ -248,12 +248,12 @@ public partial class Level19 : MonoBehaviour
 				}
 				continue;
 			}
-			float num4 = -647f;
-			float num5 = aktuelnaPozicijaXPoenSidro[k];
-			float num6 = 534f;
-			float num7 = aktuelnaPozicijaYPoenSidro[k];
-			float x = num5 + (num4 - num5) * (timeOfAnimationPoeniSidro[k] / vremeAnimiranjaPoenaSidro[k]);
-			float y = num7 + (num6 - num7) * (timeOfAnimationPoeniSidro[k] / vremeAnimiranjaPoenaSidro[k]);
+			float endPointX = -647f;
+			float startPointX = aktuelnaPozicijaXPoenSidro[k];
+			float endPointY = 534f;
+			float startPointY = aktuelnaPozicijaYPoenSidro[k];
+			float x = startPointX + (endPointX - startPointX) * (timeOfAnimationPoeniSidro[k] / vremeAnimiranjaPoenaSidro[k]);
+			float y = startPointY + (endPointY - startPointY) * (timeOfAnimationPoeniSidro[k] / vremeAnimiranjaPoenaSidro[k]);
 			prikazPoenaSidro[k].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 			prikazPoenaSidro[k].transform.localPosition = new Vector3(x, y, 1f);
 			// Anchor trail slots follow the same layout as hearts: trail t owns slots t * 100 + 1
@@ -281,12 +281,12 @@ public partial class Level19 : MonoBehaviour
 			}
 			// The second anchor trail aims at BROD_KOORDINATA_X horizontally and -500 vertically,
 			// where the heart version uses a fixed x.
-			num4 = BROD_KOORDINATA_X;
-			num5 = aktuelnaPozicijaXPoenSidro[k];
-			num6 = -500f;
-			num7 = aktuelnaPozicijaYPoenSidro[k];
-			x = num5 + (num4 - num5) * (timeOfAnimationPoeniSidro[k] / vremeAnimiranjaPoenaSidro[k]);
-			y = num7 + (num6 - num7) * (timeOfAnimationPoeniSidro[k] / vremeAnimiranjaPoenaSidro[k]);
+			endPointX = BROD_KOORDINATA_X;
+			startPointX = aktuelnaPozicijaXPoenSidro[k];
+			endPointY = -500f;
+			startPointY = aktuelnaPozicijaYPoenSidro[k];
+			x = startPointX + (endPointX - startPointX) * (timeOfAnimationPoeniSidro[k] / vremeAnimiranjaPoenaSidro[k]);
+			y = startPointY + (endPointY - startPointY) * (timeOfAnimationPoeniSidro[k] / vremeAnimiranjaPoenaSidro[k]);
 			timeOfAnimationZvezdicaPoenSidroProtekloVremeOdIspustanjaPrethodneZvezdice[k * 2 + 1] = 0f;
 			timeOfAnimationZvezdicaPoenSidroVremeDoSledeceZvezdice[k * 2 + 1] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 			indexRednogBrojaZvezdiceSidro[k * 2 + 1]++;
@@ -318,9 +318,9 @@ public partial class Level19 : MonoBehaviour
 				animiranjePoena = true;
 			}
 		}
-		for (int num8 = 0; num8 < 3; num8++)
+		for (int i = 0; i < 3; i++)
 		{
-			if (animacijaUTokuPoeniSidro[num8])
+			if (animacijaUTokuPoeniSidro[i])
 			{
 				animiranjePoena = true;
 			}
@@ -358,13 +358,13 @@ public partial class Level19 : MonoBehaviour
 				ZVEZDICA_POEN_ALPHA[i] = 0f;
 			}
 			float x = aktuelnaPozicijaXZvezdicaPoen[i];
-			float num = aktuelnaPozicijaYZvezdicaPoen[i] - 10f * timeOfAnimationZvezdicaPoen[i];
-			prikazZvezdicaPoen[i].transform.localPosition = new Vector3(x, num, 1f);
+			float y = aktuelnaPozicijaYZvezdicaPoen[i] - 10f * timeOfAnimationZvezdicaPoen[i];
+			prikazZvezdicaPoen[i].transform.localPosition = new Vector3(x, y, 1f);
 			prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[i], vrednostZumiranja * scaleZvezdicaPoen[i], 1f);
 			prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ZVEZDICA_POEN_ALPHA[i]);
 			// A second copy of each star is drawn shifted by the hidden-background camera offset,
 			// in X and minus the Y offset. It uses its own zoom value but shares the same fade.
-			prikazZvezdicaPoenSkrivenaLokacija[i].transform.localPosition = new Vector3(x + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, num - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+			prikazZvezdicaPoenSkrivenaLokacija[i].transform.localPosition = new Vector3(x + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
 			prikazZvezdicaPoenSkrivenaLokacija[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[i], vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[i], 1f);
 			prikazZvezdicaPoenSkrivenaLokacija[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ZVEZDICA_POEN_ALPHA[i]);
 		}
@@ -393,11 +393,11 @@ public partial class Level19 : MonoBehaviour
 				ZVEZDICA_POEN_ALPHA[j] = 0f;
 			}
 			float x2 = aktuelnaPozicijaXZvezdicaPoen[j];
-			float num2 = aktuelnaPozicijaYZvezdicaPoen[j] - 10f * timeOfAnimationZvezdicaPoen[j];
-			prikazZvezdicaPoen[j].transform.localPosition = new Vector3(x2, num2, 1f);
+			float y2 = aktuelnaPozicijaYZvezdicaPoen[j] - 10f * timeOfAnimationZvezdicaPoen[j];
+			prikazZvezdicaPoen[j].transform.localPosition = new Vector3(x2, y2, 1f);
 			prikazZvezdicaPoen[j].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[j], vrednostZumiranja * scaleZvezdicaPoen[j], 1f);
 			prikazZvezdicaPoen[j].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ZVEZDICA_POEN_ALPHA[j]);
-			prikazZvezdicaPoenSkrivenaLokacija[j].transform.localPosition = new Vector3(x2 + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, num2 - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+			prikazZvezdicaPoenSkrivenaLokacija[j].transform.localPosition = new Vector3(x2 + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, y2 - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
 			prikazZvezdicaPoenSkrivenaLokacija[j].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[j], vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[j], 1f);
 			prikazZvezdicaPoenSkrivenaLokacija[j].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ZVEZDICA_POEN_ALPHA[j]);
 		}
@@ -452,8 +452,8 @@ public partial class Level19 : MonoBehaviour
 					ZVEZDICA_POEN_SRCE_ALPHA[i] = 0f;
 				}
 				float x = aktuelnaPozicijaXZvezdicaPoenSrce[i];
-				float num = aktuelnaPozicijaYZvezdicaPoenSrce[i] - 10f * timeOfAnimationZvezdicaPoenSrce[i];
-				prikazZvezdicaPoenSrce[i].transform.localPosition = new Vector3(x, num, 1f);
+				float y = aktuelnaPozicijaYZvezdicaPoenSrce[i] - 10f * timeOfAnimationZvezdicaPoenSrce[i];
+				prikazZvezdicaPoenSrce[i].transform.localPosition = new Vector3(x, y, 1f);
 				prikazZvezdicaPoenSrce[i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSrce[i], vrednostZumiranja * scaleZvezdicaPoenSrce[i], 1f);
 				prikazZvezdicaPoenSrce[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ZVEZDICA_POEN_SRCE_ALPHA[i]);
 			}
@@ -506,8 +506,8 @@ public partial class Level19 : MonoBehaviour
 					ZVEZDICA_POEN_SIDRO_ALPHA[i] = 0f;
 				}
 				float x = aktuelnaPozicijaXZvezdicaPoenSidro[i];
-				float num = aktuelnaPozicijaYZvezdicaPoenSidro[i] - 10f * timeOfAnimationZvezdicaPoenSidro[i];
-				prikazZvezdicaPoenSidro[i].transform.localPosition = new Vector3(x, num, 1f);
+				float y = aktuelnaPozicijaYZvezdicaPoenSidro[i] - 10f * timeOfAnimationZvezdicaPoenSidro[i];
+				prikazZvezdicaPoenSidro[i].transform.localPosition = new Vector3(x, y, 1f);
 				prikazZvezdicaPoenSidro[i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoenSidro[i], vrednostZumiranja * scaleZvezdicaPoenSidro[i], 1f);
 				prikazZvezdicaPoenSidro[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ZVEZDICA_POEN_SIDRO_ALPHA[i]);
 			}
