@@ -12,8 +12,6 @@ public partial class Level20 : MonoBehaviour
 	{
 		
 		{
-			bool lamScopeExitParam0 = cheatOn;
-			int lamScopeExitParam1 = cheatOnSwitch;
 			
 			UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 			
@@ -58,7 +56,7 @@ public partial class Level20 : MonoBehaviour
 					currentPlayerTableKojePostojeZaIspisPredmeta[j0] = 1;
 				}
 				
-				if (lamScopeExitParam0 == false)
+				if (cheatOn == false)
 				{
 					currentPlayerBrojPoena = 0;
 					
@@ -201,11 +199,11 @@ public partial class Level20 : MonoBehaviour
                         currentPlayerDaLiJeNadjenDatiPredmet[j0] = 0;
 					}
 					
-					if (lamScopeExitParam1 <= 2)
+					if (cheatOnSwitch <= 2)
 					{
 						// Switch s marks the block s*15 .. s*15+14. For example, switch 1 marks
 						// items 15..29.
-						for (int j0 = lamScopeExitParam1 * 15; j0 < (lamScopeExitParam1 + 1) * 15; j0++)
+						for (int j0 = cheatOnSwitch * 15; j0 < (cheatOnSwitch + 1) * 15; j0++)
 						{
                             currentPlayerDaLiSeTraziDatiPredmet[j0] = 1;
 						}
@@ -321,8 +319,6 @@ public partial class Level20 : MonoBehaviour
 	/// </summary>
 	public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch, bool daLiSmoUOsnovnojSlici)
 	{
-			int lamScopeExitParam0 = cheatOnSwitch;
-            bool lamScopeExitParam1 = daLiSmoUOsnovnojSlici;
 
 			UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 			
@@ -404,9 +400,9 @@ public partial class Level20 : MonoBehaviour
 			
 			// Switch 0 marks items 0..14 and switch 1 marks items 15..29. Any larger switch marks
 			// items 25..39.
-			if (lamScopeExitParam0 < 2)
+			if (cheatOnSwitch < 2)
 			{
-				for (int j0 = lamScopeExitParam0 * 15; j0 < (lamScopeExitParam0 + 1) * 15; j0++)
+				for (int j0 = cheatOnSwitch * 15; j0 < (cheatOnSwitch + 1) * 15; j0++)
 				{
 					currentPlayerDaLiSeTraziDatiPredmet[j0] = 1;
 				}
@@ -498,7 +494,7 @@ public partial class Level20 : MonoBehaviour
 				predmetiCeli[j0].transform.localEulerAngles = new Vector3(0.0f, 0.0f, 0.0f);
 				
 				// Items 30..39 stay hidden while the base picture is shown, whether found or not.
-				if (lamScopeExitParam1 == false)
+				if (daLiSmoUOsnovnojSlici == false)
 				{
 					if (currentPlayerDaLiJeNadjenDatiPredmet[j0] == 0)
 					{
@@ -539,7 +535,7 @@ public partial class Level20 : MonoBehaviour
 			{
 				krugZaVaranje[j0].SetActive(false);
 				// Circles for items 30..39 stay off in the base picture.
-				if (lamScopeExitParam1 == false)
+				if (daLiSmoUOsnovnojSlici == false)
 				{
 					if (currentPlayerDaLiSeTraziDatiPredmet[j0] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[j0] == 0)
 					{
@@ -642,7 +638,6 @@ public partial class Level20 : MonoBehaviour
 	/// </summary>
 	public void IskljuciKrugZaVaranjeSkrivenePozadineAkoSuNadjeniSviPredmetiUNjoj(bool cheatOn)
 	{
-		bool lamScopeExitParam0 = cheatOn;
 			
 		bool daLiSuNadjeniSviIliNeki = false;
 		// The flag becomes true if any sought item in 30..39 is still unfound. It stays false when
@@ -655,7 +650,7 @@ public partial class Level20 : MonoBehaviour
 			}
 		}
 		
-		if (lamScopeExitParam0 == true)
+		if (cheatOn == true)
 		{
 			if (daLiSuNadjeniSviIliNeki == false)
 			{
