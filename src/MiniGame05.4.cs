@@ -78,11 +78,11 @@ public partial class MiniGame05 : MonoBehaviour{
 			
 			// Progress is elapsed time over 0.25 seconds, capped at 1. For example, 0.1 s gives
 			// 0.4, and 0.3 s gives 1.
-			float pom_00 = timeOfAnimationLeaveCurrentLevel/0.25f;
+			float colorSlicice = timeOfAnimationLeaveCurrentLevel/0.25f;
 			
-			if(pom_00 > 1f) pom_00 = 1f;
+			if(colorSlicice > 1f) colorSlicice = 1f;
 			
-			float tempNum = pom_00;
+			float alphaSlicice = colorSlicice;
 			
 			// The test is strictly greater than 0.25, and it follows the capped draw below. So the
 			// frame that reports completion has already drawn everything at full value.
@@ -91,29 +91,29 @@ public partial class MiniGame05 : MonoBehaviour{
 
 			// Colour and alpha both scale with the progress. The sprites therefore come up out of
 			// black as well as out of transparency.
-			leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(pom_00, pom_00, pom_00, tempNum);
-			leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(pom_00, pom_00, pom_00, tempNum);
-			leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(pom_00, pom_00, pom_00, tempNum);
+			leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
 			
 			// The title tint is scaled the same way. A final colour of (1, 0.5, 0, 1) at progress
 			// 0.4 gives (0.4, 0.2, 0, 0.4).
-			float pomBoja_12 = zavrsniColorNaslov.r * pom_00;
-			float pomBoja_22 = zavrsniColorNaslov.g * pom_00;
-			float pomBoja_32 = zavrsniColorNaslov.b * pom_00;
-			float pomBoja_42 = zavrsniColorNaslov.a * tempNum;
+			float red = zavrsniColorNaslov.r * colorSlicice;
+			float green = zavrsniColorNaslov.g * colorSlicice;
+			float blue = zavrsniColorNaslov.b * colorSlicice;
+			float alpha = zavrsniColorNaslov.a * alphaSlicice;
 			
-			textUMeniju[0].color = new Color(pomBoja_12, pomBoja_22, pomBoja_32, pomBoja_42);
+			textUMeniju[0].color = new Color(red, green, blue, alpha);
 			
 			
 			for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 				
-				pomBoja_12 = zavrsniKolorText.r * pom_00;
-				pomBoja_22 = zavrsniKolorText.g * pom_00;
-				pomBoja_32 = zavrsniKolorText.b * pom_00;
-				pomBoja_42 = zavrsniKolorText.a * tempNum;
+				red = zavrsniKolorText.r * colorSlicice;
+				green = zavrsniKolorText.g * colorSlicice;
+				blue = zavrsniKolorText.b * colorSlicice;
+				alpha = zavrsniKolorText.a * alphaSlicice;
 				
-				textUMeniju[i].color = new Color(pomBoja_12, pomBoja_22, pomBoja_32, pomBoja_42);
+				textUMeniju[i].color = new Color(red, green, blue, alpha);
 			}
 			
 			return fade;
@@ -128,40 +128,40 @@ public partial class MiniGame05 : MonoBehaviour{
 			
 			// Fade out runs the same curve backwards. For example, 0.1 s gives 1 - 0.4 = 0.6, and
 			// it is floored at 0 once 0.25 s have passed.
-			float pom_00 = 1f - timeOfAnimationLeaveCurrentLevel/0.25f;
+			float colorSlicice = 1f - timeOfAnimationLeaveCurrentLevel/0.25f;
 			
-			if(pom_00 < 0f)pom_00 = 0f;
+			if(colorSlicice < 0f)colorSlicice = 0f;
 			
-			float tempNum = pom_00;
+			float alphaSlicice = colorSlicice;
 			
 			if(timeOfAnimationLeaveCurrentLevel > 0.25f) fade = true;
 			
-			leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(pom_00, pom_00, pom_00, tempNum);
-			leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(pom_00, pom_00, pom_00, tempNum);
-			leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(pom_00, pom_00, pom_00, tempNum);
+			leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
-			textUMeniju[0].color = new Color(pom_00, 0f, 0f, tempNum);
+			textUMeniju[0].color = new Color(colorSlicice, 0f, 0f, alphaSlicice);
 			
 			for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 				
-				textUMeniju[i].color = new Color(pom_00, pom_00, pom_00, tempNum);
+				textUMeniju[i].color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			}
 			
-			float pomBoja_13 = zavrsniColorNaslov.r * pom_00;
-			float pomBoja_23 = zavrsniColorNaslov.g * pom_00;
-			float pomBoja_33 = zavrsniColorNaslov.b * pom_00;
-			float pomBoja_43 = zavrsniColorNaslov.a * tempNum;
+			float red = zavrsniColorNaslov.r * colorSlicice;
+			float green = zavrsniColorNaslov.g * colorSlicice;
+			float blue = zavrsniColorNaslov.b * colorSlicice;
+			float alpha = zavrsniColorNaslov.a * alphaSlicice;
 			
-			textUMeniju[0].color = new Color(pomBoja_13, pomBoja_23, pomBoja_33, pomBoja_43);
+			textUMeniju[0].color = new Color(red, green, blue, alpha);
 			
 			for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 				
-				pomBoja_13 = zavrsniKolorText.r * pom_00;
-				pomBoja_23 = zavrsniKolorText.g * pom_00;
-				pomBoja_33 = zavrsniKolorText.b * pom_00;
-				pomBoja_43 = zavrsniKolorText.a * tempNum;
+				red = zavrsniKolorText.r * colorSlicice;
+				green = zavrsniKolorText.g * colorSlicice;
+				blue = zavrsniKolorText.b * colorSlicice;
+				alpha = zavrsniKolorText.a * alphaSlicice;
 				
-				textUMeniju[i].color = new Color(pomBoja_13, pomBoja_23, pomBoja_33, pomBoja_43);
+				textUMeniju[i].color = new Color(red, green, blue, alpha);
 			}
 			
 			
@@ -283,35 +283,35 @@ public partial class MiniGame05 : MonoBehaviour{
 			
 			timeOfAnimationTimesUp += Time.deltaTime;
 			
-			float pom_01 = timeOfAnimationTimesUp/0.25f;
+			float colorSlicice = timeOfAnimationTimesUp/0.25f;
 			
-			if(pom_01 > 1f) pom_01 = 1f;
+			if(colorSlicice > 1f) colorSlicice = 1f;
 			
-			float tempNum = pom_01;
+			float alphaSlicice = colorSlicice;
 			
 			if(timeOfAnimationTimesUp > 0.25f) fade = true;
 			
 			
-			timesUpPozadina.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
-			timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			timesUpPozadina.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
 			
-			float pomBoja_10 = zavrsniColorNaslov.r * pom_01;
-			float pomBoja_20 = zavrsniColorNaslov.g * pom_01;
-			float pomBoja_30 = zavrsniColorNaslov.b * pom_01;
-			float pomBoja_40 = zavrsniColorNaslov.a * pom_01;
+			float red = zavrsniColorNaslov.r * colorSlicice;
+			float green = zavrsniColorNaslov.g * colorSlicice;
+			float blue = zavrsniColorNaslov.b * colorSlicice;
+			float alpha = zavrsniColorNaslov.a * colorSlicice;
 			
-			textUMeniju[0].color = new Color(pomBoja_10, pomBoja_20, pomBoja_30, pomBoja_40);
+			textUMeniju[0].color = new Color(red, green, blue, alpha);
 			
 			
 			for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 				
-				pomBoja_10 = zavrsniKolorText.r * pom_01;
-				pomBoja_20 = zavrsniKolorText.g * pom_01;
-				pomBoja_30 = zavrsniKolorText.b * pom_01;
-				pomBoja_40 = zavrsniKolorText.a * pom_01;
+				red = zavrsniKolorText.r * colorSlicice;
+				green = zavrsniKolorText.g * colorSlicice;
+				blue = zavrsniKolorText.b * colorSlicice;
+				alpha = zavrsniKolorText.a * colorSlicice;
 				
-				textUMeniju[i].color = new Color(pomBoja_10, pomBoja_20, pomBoja_30, pomBoja_40);
+				textUMeniju[i].color = new Color(red, green, blue, alpha);
 			}
 			
 			return fade;
@@ -324,32 +324,32 @@ public partial class MiniGame05 : MonoBehaviour{
 			
 			timeOfAnimationTimesUp += Time.deltaTime;
 			
-			float pom_01 = 1f - timeOfAnimationTimesUp/0.25f;
+			float colorSlicice = 1f - timeOfAnimationTimesUp/0.25f;
 			
-			if(pom_01 < 0f)pom_01 = 0f;
+			if(colorSlicice < 0f)colorSlicice = 0f;
 			
-			float tempNum = pom_01;
+			float alphaSlicice = colorSlicice;
 			
 			if(timeOfAnimationTimesUp > 0.25f) fade = true;
 			
-			timesUpPozadina.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
-			timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			timesUpPozadina.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
-			float pomBoja_10 = zavrsniColorNaslov.r * pom_01;
-			float pomBoja_20 = zavrsniColorNaslov.g * pom_01;
-			float pomBoja_30 = zavrsniColorNaslov.b * pom_01;
-			float pomBoja_40 = zavrsniColorNaslov.a * pom_01;
+			float red = zavrsniColorNaslov.r * colorSlicice;
+			float green = zavrsniColorNaslov.g * colorSlicice;
+			float blue = zavrsniColorNaslov.b * colorSlicice;
+			float alpha = zavrsniColorNaslov.a * colorSlicice;
 			
-			textUMeniju[0].color = new Color(pomBoja_10, pomBoja_20, pomBoja_30, pomBoja_40);
+			textUMeniju[0].color = new Color(red, green, blue, alpha);
 			
 			for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 				
-				pomBoja_10 = zavrsniKolorText.r * pom_01;
-				pomBoja_20 = zavrsniKolorText.g * pom_01;
-				pomBoja_30 = zavrsniKolorText.b * pom_01;
-				pomBoja_40 = zavrsniKolorText.a * pom_01;
+				red = zavrsniKolorText.r * colorSlicice;
+				green = zavrsniKolorText.g * colorSlicice;
+				blue = zavrsniKolorText.b * colorSlicice;
+				alpha = zavrsniKolorText.a * colorSlicice;
 				
-				textUMeniju[i].color = new Color(pomBoja_10, pomBoja_20, pomBoja_30, pomBoja_40);
+				textUMeniju[i].color = new Color(red, green, blue, alpha);
 			}
 			
 			return fade;
@@ -462,37 +462,37 @@ public partial class MiniGame05 : MonoBehaviour{
 			
 			timeOfAnimationLevelFinished += Time.deltaTime;
 			
-			float pom_01 = timeOfAnimationLevelFinished/0.25f;
+			float colorSlicice = timeOfAnimationLevelFinished/0.25f;
 			
-			if(pom_01 > 1f) pom_01 = 1f;
+			if(colorSlicice > 1f) colorSlicice = 1f;
 			
-			float tempNum = pom_01;
+			float alphaSlicice = colorSlicice;
 			
 			if(timeOfAnimationLevelFinished > 0.25f) fade = true;
 			
-			levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
-			zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
-			textLevelCompletedPoints.color = new Color(pom_01, pom_01, pom_01, tempNum);
-			textLevelCompletedTextPoints.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			textLevelCompletedPoints.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			textLevelCompletedTextPoints.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
-			float pomBoja_12 = zavrsniColorNaslov.r * pom_01;
-			float pomBoja_22 = zavrsniColorNaslov.g * pom_01;
-			float pomBoja_32 = zavrsniColorNaslov.b * pom_01;
-			float pomBoja_42 = zavrsniColorNaslov.a * tempNum;
+			float red = zavrsniColorNaslov.r * colorSlicice;
+			float green = zavrsniColorNaslov.g * colorSlicice;
+			float blue = zavrsniColorNaslov.b * colorSlicice;
+			float alpha = zavrsniColorNaslov.a * alphaSlicice;
 			
-			textUMeniju[0].color = new Color(pomBoja_12, pomBoja_22, pomBoja_32, pomBoja_42);
+			textUMeniju[0].color = new Color(red, green, blue, alpha);
 			
 			
 			for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 				
-				pomBoja_12 = zavrsniKolorText.r * pom_01;
-				pomBoja_22 = zavrsniKolorText.g * pom_01;
-				pomBoja_32 = zavrsniKolorText.b * pom_01;
-				pomBoja_42 = zavrsniKolorText.a * tempNum;
+				red = zavrsniKolorText.r * colorSlicice;
+				green = zavrsniKolorText.g * colorSlicice;
+				blue = zavrsniKolorText.b * colorSlicice;
+				alpha = zavrsniKolorText.a * alphaSlicice;
 				
-				textUMeniju[i].color = new Color(pomBoja_12, pomBoja_22, pomBoja_32, pomBoja_42);
+				textUMeniju[i].color = new Color(red, green, blue, alpha);
 			}
 
 			return fade;
@@ -508,15 +508,15 @@ public partial class MiniGame05 : MonoBehaviour{
 			
 			timeOfAnimationLevelFinished += Time.deltaTime;
 			
-			float pom_01 = timeOfAnimationLevelFinished/0.25f;
+			float colorSlicice = timeOfAnimationLevelFinished/0.25f;
 			
-			if(pom_01 > 1f) pom_01 = 1f;
+			if(colorSlicice > 1f) colorSlicice = 1f;
 			
-			float tempNum = pom_01;
+			float alphaSlicice = colorSlicice;
 			
 			if(timeOfAnimationLevelFinished > 0.25f) fade = true;
 			
-			levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
 			return fade;
 		}
@@ -528,43 +528,43 @@ public partial class MiniGame05 : MonoBehaviour{
 			
 			timeOfAnimationLevelFinished += Time.deltaTime;
 			
-			float pom_01 = 1f - timeOfAnimationLevelFinished/0.25f;
+			float colorSlicice = 1f - timeOfAnimationLevelFinished/0.25f;
 			
-			if(pom_01 < 0f)pom_01 = 0f;
+			if(colorSlicice < 0f)colorSlicice = 0f;
 			
-			float tempNum = pom_01;
+			float alphaSlicice = colorSlicice;
 			
 			if(timeOfAnimationLevelFinished > 0.25f) fade = true;
 			
-			levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
 			// The large star is faded out here even though the fade in only touches its ghost.
-			zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
-			zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
-			levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
-			textLevelCompletedPoints.color = new Color(pom_01, pom_01, pom_01, tempNum);
-			textLevelCompletedTextPoints.color = new Color(pom_01, pom_01, pom_01, tempNum);
+			textLevelCompletedPoints.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
+			textLevelCompletedTextPoints.color = new Color(colorSlicice, colorSlicice, colorSlicice, alphaSlicice);
 			
 
 			
-			float pomBoja_13 = zavrsniColorNaslov.r * pom_01;
-			float pomBoja_23 = zavrsniColorNaslov.g * pom_01;
-			float pomBoja_33 = zavrsniColorNaslov.b * pom_01;
-			float pomBoja_43 = zavrsniColorNaslov.a * tempNum;
+			float red = zavrsniColorNaslov.r * colorSlicice;
+			float green = zavrsniColorNaslov.g * colorSlicice;
+			float blue = zavrsniColorNaslov.b * colorSlicice;
+			float alpha = zavrsniColorNaslov.a * alphaSlicice;
 			
-			textUMeniju[0].color = new Color(pomBoja_13, pomBoja_23, pomBoja_33, pomBoja_43);
+			textUMeniju[0].color = new Color(red, green, blue, alpha);
 			
 			
 			for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 				
-				pomBoja_13 = zavrsniKolorText.r * pom_01;
-				pomBoja_23 = zavrsniKolorText.g * pom_01;
-				pomBoja_33 = zavrsniKolorText.b * pom_01;
-				pomBoja_43 = zavrsniKolorText.a * tempNum;
+				red = zavrsniKolorText.r * colorSlicice;
+				green = zavrsniKolorText.g * colorSlicice;
+				blue = zavrsniKolorText.b * colorSlicice;
+				alpha = zavrsniKolorText.a * alphaSlicice;
 				
-				textUMeniju[i].color = new Color(pomBoja_13, pomBoja_23, pomBoja_33, pomBoja_43);
+				textUMeniju[i].color = new Color(red, green, blue, alpha);
 			}
 
 			
