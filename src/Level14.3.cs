@@ -234,25 +234,25 @@ public partial class Level14 : MonoBehaviour
 		// and prefab.
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			int num = 0;
+			int indexPrikazPoena = 0;
 			if (brojPoenaPredmeta[i] == 100)
 			{
-				num = 0;
+				indexPrikazPoena = 0;
 			}
 			if (brojPoenaPredmeta[i] == 150)
 			{
-				num = 1;
+				indexPrikazPoena = 1;
 			}
 			if (brojPoenaPredmeta[i] == 250)
 			{
-				num = 2;
+				indexPrikazPoena = 2;
 			}
 
-			prikazPoena[i] = Instantiate(mustraPrikazPoena[num], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+			prikazPoena[i] = Instantiate(mustraPrikazPoena[indexPrikazPoena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
 			// The hidden-area copy is shifted by the hidden camera's X and moved down by
 			// KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, so it shows up in view while the camera sits
 			// over the hidden background.
-			prikazPoenaSkrivenaLokacija[i] = Instantiate(mustraPrikazPoena[num], new Vector3(POEN_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y[i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+			prikazPoenaSkrivenaLokacija[i] = Instantiate(mustraPrikazPoena[indexPrikazPoena], new Vector3(POEN_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y[i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
 		}
 
 		// Pools of star sprites for point effects, made up front at z = 1 at the origin; 3500 per
@@ -297,21 +297,21 @@ public partial class Level14 : MonoBehaviour
 
 		for (int i = 0; i < 3; i++)
 		{
-			int num = 0;
+			int indexPrikazPoena = 0;
 			if (brojPoenaPredmetaSrce[i] == 100)
 			{
-				num = 0;
+				indexPrikazPoena = 0;
 			}
 			if (brojPoenaPredmetaSrce[i] == 150)
 			{
-				num = 1;
+				indexPrikazPoena = 1;
 			}
 			if (brojPoenaPredmetaSrce[i] == 250)
 			{
-				num = 2;
+				indexPrikazPoena = 2;
 			}
 
-			prikazPoenaSrce[i] = Instantiate(mustraPrikazPoena[num], new Vector3(POEN_SRCE_KOORDINATA_X[i], POEN_SRCE_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+			prikazPoenaSrce[i] = Instantiate(mustraPrikazPoena[indexPrikazPoena], new Vector3(POEN_SRCE_KOORDINATA_X[i], POEN_SRCE_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
 		}
 
 		for (int i = 0; i < 600; i++)
@@ -326,21 +326,21 @@ public partial class Level14 : MonoBehaviour
 
 		for (int i = 0; i < 3; i++)
 		{
-			int num = 0;
+			int indexPrikazPoena = 0;
 			if (brojPoenaPredmetaSidro[i] == 100)
 			{
-				num = 0;
+				indexPrikazPoena = 0;
 			}
 			if (brojPoenaPredmetaSidro[i] == 150)
 			{
-				num = 1;
+				indexPrikazPoena = 1;
 			}
 			if (brojPoenaPredmetaSidro[i] == 250)
 			{
-				num = 2;
+				indexPrikazPoena = 2;
 			}
 
-			prikazPoenaSidro[i] = Instantiate(mustraPrikazPoena[num], new Vector3(POEN_SIDRO_KOORDINATA_X[i], POEN_SIDRO_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+			prikazPoenaSidro[i] = Instantiate(mustraPrikazPoena[indexPrikazPoena], new Vector3(POEN_SIDRO_KOORDINATA_X[i], POEN_SIDRO_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
 
 		}
 

@@ -22,18 +22,18 @@ public partial class Level17 : MonoBehaviour
 
             // Only tables flagged 1 in the saved progress get their text rebuilt. The other tables
             // keep whatever text they had and are switched off further down.
-            for (int num = 0; num < 6; num +=1) {
-                if (currentPlayerTableKojePostojeZaIspisPredmeta [num] == 1) {
-                    ispisPredmeta[num].text = imenaSvihPredmeta[nizKojiPamtiIndexe[num]];
-                    ispisPredmeta [num].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[num], TEXT_PREDMETA_KOORDINATA_Y[num], 0);
-                    ispisPredmeta[num].transform.localScale = new Vector3(scaleIspisaPredmeta[nizKojiPamtiIndexe[num]],1,1);
+            for (int i = 0; i < 6; i +=1) {
+                if (currentPlayerTableKojePostojeZaIspisPredmeta [i] == 1) {
+                    ispisPredmeta[i].text = imenaSvihPredmeta[nizKojiPamtiIndexe[i]];
+                    ispisPredmeta [i].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[i], TEXT_PREDMETA_KOORDINATA_Y[i], 0);
+                    ispisPredmeta[i].transform.localScale = new Vector3(scaleIspisaPredmeta[nizKojiPamtiIndexe[i]],1,1);
                 }
             }
 
             // Copies all 15 chosen indices, not just the six on display. Slots 6 to 14 hold the
             // items that will replace found ones.
-            for (int num = 0; num < 15; num += 1) {
-                nizIndexaDaLiSeTraziDatiPredmet[num] = nizKojiPamtiIndexe[num];
+            for (int i = 0; i < 15; i += 1) {
+                nizIndexaDaLiSeTraziDatiPredmet[i] = nizKojiPamtiIndexe[i];
             }
         } else {
             // A new choice always starts with no hearts and no anchors found and with all six
