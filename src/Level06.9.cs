@@ -19,7 +19,7 @@ public void PostaviParametreZaPocetakAnimacijePoena(int i){
 
   // Points with index below 30 show only the main display. The hidden-location copy is enabled
   // above so its state is reset, then hidden again.
-  if (i < (int)30)
+  if (i < 30)
   {
     prikazPoenaSkrivenaLokacija[i].SetActive(false);
   }
@@ -53,14 +53,14 @@ public void PostaviParametreZaPocetakAnimacijePoena(int i){
   // moved down by the hidden background end Y.
   prikazZvezdicaPoenSkrivenaLokacija[100*i].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[100*i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, aktuelnaPozicijaYZvezdicaPoen[100*i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1.0f);
 
-  if(i < (int)30)
+  if(i < 30)
   {
     prikazZvezdicaPoenSkrivenaLokacija[100 * i].SetActive(false);
   }
 
   // Only indices below 40 get the first sparkle's scale here. For any other index the sparkle
   // keeps its previous scale.
-  if (i < (int)40)
+  if (i < 40)
   {
     prikazZvezdicaPoen[100 * i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[100 * i], vrednostZumiranja * scaleZvezdicaPoen[100 * i], 1);
     prikazZvezdicaPoenSkrivenaLokacija[100 * i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[100 * i], vrednostZumiranjaSkrivenaLokacija * scaleZvezdicaPoen[100 * i], 1);
@@ -180,7 +180,7 @@ public void PostaviParametreZaPocetakAnimacijePoenaSidro(int i){
 /// </summary>
 public void DodeliNedodeljenePoene() {
     //u slucaju potrebe da se koji poen svodi
-    for (int i = 0; i < (int)40; i++)
+    for (int i = 0; i < 40; i++)
     {
       if (animacijaUTokuPoeni[i] || animacija0UToku[i] || animacija1UToku[i] || animacija2UToku[i])
       {
@@ -188,7 +188,7 @@ public void DodeliNedodeljenePoene() {
       }
     }
 
-    for (int i = 0; i < (int)3; i++)
+    for (int i = 0; i < 3; i++)
     {
       if (animacijaUTokuPoeniSrce[i] || animacija0SrceUToku[i] || animacija1SrceUToku[i] || animacija2SrceUToku[i])
       {
@@ -196,7 +196,7 @@ public void DodeliNedodeljenePoene() {
       }
     }
 
-    for (int i= 0; i < (int)3; i++)
+    for (int i= 0; i < 3; i++)
     {
       if (animacijaUTokuPoeniSidro[i] || animacija0SidraUToku[i] || animacija1SidraUToku[i] || animacija2SidraUToku[i])
       {
@@ -206,7 +206,7 @@ public void DodeliNedodeljenePoene() {
 }
 
 public void AnimirajPoene() {
-  for(int i = 0; i<(int)30; i++){
+  for(int i = 0; i<30; i++){
     if(animacijaUTokuPoeni[i]){
       // A point in flight draws at order 100 so it is above idle points, which draw at their own
       // index (0..39).
@@ -301,7 +301,7 @@ public void AnimirajPoene() {
 				
 				// For indices 0..29 the hidden-location sparkle is positioned and scaled but then
 				// hidden, matching the main point display.
-				if(i < (int)30){
+				if(i < 30){
 					prikazZvezdicaPoenSkrivenaLokacija[100*i + indexRednogBrojaZvezdice[i]].SetActive(false);
 				}
 			}
@@ -312,7 +312,7 @@ public void AnimirajPoene() {
 
   // Indices 30..39 run the same flight as above, except that new sparkles use scale without the
   // zoom factor and their hidden-location copies stay visible.
-  for(int i = (int)30; i < (int)40; i++){
+  for(int i = 30; i < 40; i++){
 	  if(animacijaUTokuPoeni[i]){
 		prikazPoena[i].GetComponent<Renderer>().sortingOrder = 100;
 		prikazPoenaSkrivenaLokacija[i].GetComponent<Renderer>().sortingOrder = 100;
@@ -400,21 +400,21 @@ public void AnimirajPoene() {
   animiranjePoena = false;
   // The !animiranjePoena test is redundant with the break; either one stops the scan at the first
   // point in flight.
-  for(int i = 0; i < (int)40 && !animiranjePoena; i++){
+  for(int i = 0; i < 40 && !animiranjePoena; i++){
     if(animacijaUTokuPoeni[i]){
       animiranjePoena = true;
       break;
     }
   }
 
-  for(int i=0; i < (int)3; i++){
+  for(int i=0; i < 3; i++){
     if(animacijaUTokuPoeniSrce[i]){
       animiranjePoena = true;
       break;
     }
   }
 
-  for(int i = 0; i < (int)3; i++){
+  for(int i = 0; i < 3; i++){
     if(animacijaUTokuPoeniSidro[i]){
       animiranjePoena = true;
       break;

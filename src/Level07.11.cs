@@ -203,8 +203,8 @@ public partial class Level07 : MonoBehaviour {
                 currentPlayerPreostaloVreme = (int)(currentPlayerFloatPreostaloVreme);
                 // The whole seconds left are split into MM:SS digits. Example: 125 s gives minutes
                 // 2 and seconds 5, shown as "02:05" after the prefix.
-                int minuti = ((int)currentPlayerPreostaloVreme) / 60;
-                int sekunde = ((int)currentPlayerPreostaloVreme) % 60;
+                int minuti = currentPlayerPreostaloVreme / 60;
+                int sekunde = currentPlayerPreostaloVreme % 60;
                 int sekundeJedinice = sekunde % 10;
                 int sekundeDesetice = sekunde / 10;
                 int minutiJedinice = minuti % 10;

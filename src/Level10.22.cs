@@ -50,7 +50,7 @@ public partial class Level10 : MonoBehaviour
 		
 		// Looked up again on every frame, so Image children added or removed under the name panel
 		// are picked up.
-		images = (Image[])slikaZaIspisImenaZivotinja.GetComponentsInChildren<Image>();
+		images = slikaZaIspisImenaZivotinja.GetComponentsInChildren<Image>();
 		foreach (var img in images)
 		{
 			img.color = new Color(colorOfAnimationInSec,colorOfAnimationInSec,colorOfAnimationInSec,colorOfAlphaAnimationInSec);
@@ -551,7 +551,7 @@ public partial class Level10 : MonoBehaviour
 			brodoviAlbumSilueta[i].GetComponent<Renderer>().material.color = new Color(0.0f,0.0f,0.0f,0.0f);
 		}
 		
-		images = (Image[])slikaZaIspisImenaBrodova.GetComponentsInChildren<Image>();
+		images = slikaZaIspisImenaBrodova.GetComponentsInChildren<Image>();
 		foreach (var img in images)
 		{
 			img.color = new Color(0.0f,0.0f,0.0f,0.0f);
@@ -610,7 +610,7 @@ public partial class Level10 : MonoBehaviour
 			brodoviAlbumSilueta[i].GetComponent<Renderer>().material.color = new Color(colorOfAnimationInSec,colorOfAnimationInSec,colorOfAnimationInSec,colorOfAlphaAnimationInSec);
 		}
 		
-		images = (Image[])slikaZaIspisImenaBrodova.GetComponentsInChildren<Image>();
+		images = slikaZaIspisImenaBrodova.GetComponentsInChildren<Image>();
 		foreach (var img in images)
 		{
 			img.color = new Color(colorOfAnimationInSec,colorOfAnimationInSec,colorOfAnimationInSec,colorOfAlphaAnimationInSec);
@@ -668,7 +668,7 @@ public partial class Level10 : MonoBehaviour
 			brodoviAlbumSilueta[i].GetComponent<Renderer>().material.color = new Color(colorOfAnimationInSec,colorOfAnimationInSec,colorOfAnimationInSec,colorOfAlphaAnimationInSec);
 		}
 		
-		images = (Image[])slikaZaIspisImenaBrodova.GetComponentsInChildren<Image>();
+		images = slikaZaIspisImenaBrodova.GetComponentsInChildren<Image>();
 		foreach (var img in images)
 		{
 			img.color = new Color(colorOfAnimationInSec,colorOfAnimationInSec,colorOfAnimationInSec,colorOfAlphaAnimationInSec);

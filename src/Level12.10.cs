@@ -222,7 +222,7 @@ public partial class Level12 : MonoBehaviour
             trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
         }
         float vrednostUFloatu = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
-        ((Selectable)buttonZaHint).image.fillAmount = vrednostUFloatu;
+        buttonZaHint.image.fillAmount = vrednostUFloatu;
     }
     public void AnimirajHint()
     {

@@ -256,17 +256,17 @@ public void DodeliNedodeljenePoene()
 {
 			for(int i = 0; i<UKUPAN_BROJ_PREDMETA;i++){
 				if( animacijaUTokuPoeni[i]  ||  animacija0UToku[i]|| animacija1UToku[i] || animacija2UToku[i] ){
-					currentPlayerBrojPoena += (int)brojPoenaPredmeta[i];
+					currentPlayerBrojPoena += brojPoenaPredmeta[i];
 				}
 			}
 			for(int i = 0; i<3;i++){
 				if( animacijaUTokuPoeniSrce[i]  ||  animacija0SrceUToku[i]|| animacija1SrceUToku[i] || animacija2SrceUToku[i] ){
-					currentPlayerBrojPoena += (int)brojPoenaPredmetaSrce[i];
+					currentPlayerBrojPoena += brojPoenaPredmetaSrce[i];
 				}
 			}
 			for(int i = 0; i<3;i++){
 				if( animacijaUTokuPoeniSidro[i]  ||  animacija0SidraUToku[i]|| animacija1SidraUToku[i] || animacija2SidraUToku[i] ){
-					currentPlayerBrojPoena += (int)brojPoenaPredmetaSidro[i];
+					currentPlayerBrojPoena += brojPoenaPredmetaSidro[i];
 				}
 			}
 }
@@ -297,7 +297,7 @@ public void AnimirajPoene()
 					animacijaUTokuPoeni[i] = false;
 					prikazPoena[i].SetActive(false);
 					prikazPoenaSkrivenaLokacija[i].SetActive(false);
-					currentPlayerBrojPoena += (int)brojPoenaPredmeta[i];
+					currentPlayerBrojPoena += brojPoenaPredmeta[i];
 					
 					textScore.text = System.Convert.ToString(currentPlayerBrojPoena);
 					LokalizujPrikazTextScore(currentPlayerBrojPoena);
@@ -368,7 +368,7 @@ public void AnimirajPoene()
 					animacijaUTokuPoeni[i] = false;
 					prikazPoena[i].SetActive(false);
 					prikazPoenaSkrivenaLokacija[i].SetActive(false);
-					currentPlayerBrojPoena += (int)brojPoenaPredmeta[i];
+					currentPlayerBrojPoena += brojPoenaPredmeta[i];
 					
 					textScore.text = System.Convert.ToString(currentPlayerBrojPoena);
 					LokalizujPrikazTextScore(currentPlayerBrojPoena);

@@ -44,8 +44,8 @@ public partial class Level20 : MonoBehaviour {
 		// title colour at prom 1.
 		float novaVrednostNaslov4=(zavrsniColorNaslov.a)*brojKojaCemMnogoitiKod;
 
-		((Text)this.textUMeniju[0]).color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
-		((Text)this.textUMenijuSkrivenaLokacija[0]).color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
+		this.textUMeniju[0].color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
+		this.textUMenijuSkrivenaLokacija[0].color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
 		/*----------------------------------Naslov*/
 
 		/*++++++++++++++++++++++++++++++++++Ostali Tekstovi*/
@@ -56,8 +56,8 @@ public partial class Level20 : MonoBehaviour {
 			float novaVrednost3=(zavrsniKolorText.b)*prom;
 			float novaVrednost4=(zavrsniKolorText.a)*brojKojaCemMnogoitiKod;
 			
-			((Text)this.textUMeniju[i]).color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
-			((Text)this.textUMenijuSkrivenaLokacija[i]).color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
+			this.textUMeniju[i].color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
+			this.textUMenijuSkrivenaLokacija[i].color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
 		}
 		/*----------------------------------Ostali Tekstovi*/
 		return kraj;
@@ -149,8 +149,8 @@ public partial class Level20 : MonoBehaviour {
 		
 		for(int i=0;i<10;i++)
 		{
-		((Text)this.textUMeniju[i]).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);
-		((Text)this.textUMenijuSkrivenaLokacija[i]).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);
+		this.textUMeniju[i].color = new Color(0.0f, 0.0f, 0.0f ,0.0f);
+		this.textUMenijuSkrivenaLokacija[i].color = new Color(0.0f, 0.0f, 0.0f ,0.0f);
 		}
 
 		/*----------------------------------SVI TEKSTOVI*/
@@ -236,14 +236,14 @@ public partial class Level20 : MonoBehaviour {
 		levelFinishedZvezdicaSrce.GetComponent<Renderer>().material.color= new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A)
 		levelFinishedZvezdicaSidro.GetComponent<Renderer>().material.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A)
 
-		((Text)this.textLevelCompletedPoints).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Points
-		((Text)this.textLevelCompletedTextPoints).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Tekst Points
+		this.textLevelCompletedPoints.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Points
+		this.textLevelCompletedTextPoints.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Tekst Points
 
-		((Text)this.textLevelCompletedBrojNadjenihSrcaText).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Heart
-		((Text)this.textLevelCompletedBrojNadjenihSrcaBroj).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Heart
+		this.textLevelCompletedBrojNadjenihSrcaText.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Heart
+		this.textLevelCompletedBrojNadjenihSrcaBroj.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Heart
 		
-		((Text)this.textLevelCompletedBrojNadjenihSidraText).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Anchor
-		((Text)this.textLevelCompletedBrojNadjenihSidraBroj).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Anchor
+		this.textLevelCompletedBrojNadjenihSidraText.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Anchor
+		this.textLevelCompletedBrojNadjenihSidraBroj.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Anchor
 
 		/*++++++++++++++++++++++++++++++++++Naslov*/
 		float novaVrednostNaslov1=(zavrsniColorNaslov.r)*prom;
@@ -251,8 +251,8 @@ public partial class Level20 : MonoBehaviour {
 		float novaVrednostNaslov3=(zavrsniColorNaslov.b)*prom;
 		float novaVrednostNaslov4=(zavrsniColorNaslov.a)*brojKojaCemMnogoitiKod;
 
-		((Text)this.textUMeniju[0]).color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
-		((Text)this.textUMenijuSkrivenaLokacija[0]).color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
+		this.textUMeniju[0].color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
+		this.textUMenijuSkrivenaLokacija[0].color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
 		/*----------------------------------Naslov*/
 
 		/*++++++++++++++++++++++++++++++++++Ostali Tekstovi*/
@@ -263,8 +263,8 @@ public partial class Level20 : MonoBehaviour {
 			float novaVrednost3=(zavrsniKolorText.b)*prom;
 			float novaVrednost4=(zavrsniKolorText.a)*brojKojaCemMnogoitiKod;
 			
-			((Text)this.textUMeniju[i]).color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
-			((Text)this.textUMenijuSkrivenaLokacija[i]).color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
+			this.textUMeniju[i].color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
+			this.textUMenijuSkrivenaLokacija[i].color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
 		}
 		/*----------------------------------Ostali Tekstovi*/
 		
@@ -335,14 +335,14 @@ public partial class Level20 : MonoBehaviour {
 
 		levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A)
 
-		((Text)this.textLevelCompletedPoints).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Points
-		((Text)this.textLevelCompletedTextPoints).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Tekst Points
+		this.textLevelCompletedPoints.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Points
+		this.textLevelCompletedTextPoints.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Tekst Points
 		
-		((Text)this.textLevelCompletedBrojNadjenihSrcaText).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Heart
-		((Text)this.textLevelCompletedBrojNadjenihSrcaBroj).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Heart
+		this.textLevelCompletedBrojNadjenihSrcaText.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Heart
+		this.textLevelCompletedBrojNadjenihSrcaBroj.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Heart
 		
-		((Text)this.textLevelCompletedBrojNadjenihSidraText).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Anchor
-		((Text)this.textLevelCompletedBrojNadjenihSidraBroj).color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Anchor
+		this.textLevelCompletedBrojNadjenihSidraText.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Anchor
+		this.textLevelCompletedBrojNadjenihSidraBroj.color = new Color(prom,prom,prom,(brojKojaCemMnogoitiKod));// (R,G,B,A) Anchor
 
 		/*++++++++++++++++++++++++++++++++++Naslov*/
 		float novaVrednostNaslov1=(zavrsniColorNaslov.r)*prom;
@@ -350,8 +350,8 @@ public partial class Level20 : MonoBehaviour {
 		float novaVrednostNaslov3=(zavrsniColorNaslov.b)*prom;
 		float novaVrednostNaslov4=(zavrsniColorNaslov.a)*brojKojaCemMnogoitiKod;
 
-		((Text)this.textUMeniju[0]).color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
-		((Text)this.textUMenijuSkrivenaLokacija[0]).color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
+		this.textUMeniju[0].color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
+		this.textUMenijuSkrivenaLokacija[0].color = new Color(novaVrednostNaslov1, novaVrednostNaslov2, novaVrednostNaslov3, novaVrednostNaslov4);
 		/*----------------------------------Naslov*/
 
 		/*++++++++++++++++++++++++++++++++++Ostali Tekstovi*/
@@ -362,8 +362,8 @@ public partial class Level20 : MonoBehaviour {
 			float novaVrednost3=(zavrsniKolorText.b)*prom;
 			float novaVrednost4=(zavrsniKolorText.a)*brojKojaCemMnogoitiKod;
 			
-			((Text)this.textUMeniju[i]).color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
-			((Text)this.textUMenijuSkrivenaLokacija[i]).color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
+			this.textUMeniju[i].color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
+			this.textUMenijuSkrivenaLokacija[i].color = new Color(novaVrednost1, novaVrednost2, novaVrednost3, novaVrednost4);
 		}
 		/*----------------------------------Ostali Tekstovi*/
 		
@@ -497,21 +497,21 @@ public partial class Level20 : MonoBehaviour {
 		levelFinishedZvezdicaSidro.GetComponent<Renderer>().material.color = new Color(0.0f,0.0f,0.0f,0.0f);// (R,G,B,A)
 		levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(0.0f,0.0f,0.0f,0.0f);// (R,G,B,A)
 
-		((Text)this.textLevelCompletedPoints).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Points
-		((Text)this.textLevelCompletedTextPoints).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Tekst Points
+		this.textLevelCompletedPoints.color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Points
+		this.textLevelCompletedTextPoints.color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Tekst Points
 		
-		((Text)this.textLevelCompletedBrojNadjenihSrcaText).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Heart
-		((Text)this.textLevelCompletedBrojNadjenihSrcaBroj).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Heart
+		this.textLevelCompletedBrojNadjenihSrcaText.color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Heart
+		this.textLevelCompletedBrojNadjenihSrcaBroj.color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Heart
 		
-		((Text)this.textLevelCompletedBrojNadjenihSidraText).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Anchor
-		((Text)this.textLevelCompletedBrojNadjenihSidraBroj).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Anchor
+		this.textLevelCompletedBrojNadjenihSidraText.color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Anchor
+		this.textLevelCompletedBrojNadjenihSidraBroj.color = new Color(0.0f, 0.0f, 0.0f ,0.0f);// (R,G,B,A) Anchor
 
 		/*++++++++++++++++++++++++++SVI TEKSTOVI++++++++++++++*/
 		
 		for(int i=0;i<10;i++)
 		{
-			((Text)this.textUMeniju[i]).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);
-			((Text)this.textUMenijuSkrivenaLokacija[i]).color = new Color(0.0f, 0.0f, 0.0f ,0.0f);
+			this.textUMeniju[i].color = new Color(0.0f, 0.0f, 0.0f ,0.0f);
+			this.textUMenijuSkrivenaLokacija[i].color = new Color(0.0f, 0.0f, 0.0f ,0.0f);
 		}
 		
 		/*------------------------SVI TEKSTOVI-----------------*/

@@ -628,7 +628,7 @@ public partial class MiniGame01 : MonoBehaviour
 
 		// The child images are fetched again on every call, so images added at runtime are faded
 		// too.
-		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>() as Image[];
+		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 		foreach (Image im in images)
 		{
 			im.color = new Color(value,value,value,alpha);
@@ -673,7 +673,7 @@ public partial class MiniGame01 : MonoBehaviour
 		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(value,value,value,alpha);
 		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(value,value,value,alpha);
 
-		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>() as Image[];
+		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 		foreach (Image im in images)
 		{
 			im.color = new Color(value,value,value,alpha);
