@@ -467,7 +467,7 @@ public partial class Level17 : MonoBehaviour {
 	// levels write there.
 	const float ANIMATION_DURATION_POPUPS = 0.25f;
 	const int TIMES_UP_MAX_BROJ_TEXT_U_MENIJU = 10;
-	const int LEVEL_FINISHED_MENI_MAX_BROJ_TEXT__MENIJU = 10;
+	const int LEVEL_FINISHED_MENI_MAX_BROJ_TEXT_U_MENIJU = 10;
 	const int LEVEL_FINISHED_CONTINUE_DUGME = 1;
 	const int NORMAL_MODE = 0;
 	const float KOORDINATA_X_SKRIVENE_LOKACIJE = POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU;

@@ -257,9 +257,9 @@ public partial class Level17 : MonoBehaviour
         textUMenijuSkrivenaLokacija[0].color = new Color(FinalColorR, FinalColorG, FinalColorB, FinalColorA);
 
         // Index 0 is the title, which was already coloured above. Entries 1 up to
-        // LEVEL_FINISHED_MENI_MAX_BROJ_TEXT__MENIJU take the body text colour. The visible and
+        // LEVEL_FINISHED_MENI_MAX_BROJ_TEXT_U_MENIJU take the body text colour. The visible and
         // hidden-location texts always get identical colours.
-        for (int i = 1; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT__MENIJU; i++)
+        for (int i = 1; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT_U_MENIJU; i++)
         {
             FinalColorR = zavrsniKolorText.r * alpha;
             FinalColorG = zavrsniKolorText.g * alpha;
@@ -353,7 +353,7 @@ public partial class Level17 : MonoBehaviour
         textUMeniju[0].color = new Color(FinalColorR, FinalColorG, FinalColorB, FinalColorA);
         textUMenijuSkrivenaLokacija[0].color = new Color(FinalColorR, FinalColorG, FinalColorB, FinalColorA);
 
-        for (int i = 1; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT__MENIJU; i++)
+        for (int i = 1; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT_U_MENIJU; i++)
         {
             FinalColorR = zavrsniKolorText.r * alpha;
             FinalColorG = zavrsniKolorText.g * alpha;
@@ -370,7 +370,7 @@ public partial class Level17 : MonoBehaviour
     /// <summary>
     /// Shows the level-completed popup. The collected stars are not activated here and appear later
     /// through the tally. The points counter starts at "0", ready to be counted up.
-    /// stringoviZaLevelFinished needs at least LEVEL_FINISHED_MENI_MAX_BROJ_TEXT__MENIJU entries.
+    /// stringoviZaLevelFinished needs at least LEVEL_FINISHED_MENI_MAX_BROJ_TEXT_U_MENIJU entries.
     /// </summary>
     public void AktivirajLevelFinished(string[] stringoviZaLevelFinished, int fontSizeNaslov, int fontSizeText)
     {
@@ -392,7 +392,7 @@ public partial class Level17 : MonoBehaviour
         slikaZaMenijeULevelu.SetActive(true);
         slikaZaMenijeULeveluSkrivenaLokacija.SetActive(true);
 
-        for (int i = 0; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT__MENIJU; i++)
+        for (int i = 0; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT_U_MENIJU; i++)
         {
             textUMeniju[i].text = stringoviZaLevelFinished[i];
             textUMenijuSkrivenaLokacija[i].text = stringoviZaLevelFinished[i];
@@ -411,7 +411,7 @@ public partial class Level17 : MonoBehaviour
 
         // After both arrays are filled, the visible body rows are cleared again. Only the title
         // shows at first, while the hidden-location copies keep the full text.
-        for (int i = 1; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT__MENIJU; i++)
+        for (int i = 1; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT_U_MENIJU; i++)
         {
             textUMeniju[i].text = string.Empty;
         }
@@ -497,7 +497,7 @@ public partial class Level17 : MonoBehaviour
         textLevelCompletedBrojNadjenihSidraText.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
         textLevelCompletedBrojNadjenihSidraBroj.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
 
-        for (int i = 0; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT__MENIJU; i++)
+        for (int i = 0; i < LEVEL_FINISHED_MENI_MAX_BROJ_TEXT_U_MENIJU; i++)
         {
             textUMeniju[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
             textUMenijuSkrivenaLokacija[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
