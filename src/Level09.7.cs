@@ -476,17 +476,17 @@ public partial class Level09 : MonoBehaviour {
             nizIndexaDaLiSeTraziDatiPredmet[j] = 999; // Oznaka da je predmet vec pronadjen i da ne treba da se ispisuje.
             
             var i = 6;
-            var flag2 = false;
+            var pronadjenPrviJedinicMatrice = false;
             // Only slots 6 to 14 form the queue of items still waiting; the first one not marked
             // 999 is swapped into the emptied slot j, and if every queued slot holds 999 the 999
             // stays in j.
-            while (!flag2 && i < 15) {
+            while (!pronadjenPrviJedinicMatrice && i < 15) {
               if (nizIndexaDaLiSeTraziDatiPredmet[i] != 999) {
                 // Zameni
                 var temp = nizIndexaDaLiSeTraziDatiPredmet[i];
                 nizIndexaDaLiSeTraziDatiPredmet[i] = nizIndexaDaLiSeTraziDatiPredmet[j];
                 nizIndexaDaLiSeTraziDatiPredmet[j] = temp;
-                flag2 = true;
+                pronadjenPrviJedinicMatrice = true;
               }
               i++;
             }

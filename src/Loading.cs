@@ -89,8 +89,8 @@ public class Loading : MonoBehaviour
             // States run 1 fade in, 2 hold, 3 fade out, 100 load; each handler returns true once
             // its time has passed.
             case 1:
-                bool flag1 = FadeInSplashScreen1();
-                if (flag1 == true)
+                bool fadeInZavrsen = FadeInSplashScreen1();
+                if (fadeInZavrsen == true)
                 {
                     stanjeIgreLoading = 2;
                     vremeAnimacije = 0;
@@ -98,16 +98,16 @@ public class Loading : MonoBehaviour
 
                 break;
             case 2:
-                bool flag2 = PrikazujSplashScreen1();
-                if (flag2 == true)
+                bool prikazZavrsen = PrikazujSplashScreen1();
+                if (prikazZavrsen == true)
                 {
                     stanjeIgreLoading = 3;
                     vremeAnimacije = 0;
                 }
                 break;
             case 3:
-                bool flag3 = FadeOutSplashScreen1();
-                if (flag3 == true)
+                bool fadeOutZavrsen = FadeOutSplashScreen1();
+                if (fadeOutZavrsen == true)
                 {
                     stanjeIgreLoading = 100;
                     vremeAnimacije = 0;
