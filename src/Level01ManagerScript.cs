@@ -470,8 +470,8 @@ public class Level01ManagerScript : MonoBehaviour
                     level01Script.UpdateFileOAktivnomIgracu(indexAktivnogIgraca, 1);
                     SceneManager.LoadScene(1);
                     GameManager.stanjeIgreGameManager = 95005;
-                    VratiPodatkeUGameManager();
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
                 break;
 

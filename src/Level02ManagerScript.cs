@@ -1833,10 +1833,10 @@ public class Level02ManagerScript : MonoBehaviour
                     // then starts in that state instead of 1.
                     GameManager.stanjeIgreGameManager = 95005;
 
-                    VratiPodatkeUGameManager();
-                    // This is cleared after the data is copied back, so the GameManager value
-                    // keeps its old setting.
+                    // Cleared before the data is handed back, so the map does not offer to resume the
+                    // level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
                 break;
             // Time-out. The level dims to 0.2 behind the times-up pop-up, which has a single

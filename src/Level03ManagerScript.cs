@@ -470,10 +470,10 @@ public class Level03ManagerScript : MonoBehaviour
                     // State 95005 is what the map scene receives after a finished level. The exit
                     // path sets 1 instead.
                     GameManager.stanjeIgreGameManager = 95005;
-                    VratiPodatkeUGameManager();
-                    // Cleared after the copy back, so GameManager keeps the old flag until it is
-                    // read again.
+                    // Cleared before the data is handed back, so the map does not offer to resume the
+                    // level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
                 break;
             // Picture-reward screen shown before the results screen. After it fades out the flow

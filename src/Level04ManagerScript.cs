@@ -1702,10 +1702,10 @@ public class Level04ManagerScript : MonoBehaviour
                     // GameManager state 95005 is the one the menu resumes in after a completed
                     // level. The leave path uses 1 instead.
                     GameManager.stanjeIgreGameManager = 95005;
-                    VratiPodatkeUGameManager();
-                    // This is cleared only after VratiPodatkeUGameManager, so GameManager receives
-                    // the value from before the reset.
+                    // Cleared before the data is handed back, so the map does not offer to resume the
+                    // level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
                 break;
 

@@ -436,10 +436,10 @@ public class Level05ManagerScript : MonoBehaviour
 
                     SceneManager.LoadScene(1); //Meni
                     GameManager.stanjeIgreGameManager = 95005;
-                    VratiPodatkeUGameManager();
-                    // This is cleared after the copy to GameManager, so only this object's field
-                    // changes. GameManager keeps the value copied just above.
+                    // Cleared before the data is handed back, so the map does not offer to resume the
+                    // level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false; //Level je vec zavrsen
+                    VratiPodatkeUGameManager();
                 }
                 break;
             // The reward-picture screen comes before the results panel. Skip (button 1) fades it
