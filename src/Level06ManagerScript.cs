@@ -1678,8 +1678,8 @@ public class Level06ManagerScript : MonoBehaviour
                         // State 95005 is what the map scene is left in after a completed level.
                         // Abandoning the level uses 1 instead.
                         GameManager.stanjeIgreGameManager = 95005;
-                        VratiPodatkeUGameManager();
                         currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                        VratiPodatkeUGameManager();
                     }
                 }
                 break;

@@ -720,11 +720,11 @@ public class Level07ManagerScript : MonoBehaviour {
 
 
 
-                    //vratimo promenljive u gameManager
-                    VratiPodatkeUGameManager();
-
                     //for mini games
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+
+                    //vratimo promenljive u gameManager
+                    VratiPodatkeUGameManager();
                 }
 
                 break;

@@ -1790,11 +1790,11 @@ public class Level08ManagerScript : MonoBehaviour
 					UnityEngine.SceneManagement.SceneManager.LoadScene(1);
 					GameManager.stanjeIgreGameManager = 95005;
 					
-					VratiPodatkeUGameManager();
-					
-					// This is cleared after the copy to GameManager, so GameManager keeps the
-					// value that was current when the level ended.
+					// Cleared before the data is handed back, so the map does not offer to
+					// resume the level just finished.
 					currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+					
+					VratiPodatkeUGameManager();
 				}
 				
 				break;

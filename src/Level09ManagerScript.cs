@@ -825,10 +825,10 @@ public class Level09ManagerScript : MonoBehaviour
                 // run, so the hand-back to GameManager happens before the map scene starts.
                 SceneManager.LoadScene(SCENA_MAPA);
                 GameManager.stanjeIgreGameManager = GM_STANJE_POVRATAK_NA_MAPU_POSLE_ZAVRSENOG_NIVOA;
-                VratiPodatkeUGameManager();
-                // This is cleared after the hand-back, so the GameManager copy keeps the value it
-                // had when the level was left.
+                // Cleared before the hand-back, so the map does not offer to resume the level just
+                // finished.
                 currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                VratiPodatkeUGameManager();
             }
             break;
 		#endregion

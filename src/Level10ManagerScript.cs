@@ -1474,10 +1474,10 @@ public class Level10ManagerScript : MonoBehaviour
 					SceneManager.LoadScene(1);
 					GameManager.stanjeIgreGameManager = 95005;
 
-					VratiPodatkeUGameManager();
-					// The flag is cleared only after it has been copied into GameManager, so
-					// GameManager still receives its old value.
+					// The flag is cleared before it is copied into GameManager, so the map does
+					// not offer to resume the level just finished.
 					currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+					VratiPodatkeUGameManager();
 				}
 				break;
 			}
