@@ -473,10 +473,10 @@ public class Level11ManagerScript : MonoBehaviour {
                     // GameManager resumes in state 95005 in the next scene.
                     GameManager.stanjeIgreGameManager = 95005;
 
-                    VratiPodatkeUGameManager();
-                    // The continue-saved-level flag is cleared after being copied back, so later
-                    // reads of this field on this object see false.
+                    // Cleared before the data is handed back, so the map does not offer to resume
+                    // the level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
                 break;
 

@@ -2129,10 +2129,10 @@ public class Level12ManagerScript : MonoBehaviour
 				GameManager.stanjeIgreGameManager = 95005;
 
 
-				VratiPodatkeUGameManager ();
-				// Cleared after the copy back, so GameManager keeps the value that was in use
-				// while the level was played.
+				// Cleared before the data is handed back, so the map does not offer to resume
+				// the level just finished.
 				currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+				VratiPodatkeUGameManager ();
 			}
 
 

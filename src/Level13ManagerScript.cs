@@ -1796,10 +1796,10 @@ public class Level13ManagerScript : MonoBehaviour
                     SceneManager.LoadScene(1);
                     GameManager.stanjeIgreGameManager = 95005;
 
-                    VratiPodatkeUGameManager();
-                    // Cleared only on this object, after VratiPodatkeUGameManager has already
-                    // copied the old value to GameManager.
+                    // Cleared before the data is handed back, so the map does not offer to resume
+                    // the level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
 
                 break;

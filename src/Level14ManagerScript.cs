@@ -653,11 +653,11 @@ public class Level14ManagerScript : MonoBehaviour {
                     // 95005 is the GameManager state the next scene starts in after a finished
                     // level; leaving early uses 1 instead.
                     GameManager.stanjeIgreGameManager = 95005;
-                    VratiPodatkeUGameManager();
 
-                    // Cleared after the data is handed back, so GameManager keeps the value copied
-                    // just before.
+                    // Cleared before the data is handed back, so the map does not offer to resume
+                    // the level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
             }
             break;

@@ -1543,10 +1543,10 @@ public class Level15ManagerScript : MonoBehaviour
                     SceneManager.LoadScene(1);
                     // The GameManager state is set after LoadScene is called, in the same frame.
                     GameManager.stanjeIgreGameManager = 95005;
-                    VratiPodatkeUGameManager();
-                    // This is cleared only locally, after the value was already copied back to
-                    // GameManager. GameManager keeps the value this level started with.
+                    // Cleared before the data is handed back, so the map does not offer to resume
+                    // the level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
             break;
             case 101700:
