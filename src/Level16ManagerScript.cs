@@ -1078,10 +1078,10 @@ public class Level16ManagerScript : MonoBehaviour {
                     // still run and hand data back to GameManager with state 95005.
                     SceneManager.LoadScene(1);
                     GameManager.stanjeIgreGameManager = 95005;
-                    VratiPodatkeUGameManager();
-                    // This is cleared after the hand-back, so GameManager keeps the value that was
-                    // true during this level.
+                    // Cleared before the hand-back, so the map does not offer to resume the level
+                    // just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
                 break;
 

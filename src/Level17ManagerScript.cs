@@ -2893,10 +2893,10 @@ public class Level17ManagerScript : MonoBehaviour
                 // round. Leaving the level early passes 1 instead.
                 GameManager.stanjeIgreGameManager = 95005;
 
-                VratiPodatkeUGameManager();
-                // The continue flag is cleared after it has been copied to GameManager, so
-                // GameManager still receives the old value.
+                // The continue flag is cleared before it is copied to GameManager, so the map does
+                // not offer to resume the level just finished.
                 currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                VratiPodatkeUGameManager();
             } // if (zavrsenFadeOut)
         } // if (stanjeIgreGameManager == 101674) 
         //-----------------------------------------------------------------------------------------------------

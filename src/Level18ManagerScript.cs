@@ -855,10 +855,10 @@ public class Level18ManagerScript : MonoBehaviour
 						                  
 						// This tells GameManager which state to start from in the start scene.
 						GameManager.stanjeIgreGameManager = STANJE_IGRE_GAMEPLAY_ZIVOTINJE_INICIJALIZUJ_SVE;
-						VratiPodatkeUGameManager();
 						// Clearing this flag means a later visit to the level chooses items fresh
 						// instead of continuing.
 						currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame  = false;
+						VratiPodatkeUGameManager();
 					}
 				}
 				break;

@@ -1840,10 +1840,11 @@ public class Level19ManagerScript : MonoBehaviour {
 					// GameManager writes below still run.
 					SceneManager.LoadScene(1);
 					GameManager.stanjeIgreGameManager = 95005;
-					VratiPodatkeUGameManager();
 
-					// Cleared after the hand-back, so GameManager keeps the value it was given.
+					// Cleared before the hand-back, so the map does not offer to resume the level
+					// just finished.
 					currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+					VratiPodatkeUGameManager();
 				}
 				break;
 			}

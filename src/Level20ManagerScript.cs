@@ -649,10 +649,10 @@ public class Level20ManagerScript:MonoBehaviour
                     // normal start.
                     GameManager.stanjeIgreGameManager = (int)ENUM_GAME_MANAGER_STANJE_IGRE.PRIKAZ_MAPE_POSLE_ZAVRSENOG_NIVOA;
 
-                    VratiPodatkeUGameManager();
-                    // Cleared after VratiPodatkeUGameManager, so GameManager keeps the value it
-                    // had on entry. Only this component's copy is reset.
+                    // Cleared before VratiPodatkeUGameManager, so the map does not offer to resume
+                    // the level just finished.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
+                    VratiPodatkeUGameManager();
                 }
             break;
             #endregion
