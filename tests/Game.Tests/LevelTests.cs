@@ -500,6 +500,10 @@ public class LevelTests
         Assert.StartsWith("1 / 3", run.Count(3));
         Assert.False(run.Obj("srce", 1).activeSelf);
         Assert.True(run.Obj("srce", 0).activeSelf);
+        run.FindAll();
+        run.Results();
+        run.Continue();
+        Assert.False(GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame);  // the finished stage is not offered again
     }
 
     [Fact]
