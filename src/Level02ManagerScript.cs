@@ -1833,8 +1833,7 @@ public class Level02ManagerScript : MonoBehaviour
                     // then starts in that state instead of 1.
                     GameManager.stanjeIgreGameManager = 95005;
 
-                    // Cleared before the data is handed back, so the map does not offer to resume the
-                    // level just finished.
+                    // Cleared before the data is handed back, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                     VratiPodatkeUGameManager();
                 }

@@ -470,8 +470,7 @@ public class Level03ManagerScript : MonoBehaviour
                     // State 95005 is what the map scene receives after a finished level. The exit
                     // path sets 1 instead.
                     GameManager.stanjeIgreGameManager = 95005;
-                    // Cleared before the data is handed back, so the map does not offer to resume the
-                    // level just finished.
+                    // Cleared before the data is handed back, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                     VratiPodatkeUGameManager();
                 }

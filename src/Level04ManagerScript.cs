@@ -1702,8 +1702,7 @@ public class Level04ManagerScript : MonoBehaviour
                     // GameManager state 95005 is the one the menu resumes in after a completed
                     // level. The leave path uses 1 instead.
                     GameManager.stanjeIgreGameManager = 95005;
-                    // Cleared before the data is handed back, so the map does not offer to resume the
-                    // level just finished.
+                    // Cleared before the data is handed back, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                     VratiPodatkeUGameManager();
                 }

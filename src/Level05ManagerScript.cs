@@ -436,8 +436,7 @@ public class Level05ManagerScript : MonoBehaviour
 
                     SceneManager.LoadScene(1); //Meni
                     GameManager.stanjeIgreGameManager = 95005;
-                    // Cleared before the data is handed back, so the map does not offer to resume the
-                    // level just finished.
+                    // Cleared before the data is handed back, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false; //Level je vec zavrsen
                     VratiPodatkeUGameManager();
                 }

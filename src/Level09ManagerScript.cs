@@ -825,8 +825,7 @@ public class Level09ManagerScript : MonoBehaviour
                 // run, so the hand-back to GameManager happens before the map scene starts.
                 SceneManager.LoadScene(SCENA_MAPA);
                 GameManager.stanjeIgreGameManager = GM_STANJE_POVRATAK_NA_MAPU_POSLE_ZAVRSENOG_NIVOA;
-                // Cleared before the hand-back, so the map does not offer to resume the level just
-                // finished.
+                // Cleared before the hand-back, so the next stage entered from the map starts fresh.
                 currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                 VratiPodatkeUGameManager();
             }

@@ -1474,8 +1474,8 @@ public class Level10ManagerScript : MonoBehaviour
 					SceneManager.LoadScene(1);
 					GameManager.stanjeIgreGameManager = 95005;
 
-					// The flag is cleared before it is copied into GameManager, so the map does
-					// not offer to resume the level just finished.
+					// The flag is cleared before it is copied into GameManager, so the next stage entered from the
+					// map starts fresh.
 					currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
 					VratiPodatkeUGameManager();
 				}

@@ -473,8 +473,7 @@ public class Level11ManagerScript : MonoBehaviour {
                     // GameManager resumes in state 95005 in the next scene.
                     GameManager.stanjeIgreGameManager = 95005;
 
-                    // Cleared before the data is handed back, so the map does not offer to resume
-                    // the level just finished.
+                    // Cleared before the data is handed back, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                     VratiPodatkeUGameManager();
                 }

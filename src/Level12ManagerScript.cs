@@ -2129,8 +2129,7 @@ public class Level12ManagerScript : MonoBehaviour
 				GameManager.stanjeIgreGameManager = 95005;
 
 
-				// Cleared before the data is handed back, so the map does not offer to resume
-				// the level just finished.
+				// Cleared before the data is handed back, so the next stage entered from the map starts fresh.
 				currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
 				VratiPodatkeUGameManager ();
 			}

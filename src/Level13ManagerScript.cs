@@ -1796,8 +1796,7 @@ public class Level13ManagerScript : MonoBehaviour
                     SceneManager.LoadScene(1);
                     GameManager.stanjeIgreGameManager = 95005;
 
-                    // Cleared before the data is handed back, so the map does not offer to resume
-                    // the level just finished.
+                    // Cleared before the data is handed back, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                     VratiPodatkeUGameManager();
                 }

@@ -1543,8 +1543,7 @@ public class Level15ManagerScript : MonoBehaviour
                     SceneManager.LoadScene(1);
                     // The GameManager state is set after LoadScene is called, in the same frame.
                     GameManager.stanjeIgreGameManager = 95005;
-                    // Cleared before the data is handed back, so the map does not offer to resume
-                    // the level just finished.
+                    // Cleared before the data is handed back, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                     VratiPodatkeUGameManager();
                 }

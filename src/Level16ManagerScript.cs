@@ -1078,8 +1078,7 @@ public class Level16ManagerScript : MonoBehaviour {
                     // still run and hand data back to GameManager with state 95005.
                     SceneManager.LoadScene(1);
                     GameManager.stanjeIgreGameManager = 95005;
-                    // Cleared before the hand-back, so the map does not offer to resume the level
-                    // just finished.
+                    // Cleared before the hand-back, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                     VratiPodatkeUGameManager();
                 }

@@ -2893,8 +2893,8 @@ public class Level17ManagerScript : MonoBehaviour
                 // round. Leaving the level early passes 1 instead.
                 GameManager.stanjeIgreGameManager = 95005;
 
-                // The continue flag is cleared before it is copied to GameManager, so the map does
-                // not offer to resume the level just finished.
+                // The continue flag is cleared before it is copied to GameManager, so the next stage entered from
+                // the map starts fresh.
                 currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                 VratiPodatkeUGameManager();
             } // if (zavrsenFadeOut)

@@ -1841,8 +1841,7 @@ public class Level19ManagerScript : MonoBehaviour {
 					SceneManager.LoadScene(1);
 					GameManager.stanjeIgreGameManager = 95005;
 
-					// Cleared before the hand-back, so the map does not offer to resume the level
-					// just finished.
+					// Cleared before the hand-back, so the next stage entered from the map starts fresh.
 					currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
 					VratiPodatkeUGameManager();
 				}

@@ -649,8 +649,7 @@ public class Level20ManagerScript:MonoBehaviour
                     // normal start.
                     GameManager.stanjeIgreGameManager = (int)ENUM_GAME_MANAGER_STANJE_IGRE.PRIKAZ_MAPE_POSLE_ZAVRSENOG_NIVOA;
 
-                    // Cleared before VratiPodatkeUGameManager, so the map does not offer to resume
-                    // the level just finished.
+                    // Cleared before VratiPodatkeUGameManager, so the next stage entered from the map starts fresh.
                     currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = false;
                     VratiPodatkeUGameManager();
                 }
