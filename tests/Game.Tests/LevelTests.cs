@@ -503,7 +503,7 @@ public class LevelTests
         run.FindAll();
         run.Results();
         run.Continue();
-        Assert.False(GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame);  // the finished stage is not offered again
+        Assert.False(GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame);  // the next stage from the map starts fresh
     }
 
     [Fact]
